@@ -1,0 +1,586 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Windows.Forms;
+using Mentor.Properties;
+using Mentor.Involutes;
+
+namespace Mentor
+{
+	public partial class frmCompat : Form
+	{
+		/// <summary>
+		/// One selectable control bit offered in the New list, taken from a CbitTable row.
+		/// </summary>
+		public struct CompatBitInfoStruct
+		{
+			public string Name;
+			public int Module;
+			public int Bit;
+		}
+
+		public CompatClass FwdCompat;
+
+		public CompatClass BackCompat;
+
+		private ArrayList FwdCompatBitList;
+
+		private ArrayList BackCompatBitList;
+
+		private clsMilanexDB MilanexDB = new clsMilanexDB();
+
+		private Button cmdCancel;
+
+		private Button cmdExit;
+
+		private Button cmdDelete;
+
+		private Button cmdNew;
+
+		private TabControl tabCompat;
+
+		private TabPage tabFwd;
+
+		private Panel pnlFwdHeader;
+
+		private Panel pnlFwdCompat;
+
+		private TabPage tabBack;
+
+		private Panel pnlBackHeader;
+
+		private Panel pnlBackCompat;
+
+		private IContainer components = null;
+
+		public frmCompat()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Builds the column headings for one tab. Each Left is one pixel right of the matching row
+		/// control in AddNewPanel, because row panels sit at Left 1. Example: the module row label
+		/// is at 240 and its heading at 241. Widths match so the columns line up.
+		/// </summary>
+		private void FillInHeader(bool Forward)
+		{
+			OleDbConnection oleDbConnection = Language.OpenLanguageDB();
+			Panel panel;
+			if (Forward)
+			{
+				panel = pnlFwdHeader;
+			}
+			else
+			{
+				panel = pnlBackHeader;
+			}
+			Label label = new Label();
+			panel.Controls.Add(label);
+			label.Left = 1;
+			label.Top = 17;
+			label.Width = 240;
+			label.Height = 16;
+			label.Font = new Font(label.Font.FontFamily, 9.75f, FontStyle.Bold);
+			label.Text = Language.TranslateString(oleDbConnection, "Cbit");
+			Label label2 = new Label();
+			panel.Controls.Add(label2);
+			label2.Left = 241;
+			label2.Top = 17;
+			label2.Width = 100;
+			label2.Height = 16;
+			label2.Font = new Font(label2.Font.FontFamily, 9.75f, FontStyle.Bold);
+			label2.Text = Language.TranslateString(oleDbConnection, "Module");
+			label2.TextAlign = ContentAlignment.MiddleCenter;
+			Label label3 = new Label();
+			panel.Controls.Add(label3);
+			label3.Left = 341;
+			label3.Top = 17;
+			label3.Width = 46;
+			label3.Height = 16;
+			label3.Font = new Font(label3.Font.FontFamily, 9.75f, FontStyle.Bold);
+			label3.Text = Language.TranslateString(oleDbConnection, "Bit");
+			label3.TextAlign = ContentAlignment.MiddleCenter;
+			Label label4 = new Label();
+			panel.Controls.Add(label4);
+			label4.Left = 387;
+			label4.Top = 17;
+			label4.Width = 240;
+			label4.Height = 16;
+			label4.Font = new Font(label4.Font.FontFamily, 9.75f, FontStyle.Bold);
+			label4.Text = Language.TranslateString(oleDbConnection, "In");
+			Label label5 = new Label();
+			panel.Controls.Add(label5);
+			label5.Left = 628;
+			label5.Top = 17;
+			label5.Width = 240;
+			label5.Height = 16;
+			label5.Font = new Font(label5.Font.FontFamily, 9.75f, FontStyle.Bold);
+			if (Forward)
+			{
+				// The second grade column is headed "Was In" on the forward tab and "Next In" on
+				// the backward tab.
+				label5.Text = Language.TranslateString(oleDbConnection, "Was In");
+			}
+			else
+			{
+				label5.Text = Language.TranslateString(oleDbConnection, "Next In");
+			}
+			Label label6 = new Label();
+			panel.Controls.Add(label6);
+			label6.Left = 869;
+			label6.Top = 17;
+			label6.Width = 50;
+			label6.Height = 16;
+			label6.Font = new Font(label6.Font.FontFamily, 9.75f, FontStyle.Bold);
+			label6.Text = Language.TranslateString(oleDbConnection, "Value ");
+			label6.TextAlign = ContentAlignment.MiddleCenter;
+			oleDbConnection.Close();
+		}
+
+		/// <summary>
+		/// Compatible=1 rows go to the forward tab and Compatible=2 rows to the backward tab.
+		/// Ordinal 5 is skipped because, going by the INSERT in SaveData, it holds that 1 or 2
+		/// flag.
+		/// </summary>
+		private void FillInData()
+		{
+			OleDbCommand command = new OleDbCommand();
+			OleDbDataReader oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT * FROM Compatibility WHERE ([Compatible]=1)");
+			while (oleDbDataReader.Read())
+			{
+				string itemText;
+				// A name that GetString cannot read, such as a null, becomes an empty string
+				// instead of stopping the load.
+				try
+				{
+					itemText = oleDbDataReader.GetString(0);
+				}
+				catch
+				{
+					itemText = "";
+				}
+				int module = MilanexDB.GetInt(oleDbDataReader, 1);
+				int bit = MilanexDB.GetInt(oleDbDataReader, 2);
+				int classIn = MilanexDB.GetInt(oleDbDataReader, 3);
+				int classIn2 = MilanexDB.GetInt(oleDbDataReader, 4);
+				int value = MilanexDB.GetInt(oleDbDataReader, 6);
+				int id = MilanexDB.GetInt(oleDbDataReader, 7);
+				// NewAdd is false, so a loaded row can later only be updated or deleted, never
+				// inserted again.
+				FwdCompat.AddNewPanel(itemText, module, bit, classIn, classIn2, value, id, false);
+			}
+			oleDbDataReader.Close();
+			oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT * FROM Compatibility WHERE ([Compatible]=2)");
+			while (oleDbDataReader.Read())
+			{
+				string itemText;
+				try
+				{
+					itemText = oleDbDataReader.GetString(0);
+				}
+				catch
+				{
+					itemText = "";
+				}
+				int module = MilanexDB.GetInt(oleDbDataReader, 1);
+				int bit = MilanexDB.GetInt(oleDbDataReader, 2);
+				int classIn = MilanexDB.GetInt(oleDbDataReader, 3);
+				int classIn2 = MilanexDB.GetInt(oleDbDataReader, 4);
+				int value = MilanexDB.GetInt(oleDbDataReader, 6);
+				int id = MilanexDB.GetInt(oleDbDataReader, 7);
+				BackCompat.AddNewPanel(itemText, module, bit, classIn, classIn2, value, id, false);
+			}
+			oleDbDataReader.Close();
+		}
+
+		/// <summary>
+		/// Op Code 6 bits are left out. List order must match the order of items added to frmList,
+		/// because its Selection is used as an index into this list.
+		/// </summary>
+		private void FillInCbitList()
+		{
+			CompatBitInfoStruct item = default(CompatBitInfoStruct);
+			OleDbCommand command = new OleDbCommand();
+			OleDbDataReader oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT [Module Number], [Cbit Number], [Cbit Name] FROM CbitTable WHERE ((Compatible=1) AND ([Op Code]<>6))");
+			while (oleDbDataReader.Read())
+			{
+				item = default(CompatBitInfoStruct);
+				try
+				{
+					item.Name = oleDbDataReader.GetString(2);
+				}
+				catch
+				{
+					item.Name = "";
+				}
+				item.Module = MilanexDB.GetInt(oleDbDataReader, 0);
+				item.Bit = MilanexDB.GetInt(oleDbDataReader, 1);
+				FwdCompatBitList.Add(item);
+			}
+			oleDbDataReader.Close();
+			oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT [Module Number], [Cbit Number], [Cbit Name] FROM CbitTable WHERE ((Compatible=2) AND ([Op Code]<>6))");
+			while (oleDbDataReader.Read())
+			{
+				item = default(CompatBitInfoStruct);
+				try
+				{
+					item.Name = oleDbDataReader.GetString(2);
+				}
+				catch
+				{
+					item.Name = "";
+				}
+				item.Module = MilanexDB.GetInt(oleDbDataReader, 0);
+				item.Bit = MilanexDB.GetInt(oleDbDataReader, 1);
+				BackCompatBitList.Add(item);
+			}
+			oleDbDataReader.Close();
+		}
+
+		/// <summary>
+		/// Writes pending edits for both tabs, with i = 0 for forward and 1 for backward. A deleted
+		/// flag wins over added, so a row added and then deleted keeps ID -1 and is never written.
+		/// </summary>
+		private void SaveData()
+		{
+			OleDbCommand command = new OleDbCommand();
+			for (int i = 0; i < 2; i++)
+			{
+				CompatClass compatClass = i == 0 ? FwdCompat : BackCompat;
+				for (int j = 0; j < compatClass.Count; j++)
+				{
+					int iD = compatClass.GetID(j);
+					// These indexes depend on the order in which AddNewPanel adds child controls.
+					Label label = (Label)compatClass[j].Controls[1];
+					Label label2 = (Label)compatClass[j].Controls[2];
+					ListTextBox listTextBox = (ListTextBox)compatClass[j].Controls[3];
+					ListTextBox listTextBox2 = (ListTextBox)compatClass[j].Controls[4];
+					NumericTextBox numericTextBox = (NumericTextBox)compatClass[j].Controls[5];
+					string query;
+					if (compatClass.DataDeleted(j))
+					{
+						if (iD != -1)
+						{
+							query = "DELETE FROM Compatibility WHERE([ID]=" + iD + ");";
+							MilanexDB.ExecuteQuery(query);
+						}
+					}
+					else if (compatClass.DataAdded(j))
+					{
+						OleDbDataReader oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT MAX([ID]) FROM Compatibility");
+						// The new ID is one past the current maximum. Example: with MAX 41 the row
+						// gets 42. Each insert runs before the next MAX query, so several new rows
+						// get consecutive IDs.
+						iD = ((!oleDbDataReader.Read()) ? 0 : (MilanexDB.GetInt(oleDbDataReader, 0) + 1));
+						string value = (i == 0) ? "1" : "2";
+						// There is no column list, so the value order must match the table's
+						// column order: name, module, bit, grade in, grade leaving, flag, value,
+						// ID.
+						string[] obj = new string[17]
+						{
+							"INSERT INTO Compatibility VALUES('",
+							compatClass[j].Controls[0].Text.Replace("'", "''"),
+							"', ",
+							label.Text,
+							", ",
+							label2.Text,
+							", ",
+							listTextBox.NumericValue.ToString(),
+							", ",
+							listTextBox2.NumericValue.ToString(),
+							", ",
+							value,
+							", ",
+							numericTextBox.NumericValue.ToString(),
+							", ",
+							iD.ToString(),
+							");"
+						};
+						query = string.Concat(obj);
+						MilanexDB.ExecuteQuery(query);
+					}
+					else if (compatClass.DataChanged(j))
+					{
+						// Only the grades and value are updated. Name, module and bit are fixed
+						// once a row exists.
+						query = "UPDATE Compatibility SET [Grade In Module]=" + listTextBox.NumericValue.ToString() + ", [Grade Leaving Module]=" + listTextBox2.NumericValue.ToString() + ", [New Value]=" + numericTextBox.NumericValue.ToString() + " WHERE ([ID]=" + iD.ToString() + ");";
+						MilanexDB.ExecuteQuery(query);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// The CompatClass objects and bit lists must exist before FillInData and FillInCbitList
+		/// fill them.
+		/// </summary>
+		private void frmCompat_Load(object sender, EventArgs e)
+		{
+			Cursor.Current = Cursors.WaitCursor;
+			MilanexDB.OpenDB();
+			SuspendLayout();
+			FwdCompat = new CompatClass(pnlFwdCompat, this, MilanexDB);
+			BackCompat = new CompatClass(pnlBackCompat, this, MilanexDB);
+			FwdCompatBitList = new ArrayList();
+			BackCompatBitList = new ArrayList();
+			FillInHeader(Forward: true);
+			FillInHeader(Forward: false);
+			FillInData();
+			FillInCbitList();
+			Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);
+			Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
+			Language.TranslateButton(cmdNew, Language.CommandButtons.New);
+			Language.TranslateButton(cmdDelete, Language.CommandButtons.Delete);
+			tabFwd.Text = Language.TranslateString(null, tabFwd.Text);
+			tabBack.Text = Language.TranslateString(null, tabBack.Text);
+			Text = Language.ProgramMenu[8];
+			ResumeLayout();
+			tabCompat.SelectedIndex = 0;
+			// Read-only users keep only Cancel, so nothing can be saved, added or deleted.
+			if (Security.Rights.ReadOnly)
+			{
+				cmdExit.Enabled = false;
+				cmdNew.Enabled = false;
+				cmdDelete.Enabled = false;
+			}
+			Cursor.Current = Cursors.Default;
+		}
+
+		private void cmdExit_Click(object sender, EventArgs e)
+		{
+			SaveData();
+			Close();
+		}
+
+		/// <summary>
+		/// The prompt appears only when a row's Change flag is set, and never for read-only users.
+		/// Rows that were only added or marked deleted close without asking.
+		/// </summary>
+		private void cmdCancel_Click(object sender, EventArgs e)
+		{
+			bool flag = false;
+			if (!Security.Rights.ReadOnly)
+			{
+				for (int i = 0; i < FwdCompat.Count; i++)
+				{
+					if (FwdCompat.DataChanged(i))
+					{
+						flag = true;
+					}
+				}
+				for (int i = 0; i < BackCompat.Count; i++)
+				{
+					if (BackCompat.DataChanged(i))
+					{
+						flag = true;
+					}
+				}
+			}
+			if (flag)
+			{
+				if (MessageBox.Show(Language.MessageText(Language.MessageNum.ChangesNotSaved), "Compatibility", MessageBoxButtons.YesNo) == DialogResult.Yes)
+				{
+					Close();
+				}
+			}
+			else
+			{
+				Close();
+			}
+		}
+
+		/// <summary>
+		/// The selected tab picks the bit list and the row collection: tab 0 is forward, otherwise
+		/// backward.
+		/// </summary>
+		private void cmdNew_Click(object sender, EventArgs e)
+		{
+			ArrayList arrayList;
+			CompatClass compatClass;
+			if (tabCompat.SelectedIndex == 0)
+			{
+				arrayList = FwdCompatBitList;
+				compatClass = FwdCompat;
+			}
+			else
+			{
+				arrayList = BackCompatBitList;
+				compatClass = BackCompat;
+			}
+			frmList frmList = new frmList();
+			for (int i = 0; i < arrayList.Count; i++)
+			{
+				CompatBitInfoStruct compatBitInfoStruct = (CompatBitInfoStruct)arrayList[i];
+				frmList.Add("Module " + compatBitInfoStruct.Module + " " + compatBitInfoStruct.Name);
+			}
+			frmList.ShowDialog();
+			// Only a Selection of 0 or more counts as a pick.
+			if (frmList.Selection >= 0)
+			{
+				CompatBitInfoStruct compatBitInfoStruct = (CompatBitInfoStruct)arrayList[frmList.Selection];
+				if (compatClass.Count > 0)
+				{
+					compatClass[0].Controls[0].Focus();
+				}
+				// A new row starts with grades 0, value 0 and ID -1, and is marked Added.
+				compatClass.AddNewPanel(compatBitInfoStruct.Name, compatBitInfoStruct.Module, compatBitInfoStruct.Bit, 0, 0, 0, -1, true);
+				// Focusing a control inside the new row raises its panel Enter, which records the
+				// row as the Delete target.
+				compatClass[compatClass.Count - 1].Controls[0].Focus();
+			}
+		}
+
+		/// <summary>
+		/// The host panel Tag holds the index of the last row entered. It stays null until a row
+		/// gets focus, and then Delete does nothing.
+		/// </summary>
+		private void cmdDelete_Click(object sender, EventArgs e)
+		{
+			if (tabCompat.SelectedIndex == 0)
+			{
+				if (pnlFwdCompat.Tag != null)
+				{
+					int index = (int)pnlFwdCompat.Tag;
+					FwdCompat.Delete(index);
+				}
+			}
+			else if (tabCompat.SelectedIndex == 1 && pnlBackCompat.Tag != null)
+			{
+				int index = (int)pnlBackCompat.Tag;
+				BackCompat.Delete(index);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			cmdCancel = new System.Windows.Forms.Button();
+			cmdExit = new System.Windows.Forms.Button();
+			cmdDelete = new System.Windows.Forms.Button();
+			cmdNew = new System.Windows.Forms.Button();
+			tabCompat = new System.Windows.Forms.TabControl();
+			tabFwd = new System.Windows.Forms.TabPage();
+			pnlFwdHeader = new System.Windows.Forms.Panel();
+			pnlFwdCompat = new System.Windows.Forms.Panel();
+			tabBack = new System.Windows.Forms.TabPage();
+			pnlBackHeader = new System.Windows.Forms.Panel();
+			pnlBackCompat = new System.Windows.Forms.Panel();
+			tabCompat.SuspendLayout();
+			tabFwd.SuspendLayout();
+			tabBack.SuspendLayout();
+			base.SuspendLayout();
+			cmdCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cmdCancel.Location = new System.Drawing.Point(767, 606);
+			cmdCancel.Name = "cmdCancel";
+			cmdCancel.Size = new System.Drawing.Size(125, 55);
+			cmdCancel.TabIndex = 28;
+			cmdCancel.Text = "&Cancel";
+			cmdCancel.UseVisualStyleBackColor = true;
+			cmdCancel.Click += new System.EventHandler(cmdCancel_Click);
+			cmdExit.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cmdExit.Location = new System.Drawing.Point(618, 606);
+			cmdExit.Name = "cmdExit";
+			cmdExit.Size = new System.Drawing.Size(125, 55);
+			cmdExit.TabIndex = 27;
+			cmdExit.Text = "Save && E&xit";
+			cmdExit.UseVisualStyleBackColor = true;
+			cmdExit.Click += new System.EventHandler(cmdExit_Click);
+			cmdDelete.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cmdDelete.Location = new System.Drawing.Point(215, 606);
+			cmdDelete.Name = "cmdDelete";
+			cmdDelete.Size = new System.Drawing.Size(115, 55);
+			cmdDelete.TabIndex = 33;
+			cmdDelete.Text = "&Delete";
+			cmdDelete.UseVisualStyleBackColor = true;
+			cmdDelete.Click += new System.EventHandler(cmdDelete_Click);
+			cmdNew.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			cmdNew.Location = new System.Drawing.Point(52, 606);
+			cmdNew.Name = "cmdNew";
+			cmdNew.Size = new System.Drawing.Size(115, 55);
+			cmdNew.TabIndex = 32;
+			cmdNew.Text = "&New";
+			cmdNew.UseVisualStyleBackColor = true;
+			cmdNew.Click += new System.EventHandler(cmdNew_Click);
+			tabCompat.Controls.Add(tabFwd);
+			tabCompat.Controls.Add(tabBack);
+			tabCompat.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			tabCompat.Location = new System.Drawing.Point(0, 3);
+			tabCompat.Name = "tabCompat";
+			tabCompat.SelectedIndex = 0;
+			tabCompat.Size = new System.Drawing.Size(964, 597);
+			tabCompat.TabIndex = 34;
+			tabFwd.Controls.Add(pnlFwdHeader);
+			tabFwd.Controls.Add(pnlFwdCompat);
+			tabFwd.Location = new System.Drawing.Point(4, 29);
+			tabFwd.Name = "tabFwd";
+			tabFwd.Padding = new System.Windows.Forms.Padding(3);
+			tabFwd.Size = new System.Drawing.Size(956, 564);
+			tabFwd.TabIndex = 0;
+			tabFwd.Text = "Forward";
+			tabFwd.UseVisualStyleBackColor = true;
+			pnlFwdHeader.Location = new System.Drawing.Point(7, 12);
+			pnlFwdHeader.Name = "pnlFwdHeader";
+			pnlFwdHeader.Size = new System.Drawing.Size(943, 34);
+			pnlFwdHeader.TabIndex = 31;
+			pnlFwdCompat.AutoScroll = true;
+			pnlFwdCompat.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			pnlFwdCompat.Location = new System.Drawing.Point(7, 46);
+			pnlFwdCompat.Name = "pnlFwdCompat";
+			pnlFwdCompat.Size = new System.Drawing.Size(943, 514);
+			pnlFwdCompat.TabIndex = 30;
+			tabBack.Controls.Add(pnlBackHeader);
+			tabBack.Controls.Add(pnlBackCompat);
+			tabBack.Location = new System.Drawing.Point(4, 29);
+			tabBack.Name = "tabBack";
+			tabBack.Padding = new System.Windows.Forms.Padding(3);
+			tabBack.Size = new System.Drawing.Size(956, 564);
+			tabBack.TabIndex = 1;
+			tabBack.Text = "Backward";
+			tabBack.UseVisualStyleBackColor = true;
+			pnlBackHeader.Location = new System.Drawing.Point(7, 9);
+			pnlBackHeader.Name = "pnlBackHeader";
+			pnlBackHeader.Size = new System.Drawing.Size(943, 34);
+			pnlBackHeader.TabIndex = 33;
+			pnlBackCompat.AutoScroll = true;
+			pnlBackCompat.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+			pnlBackCompat.Location = new System.Drawing.Point(7, 43);
+			pnlBackCompat.Name = "pnlBackCompat";
+			pnlBackCompat.Size = new System.Drawing.Size(943, 515);
+			pnlBackCompat.TabIndex = 32;
+			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
+			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			base.ClientSize = new System.Drawing.Size(967, 669);
+			base.ControlBox = false;
+			base.Controls.Add(tabCompat);
+			base.Controls.Add(cmdDelete);
+			base.Controls.Add(cmdNew);
+			base.Controls.Add(cmdCancel);
+			base.Controls.Add(cmdExit);
+			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
+			base.MaximizeBox = false;
+			base.MinimizeBox = false;
+			base.Name = "frmCompat";
+			base.ShowInTaskbar = false;
+			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			Text = "Compatibility";
+			base.TopMost = true;
+			base.Load += new System.EventHandler(frmCompat_Load);
+			tabCompat.ResumeLayout(false);
+			tabFwd.ResumeLayout(false);
+			tabBack.ResumeLayout(false);
+			base.ResumeLayout(false);
+		}
+	}
+}
