@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using PwRcv;
 using System.Runtime.InteropServices;
 using System.Data.OleDb;
 using System.Windows.Forms;

@@ -3,7 +3,6 @@ using System.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
-using Repicking;
 using System.Data;
 using System.Data.OleDb;
 using System.IO;
@@ -19,6 +18,13 @@ namespace Mentor
 	public const int MAX_CBITS = 480;              //max control bits for array
 
 	public const int NUMBER_OF_EXTRA_CAMERAS = 6;
+
+    // indexes into Constants
+    public enum ConstantValues { Language = 7 };
+    public enum Constant { cPhMeters = 43 };
+
+    // values of PulseFlow
+    public static class ArchiveOptions { public const byte eNoPulseFlow = 0; }
 
 
 
@@ -1087,6 +1093,10 @@ namespace Mentor
 
         MyDB.CloseDB();
     }
+
+     public static void SendModuleConfig()
+     {
+     }
 
      public static void Read()
     {

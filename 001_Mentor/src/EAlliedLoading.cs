@@ -5,6 +5,10 @@ namespace Mentor
 
     public static class EAlliedLoading
     {
+        public static void Update()
+        {
+        }
+
         /// <summary>
         /// Pack = 1 keeps the layout free of padding for the native library: seven ushorts, 14
         /// bytes.

@@ -5,6 +5,10 @@ namespace Mentor
 
     public static class EChemical
     {
+        public static void SendEChemData()
+        {
+        }
+
         [DllImport("datapass.dll")]
         private static extern Int32 WriteChemData(ref ChemInjectStruct ChemData, Int32 size);
         [DllImport("datapass.dll")]

@@ -45,6 +45,7 @@ namespace Mentor
         public enum ConfigMenuItems { Language, Hardware, Functions, Inputs, PhMeters, ModValves, RemoteDisp, Flow, Interpret, DFChem, SteamDisinf };
         public static string[] ProgramMenu = new String[NUM_OF_PROGRAM_MENU_ITEMS];     // use the enum ProgramMenuItems for the index into the array
         public enum ProgramMenuItems { Formulas, Chemicals, Templates, All, Classes, ChemFlowRate, FirstDosing, AutoEmpty, Compat };
+        public enum Menus { AllForulmas = ProgramMenuItems.Chemicals };
         public static string[] IOMenu = new String[NUM_OF_IO_MENU_ITEMS];               // use the enum IOMenuItems for the index into the array
         public enum IOMenuItems { StdIO, ModIO, AlliedWt, DataPass, ElectronicAllied, FlowMeters, ModValve, ManualInject,MoveData };
         public static string[] StatsMenu = new String[NUM_OF_STATS_MENU_ITEMS];         // use the enum StatsMenuItems for the index into the array

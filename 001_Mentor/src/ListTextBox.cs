@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
+namespace Mentor {
+
 /// <summary>
 /// Read-only text box that opens a pick list on click. DisplayedText, ReturnedValues and List must
 /// each hold at least NumberOfItems entries, matched by index: Text shows DisplayedText[i] and
@@ -381,5 +383,6 @@ get
 	{
 		return ListIndex;
 	}
+}
 }
 }

@@ -11,8 +11,6 @@ using System.Xml.Linq;
 using AxAXISMEDIACONTROLLib;
 using Ionic.Zip;
 using System.ServiceModel;
-using Mentor.prodservice;
-using System.Diagnostics.Eventing.Reader;
 using System.Data.SqlClient;
 
 namespace Mentor

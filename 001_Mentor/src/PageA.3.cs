@@ -633,11 +633,11 @@ namespace Mentor
 
                 // The message checks PutAHole first, because EmptyCommanded is also true for a
                 // bad-load hole.
-                if (PutAHole) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.EmptyStrings.BadLoadHole];
-                else if (EmptyCommanded || UserEmptyCommanded[0] || UserEmptyCommanded[1] || UserEmptyCommanded[2]) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.EmptyStrings.VacuumChangeEmpty];
-                else if (PurgeCommanded) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.EmptyStrings.PurgeEmpty];
-                else if (CondPurgeCommanded) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.EmptyStrings.CondPurgeEmpty];
-                else if (AltPFPurgeCommanded) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.EmptyStrings.AltPFPurgeEmpty];
+                if (PutAHole) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.InsertEmptyCauses.EmptyInput];
+                else if (EmptyCommanded || UserEmptyCommanded[0] || UserEmptyCommanded[1] || UserEmptyCommanded[2]) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.InsertEmptyCauses.AutoEmpty];
+                else if (PurgeCommanded) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.InsertEmptyCauses.AutoPurge];
+                else if (CondPurgeCommanded) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.InsertEmptyCauses.ConductivityPurge];
+                else if (AltPFPurgeCommanded) InsertEmptyText = Language.InsertEmptyMessages[(int)Language.InsertEmptyCauses.AltPFPurge];
                 else InsertEmptyText = "";
             }
 

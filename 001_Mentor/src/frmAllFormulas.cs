@@ -1,4 +1,4 @@
-using Mentor.Security;
+using static Mentor.Security;
 using System;
 using System.Collections;
 using System.Collections.Generic;

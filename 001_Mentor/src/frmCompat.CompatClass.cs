@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Mentor.Properties;
-using Mentor.Involutes;
 
 namespace Mentor
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Ionic.Zip;
 
 
-using CFG;
 
 namespace Mentor
 {

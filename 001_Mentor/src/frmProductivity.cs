@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using System.Data.OleDb;
 
-using CFG;
-using Com.CBW;
 
 namespace Mentor
 {
