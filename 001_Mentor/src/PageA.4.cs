@@ -880,6 +880,7 @@ namespace Mentor
                         break;
                 }
             }
+            if ((Config.hconfig.RemEffDisplay & 0x01) != 0) RemoteEfficiencyDisplay.SendEfficiency((UInt16)(ProdData.Efficiency() * 10));
             if (CBWData.DiagnosticsEnabled)
             {
                 lblRetriesNum.Text = ProcComm.GetRetries().ToString();
