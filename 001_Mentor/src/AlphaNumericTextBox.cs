@@ -123,8 +123,6 @@ txtEntry.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.D
 txtEntry.Location = new System.Drawing.Point(4, 4);
 txtEntry.Name = "txtEntry";
 txtEntry.Size = new System.Drawing.Size(436, 29);
-txtEntry.ReadOnly = true;
-txtEntry.BackColor = Color.White;
 Controls.Add(txtEntry);
 
 // four rows of ten keys, then a row with Shift, Space and <-
@@ -188,6 +186,8 @@ Controls.Add(cmdOK);
 Controls.Add(cmdCancel);
 
 ClientSize = new System.Drawing.Size(444, 308);
+AcceptButton = cmdOK;
+CancelButton = cmdCancel;
 
 ResumeLayout(false);
 }

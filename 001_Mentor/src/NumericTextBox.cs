@@ -128,6 +128,9 @@ private void cmdOK_Click(object sender, EventArgs e)
 // values stay as they were.
 NumBox.Text = lblEntry.Text;
 Close();
+// Raises LostFocus on the text box so its handlers run after an entry, as ListTextBox does after
+// a pick.
+NumBox.InvokeLostFocus(NumBox, e);
 }
 
 private void CreateControls()
