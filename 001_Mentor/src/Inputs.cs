@@ -5,8 +5,7 @@ namespace Mentor
     /// <summary>
     /// The op codes of a module input (Inputs.[Op Code]) for frmConfigInputs' pick list, and the
     /// standard and direct inputs for frmStdIO. Op codes 1 and 2 raise the input's user error
-    /// message, with the input on (1) or off (2) (frmConfigInputs builds UserErrors from them);
-    /// 0 only shows the input.
+    /// message, with the input on (1) or off (2) (frmConfigInputs builds UserErrors from them).
     /// </summary>
     public static class Inputs
     {
@@ -30,7 +29,6 @@ namespace Mentor
                 Codes[i] = i.ToString();
                 OpCodeDescriptions[i] = "Op Code " + Codes[i];
             }
-            OpCodeDescriptions[0] = "Input Only";
             OpCodeDescriptions[1] = "User Error When On";
             OpCodeDescriptions[2] = "User Error When Off";
         }

@@ -32,7 +32,6 @@ namespace Mentor
                 Codes[i] = CodeValueMap[i].ToString();
                 OpCodeDescriptions[i] = "Op Code " + Codes[i];
             }
-            OpCodeDescriptions[0] = "Standard Output";
             OpCodeDescriptions[6] = "Chemical";
             OpCodeDescriptions[8] = "Modulating Valve With Flow Meter";
             OpCodeDescriptions[NUM_OF_OP_CODES - 1] = "Modulating Valve";
