@@ -1094,8 +1094,35 @@ namespace Mentor
         MyDB.CloseDB();
     }
 
-     public static void SendModuleConfig()
+     /// <summary>
+     /// Sends one ModDataStruct per module: its number of cbits (CbitTable), the counts per
+     /// unit of its two flow meters and the input numbers of its user error inputs (InputTable
+     /// op codes 1 and 2, bit 15 set for a signal-only input).
+     /// </summary>
+     public static unsafe void SendModuleConfig()
      {
+        OleDbCommand MyCommand = new OleDbCommand();
+        OleDbDataReader MyReader;
+        clsMilanexDB MyDB = new clsMilanexDB();
+        byte[] data = new byte[hconfig.NumOfModules * sizeof(ModDataStruct)];
+
+        MyDB.OpenDB();
+        for (int mod = 0; mod < hconfig.NumOfModules; mod++)
+        {
+            ModDataStruct md = new ModDataStruct();
+            MyReader = MyDB.OpenQuery(MyCommand, "SELECT COUNT(*) FROM CbitTable WHERE ([Module Number]=@mod);", new string[] { "@mod" }, new object[] { mod + 1 });
+            if (MyReader.Read()) md.NumOfCbits = (UInt16)MyDB.GetInt(MyReader, 0);
+            MyReader.Close();
+            md.CPG0 = FlowMeter0CPG[mod];
+            md.CPG1 = FlowMeter1CPG[mod];
+            MyReader = MyDB.OpenQuery(MyCommand, "SELECT [Number], [Op Code] FROM InputTable WHERE (([Op Code]=1 OR [Op Code]=2) AND [Module Number]=@mod) ORDER BY [Input Number];", new string[] { "@mod" }, new object[] { mod + 1 });
+            for (int i = 0; i < 10 && MyReader.Read(); i++)
+                md.UserError[i] = (UInt16)(MyDB.GetInt(MyReader, 0) | (MyDB.GetInt(MyReader, 1) == 1 ? 0x8000 : 0));
+            MyReader.Close();
+            ProcComm.ToBytes(md).CopyTo(data, mod * sizeof(ModDataStruct));
+        }
+        MyDB.CloseDB();
+        ProcComm.Transact(ProcComm.MODULE_CONFIG, data);
      }
 
      public static void Read()

@@ -5,8 +5,41 @@ namespace Mentor
 
     public static class EAlliedLoading
     {
+        /// <summary>
+        /// Takes the bag the loader has ready (formula, customer, weight) and tells the loader
+        /// when to drop it and whether the belt is loaded. With electronic discharge the bag at
+        /// the post-wash position is passed on.
+        /// </summary>
         public static void Update()
         {
+            ushort[] load = new ushort[Marshal.SizeOf(typeof(EAlliedDataStruct)) / 2];
+
+            BagReady = ReadBagReady() != 0;
+            if (BagReady)
+            {
+                ReadLoadData(ref load[0], load.Length * 2);
+                Formula = load[1];
+                Customer = load[2];
+                Weight = load[3];
+            }
+            WriteDropBag(CBWData.GettingReadyToLoad() ? 1 : 0);
+            WriteEyeBlocked(CBWData.IntermediateBeltIsLoaded() ? 1 : 0);
+
+            if (Config.EDisch != 0)
+            {
+                int pos = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + Config.IntermediateBelt;
+                CakeData.PostWashDataStruct pwd;
+                EAlliedDataOutStruct o = new EAlliedDataOutStruct();
+                CakeData.GetPostWashData(CakeData.GetFormula(pos), CakeData.GetWeight(pos), out pwd);
+                o.Formula = CakeData.GetFormula(pos);
+                o.Customer = CakeData.GetCustomer(pos);
+                o.Weight = CakeData.GetWeight(pos);
+                o.Drycode = pwd.Drycode;
+                o.ExtCode = pwd.ExtractCode;
+                o.Destination = pwd.Destination;
+                o.Goods = CakeData.GetGoods(pos);
+                WriteDischData(ref o, Marshal.SizeOf(o));
+            }
         }
 
         /// <summary>

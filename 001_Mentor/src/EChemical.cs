@@ -5,8 +5,21 @@ namespace Mentor
 
     public static class EChemical
     {
+        /// <summary>
+        /// After a transfer, tells the chemical injection system what each module now holds.
+        /// </summary>
         public static void SendEChemData()
         {
+            if (Config.EChem == 0) return;
+            for (int i = 0; i < Config.hconfig.NumOfModules; i++)
+            {
+                ChemInjectStruct chem = new ChemInjectStruct();
+                chem.module = (ushort)(i + 1);
+                chem.formula = CakeData.GetFormula(Config.FirstModule + i);
+                chem.weight = CakeData.GetWeight(Config.FirstModule + i);
+                chem.loaded = (ushort)(CakeData.IsEmpty(Config.FirstModule + i) ? 0 : 1);
+                WriteChemData(ref chem, Marshal.SizeOf(chem));
+            }
         }
 
         [DllImport("datapass.dll")]
