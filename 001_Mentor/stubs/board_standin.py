@@ -94,7 +94,7 @@ def handle(cmd, d, outdir):
         elif cmd == 0x03 and len(d) >= 2:
             data[TOTALHOLES], data[EMPTYCOUNTS] = d[0] + d[1], 0
         elif cmd == 0x16:
-            return b"5.20.2b"
+            return b"24.10a"
         elif cmd == 0x17:
             state["name"], state["file"] = d.decode("ascii", "replace"), bytearray()
         elif cmd == 0x18 and state["file"] is not None:
