@@ -384,6 +384,7 @@ namespace Mentor
             // Set before the save so anything running during shutdown can see that the form is
             // closing.
             this.ShuttingDown = true;
+            this.KeepTalking = false;
             CakeData.SaveCakeData();
         }
         /// <summary>
