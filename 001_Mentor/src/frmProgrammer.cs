@@ -621,7 +621,9 @@ namespace Mentor
         private void cmdShortcut1_Click(object sender, EventArgs e)
         {
             string IP;
-            IP = "cbw8.example";
+            clsProgrammerSetup Setup = new clsProgrammerSetup();
+            Setup.ReadSetup();
+            IP = Setup.MentorPCName[0];
 
             // Must come before OpenDatabase, because the path below is an administrative share on
             // the remote machine and is reached only with the impersonated credentials.
