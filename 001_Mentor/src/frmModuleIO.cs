@@ -116,9 +116,17 @@ namespace Mentor
             Mentor.Cbits.ReadStandardOutputs();
             Mentor.Inputs.ReadStdAndDirectInputs();
             for (int i = 0; i < OutNum.Length; i++)
-                SetPicture(pnlOutputs, i, Mentor.Cbits.relay[OutNum[i] - 1], true);
+                SetPicture(pnlOutputs, i, State(Mentor.Cbits.relay, OutNum[i] - 1), true);
             for (int i = 0; i < InNum.Length; i++)
-                SetPicture(pnlInputs, i, Mentor.Inputs.contact[InNum[i] - 1], false);
+                SetPicture(pnlInputs, i, State(Mentor.Inputs.contact, InNum[i] - 1), false);
+        }
+
+        /// <summary>
+        /// Points outside the tables the board link keeps show as off.
+        /// </summary>
+        private static byte State(byte[] table, int index)
+        {
+            return (index >= 0 && index < table.Length) ? table[index] : (byte)0;
         }
 
         private void SetPicture(Panel host, int io, byte state, bool Output)
