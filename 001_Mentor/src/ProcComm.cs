@@ -12,8 +12,9 @@ namespace Mentor
     /// add up to 0. The board answers each frame with a frame of the same command (its data is
     /// the reply, empty for plain commands) or with NAK (0x15) when the LRC it got was wrong.
     /// A NAK, a reply with a wrong LRC and no reply within TIMEOUT_MS are each counted and the
-    /// frame is sent again, up to MAX_TRIES times in all. In Simulator mode no port is opened:
-    /// the link reports open, takes every command and answers reads with zeros.
+    /// frame is sent again, up to MAX_TRIES times in all. Once ShuttingDown is set nothing more is
+    /// sent. In Simulator mode no port is opened: the link reports open and takes every command
+    /// with an empty answer, and CBWData.Read runs the program's own RotationSimulator.
     /// </summary>
     public static class ProcComm
     {
@@ -115,7 +116,7 @@ namespace Mentor
             if (data == null) data = new byte[0];
             lock (LinkLock)
             {
-                if (!IsOpen || (ShuttingDown && cmd != READ_DATA)) return null;
+                if (!IsOpen || ShuttingDown) return null;
                 if (Simulator) return new byte[0];
 
                 byte[] frame = new byte[data.Length + 5];

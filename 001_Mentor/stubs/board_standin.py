@@ -110,6 +110,8 @@ def handle(cmd, d, outdir):
             return bytes(128)
         elif cmd == 0x33:
             return bytes(8)
+        elif cmd == 0x35:
+            return bytes(18)
         elif cmd == 0x0D:
             return bytes(4)
         elif cmd == 0x0E:

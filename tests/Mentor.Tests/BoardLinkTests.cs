@@ -103,12 +103,15 @@ namespace Mentor.Tests
             typeof(PageA).GetField("InsertEmptyText", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, "");
             FieldInfo keepTalking = typeof(PageA).GetField("KeepTalking", BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             keepTalking.SetValue(page, true);
-            Thread comm = new Thread(() => Call(page, "CommThread"));
+            Exception error = null;
+            Thread comm = new Thread(() => { try { Call(page, "CommThread"); } catch (Exception e) { error = e; } });
+            comm.IsBackground = true;
             comm.Start();
             try
             {
                 RunCBW.Start();
-                for (int i = 0; i < 100 && ProdData.Transfers == 0; i++) Thread.Sleep(200);
+                for (int i = 0; i < 100 && ProdData.Transfers == 0 && error == null; i++) Thread.Sleep(200);
+                Assert.True(error == null, error == null ? "" : error.InnerException.ToString());
                 Assert.Equal(1, ProdData.Transfers);
                 Assert.Equal(7, CakeData.GetFormula(2));
                 Assert.Equal(3, CakeData.GetCustomer(2));
