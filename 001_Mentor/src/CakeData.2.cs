@@ -83,11 +83,12 @@ namespace Mentor
         }
 
         /// <summary>
-        /// The Conwa contact moves the on-deck bag (position 0) onto the intermediate belt.
+        /// The Conwa contact advances the bags ahead of the modules (storage and intermediate
+        /// belt) one position; the modules keep theirs. Position 0 keeps its data.
         /// </summary>
         public static void TransferTheConwa()
         {
-            Move(0, Config.IntermediateBeltPosition);
+            for (int pos = Config.FirstModule - 1; pos > 0; pos--) Move(pos - 1, pos);
         }
 
         static readonly string[] Fields = { "Formula", "Goods", "Cust", "Wt", "Employee", "BatchNum", "ExtraData" };
