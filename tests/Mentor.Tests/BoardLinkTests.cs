@@ -25,7 +25,12 @@ namespace Mentor.Tests
         {
             ProcComm.Close();
             ProcComm.ShuttingDown = false;
-            dir = TestInstall.Create();
+            // A fresh install folder with fresh copies of the databases the build makes
+            dir = Path.Combine(Path.GetTempPath(), "mentor-board-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                if (f.EndsWith(".mdb") || f.EndsWith(".db")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            Config.InstallDir = dir;
             Environment.CurrentDirectory = dir;
             Config.SimulatorMode = false;
             CBWData.StartSimulator = false;
