@@ -63,15 +63,7 @@ namespace System.Data.SqlClient
             if (ShimConn == null || ShimConn.State != ConnectionState.Open) throw new InvalidOperationException("The connection is not open.");
             string file = SqlConnection.DatabaseFile(m.Groups[1].Value);
             if (File.Exists(file)) throw new InvalidOperationException("Database '" + m.Groups[1].Value + "' already exists.");
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + file))
-            {
-                c.Open();
-                using (SqliteCommand cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = "PRAGMA journal_mode=WAL;";
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + file + ";Journal Mode=WAL")) c.Open();
             return -1;
         }
     }

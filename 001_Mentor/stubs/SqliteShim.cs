@@ -55,13 +55,8 @@ namespace Mentor
         /// <summary>Opens an existing SQLite file; several connections (threads too) share it, so WAL and a busy wait.</summary>
         public static SqliteConnection Open(string file)
         {
-            SqliteConnection c = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True");
+            SqliteConnection c = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True;Journal Mode=WAL");
             c.Open();
-            using (SqliteCommand cmd = c.CreateCommand())
-            {
-                cmd.CommandText = "PRAGMA busy_timeout=10000; PRAGMA journal_mode=WAL;";
-                cmd.ExecuteNonQuery();
-            }
             return c;
         }
 
@@ -136,7 +131,7 @@ namespace Mentor
     public abstract class ShimConnection : IDisposable
     {
         internal SqliteConnection Conn;
-        internal readonly List<SqliteDataReader> Readers = new List<SqliteDataReader>();
+        internal readonly List<ShimReader> Readers = new List<ShimReader>();
         public string ConnectionString { get; set; }
         public ConnectionState State { get { return Conn != null || ServerOpen ? ConnectionState.Open : ConnectionState.Closed; } }
         internal bool ServerOpen;
@@ -153,11 +148,9 @@ namespace Mentor
         {
             if (Conn != null)
             {
-                lock (Readers)
-                {
-                    foreach (SqliteDataReader r in Readers) r.Close();
-                    Readers.Clear();
-                }
+                ShimReader[] open;
+                lock (Readers) open = Readers.ToArray();
+                foreach (ShimReader r in open) r.Close();
                 Conn.Close();
                 Conn.Dispose();
             }
@@ -196,13 +189,6 @@ namespace Mentor
             using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteScalar();
         }
 
-        internal SqliteDataReader Reader()
-        {
-            SqliteDataReader r = Sqlite().ExecuteReader();
-            lock (ShimConn.Readers) ShimConn.Readers.Add(r);
-            return r;
-        }
-
         public void Dispose() { }
     }
 
@@ -233,9 +219,16 @@ namespace Mentor
     public abstract class ShimReader : IDisposable
     {
         internal SqliteDataReader R;
-        ShimConnection owner;
+        readonly SqliteCommand cmd;
+        readonly ShimConnection owner;
 
-        internal ShimReader(ShimCommand cmd) { R = cmd.Reader(); owner = cmd.ShimConn; }
+        internal ShimReader(ShimCommand c)
+        {
+            cmd = c.Sqlite();
+            R = cmd.ExecuteReader();
+            owner = c.ShimConn;
+            lock (owner.Readers) owner.Readers.Add(this);
+        }
 
         public bool Read() { return R.Read(); }
         public bool HasRows { get { return R.HasRows; } }
@@ -259,10 +252,12 @@ namespace Mentor
         public decimal GetDecimal(int i) { return R.GetDecimal(i); }
         public DateTime GetDateTime(int i) { return R.GetDateTime(i); }
 
+        /// <summary>Also ends the statement, so that closing the connection closes the file.</summary>
         public void Close()
         {
             R.Close();
-            lock (owner.Readers) owner.Readers.Remove(R);
+            cmd.Dispose();
+            lock (owner.Readers) owner.Readers.Remove(this);
         }
 
         public void Dispose() { Close(); }
