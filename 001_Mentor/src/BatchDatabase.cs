@@ -70,7 +70,7 @@ namespace Mentor
 
 		public SqlDataReader Query(SqlCommand cmd, string SQLStatement)
 		{
-			cmd = DBConn.CreateCommand();
+			cmd.Connection = DBConn;
 			cmd.CommandText = SQLStatement;
 			SqlDataReader rdr = cmd.ExecuteReader();
 

@@ -302,7 +302,7 @@ namespace Mentor {
 
             // Create a new instance of the Jet Replication Object.
             object objJetEngine = Activator.CreateInstance(
-                Type.GetTypeFromProgID("JRO.JetEngine"));
+                typeof(JRO.JetEngine));
 
             // Compose the connection strings for the CompactDatabase method.
             object[] Parameters = new Object[2];
@@ -316,8 +316,7 @@ namespace Mentor {
             // Compact using the overloaded CompactDatabase method,
             //  old MDB, new MDB, connection to new MDB, database version.
             try {
-                // JRO is called through reflection on the COM object, so no interop reference is
-                // needed.
+                // JRO is called through reflection, so no interop reference is needed.
                 objJetEngine.GetType().InvokeMember("CompactDatabase",
                     System.Reflection.BindingFlags.InvokeMethod, null,
                     objJetEngine, oParams);
@@ -330,7 +329,6 @@ namespace Mentor {
             }
 
             // Release references and clean up.
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(objJetEngine);
             objJetEngine = null;
         }
 

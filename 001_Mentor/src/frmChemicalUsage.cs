@@ -76,12 +76,9 @@ namespace Mentor
                 // for it.
                 if (numdone > 0) addSeries = false; else addSeries = true;
                 chemName = dr.GetString(0);
-                // Cleared each pass so only one value is bound. OLE DB binds by position to '?',
-                // so the parameter name is not used.
-                selcmd2.Parameters.Clear();
-                selcmd2.Parameters.AddWithValue("@ChemName", chemName);
+                // OLE DB binds by position to '?', so the parameter name is not used.
                 dr2 = mdb.OpenQuery(selcmd2, "SELECT [Module Number], [Total Units] FROM ChemicalTimers " +
-                    "WHERE [Chemical Name]=? ORDER BY [Module Number];");
+                    "WHERE [Chemical Name]=? ORDER BY [Module Number];", new string[] { "@ChemName" }, new object[] { chemName });
                 while (dr2.Read())
                 {
                     modnum = dr2.GetInt32(0);
