@@ -7,18 +7,21 @@ using System.Windows.Forms;
 namespace Mentor
 {
     /// <summary>
-    /// Edits the FirstDosing table ([Module], [MaxDose]): per module, the most a first dose may be,
-    /// as a multiple of the normal dose. 0 or no row means no first dosing there. The help text
-    /// above the table explains it.
+    /// Edits the FirstDosing table ([Cbit Name], [Module Number], [Cbit Number], [Maximum], [ID]):
+    /// for each chemical with first dosing (a 1 or 2 in the C column of the function page), the
+    /// most a first dose may be, as a multiple of the normal dose. 0 means no first dosing. The
+    /// help text above the table explains it.
     /// </summary>
     public class frmFirstDosing : Form
     {
-        private readonly List<NumericTextBox> MaxDoses = new List<NumericTextBox>();
+        private readonly List<Panel> Chemicals = new List<Panel>();
         private bool DataChanged;
         private Label lblHelp;
+        private Label lblChemical;
         private Label lblModule;
+        private Label lblBit;
         private Label lblMax;
-        private Panel pnlModules;
+        private Panel pnlChemicals;
         private Button cmdExit;
         private Button cmdCancel;
         private System.ComponentModel.IContainer components = null;
@@ -32,39 +35,62 @@ namespace Mentor
         {
             clsMilanexDB DB = new clsMilanexDB();
             OleDbCommand cmd = new OleDbCommand();
+            OleDbCommand cmd2 = new OleDbCommand();
 
             DB.OpenDB();
-            for (int module = 1; module <= Config.hconfig.NumOfModules; module++)
+            OleDbDataReader reader = DB.OpenQuery(cmd, "SELECT [Cbit Name], [Module Number], [Cbit Number] FROM CbitTable " +
+                "WHERE [Op Code] = 6 AND [Compatible] IN (1, 2) ORDER BY [Module Number], [Cbit Number]");
+            while (reader.Read())
             {
-                int MaxDose = 0;
-                OleDbDataReader reader = DB.OpenQuery(cmd, "SELECT [MaxDose] FROM FirstDosing WHERE [Module] = @p0",
-                    new string[] { "@p0" }, new object[] { module });
-                if (reader.Read())
-                    MaxDose = DB.GetInt(reader, 0);
-                reader.Close();
+                double Maximum = 0;
+                OleDbDataReader reader2 = DB.OpenQuery(cmd2, "SELECT [Maximum] FROM FirstDosing WHERE [Module Number] = @p0 AND [Cbit Number] = @p1",
+                    new string[] { "@p0", "@p1" }, new object[] { DB.GetInt(reader, 1), DB.GetInt(reader, 2) });
+                if (reader2.Read())
+                    Maximum = DB.GetDouble(reader2, 0);
+                reader2.Close();
 
-                Label lbl = new Label();
-                pnlModules.Controls.Add(lbl);
-                lbl.SetBounds(1, (module - 1) * 30 + 1, 100, 26);
-                lbl.BackColor = Color.LightBlue;
-                lbl.BorderStyle = BorderStyle.Fixed3D;
-                lbl.Font = new Font(lbl.Font.FontFamily, 12, lbl.Font.Style);
-                lbl.Text = module.ToString();
-                lbl.TextAlign = ContentAlignment.MiddleCenter;
+                Panel row = new Panel();
+                pnlChemicals.Controls.Add(row);
+                row.SetBounds(0, Chemicals.Count * 30, 490, 30);
+                row.BorderStyle = BorderStyle.FixedSingle;
+                row.BackColor = Color.Silver;
+                Chemicals.Add(row);
+
+                // Name, module and bit labels, then the maximum, in the columns of the header.
+                string name = "";
+                try
+                {
+                    name = reader.GetString(0);
+                }
+                catch { }
+                string[] texts = { name, DB.GetInt(reader, 1).ToString(), DB.GetInt(reader, 2).ToString() };
+                int[] lefts = { 1, 241, 341 };
+                int[] widths = { 240, 100, 46 };
+                for (int i = 0; i < 3; i++)
+                {
+                    Label lbl = new Label();
+                    row.Controls.Add(lbl);
+                    lbl.SetBounds(lefts[i], 1, widths[i] - 1, 26);
+                    lbl.BackColor = Color.LightBlue;
+                    lbl.Font = new Font(lbl.Font.FontFamily, 12, lbl.Font.Style);
+                    lbl.Text = texts[i];
+                    lbl.TextAlign = i == 0 ? ContentAlignment.MiddleLeft : ContentAlignment.MiddleCenter;
+                }
 
                 NumericTextBox txt = new NumericTextBox();
-                pnlModules.Controls.Add(txt);
-                txt.SetBounds(102, (module - 1) * 30 + 1, 100, 26);
+                row.Controls.Add(txt);
+                txt.SetBounds(387, 1, 100, 26);
                 txt.MaximumValue = 99;
+                txt.AllowDecimalValues = true;
                 txt.BackColor = Color.Beige;
-                txt.Font = lbl.Font;
-                txt.Text = MaxDose.ToString();
+                txt.Font = new Font(txt.Font.FontFamily, 12, txt.Font.Style);
+                txt.Text = Maximum.ToString();
                 txt.TextAlign = HorizontalAlignment.Center;
                 txt.TextChanged += new EventHandler(Data_TextChanged);
                 if (Config.MildataMode)
                     txt.DisableNumberPad = true;
-                MaxDoses.Add(txt);
             }
+            reader.Close();
             DB.CloseDB();
 
             lblHelp.Text = Language.FirstDosingHelp();
@@ -83,16 +109,18 @@ namespace Mentor
         }
 
         /// <summary>
-        /// The table is rewritten to hold one row per module, as on screen.
+        /// The table is rewritten to hold one row per chemical, as on screen.
         /// </summary>
         private void SaveChanges()
         {
             clsMilanexDB DB = new clsMilanexDB();
             DB.OpenDB();
             DB.ExecuteQuery("DELETE FROM FirstDosing");
-            for (int i = 0; i < MaxDoses.Count; i++)
-                DB.ExecuteQuery("INSERT INTO FirstDosing ([Module], [MaxDose]) VALUES (@p0, @p1)",
-                    new string[] { "@p0", "@p1" }, new object[] { i + 1, MaxDoses[i].NumericValue });
+            for (int i = 0; i < Chemicals.Count; i++)
+                DB.ExecuteQuery("INSERT INTO FirstDosing ([Cbit Name], [Module Number], [Cbit Number], [Maximum], [ID]) VALUES (@p0, @p1, @p2, @p3, @p4)",
+                    new string[] { "@p0", "@p1", "@p2", "@p3", "@p4" },
+                    new object[] { Chemicals[i].Controls[0].Text, int.Parse(Chemicals[i].Controls[1].Text), int.Parse(Chemicals[i].Controls[2].Text),
+                        ((NumericTextBox)Chemicals[i].Controls[3]).DecimalValue, i });
             DB.CloseDB();
             DataChanged = false;
         }
@@ -129,9 +157,11 @@ namespace Mentor
         private void InitializeComponent()
         {
             this.lblHelp = new Label();
+            this.lblChemical = new Label();
             this.lblModule = new Label();
+            this.lblBit = new Label();
             this.lblMax = new Label();
-            this.pnlModules = new Panel();
+            this.pnlChemicals = new Panel();
             this.cmdExit = new Button();
             this.cmdCancel = new Button();
             this.SuspendLayout();
@@ -141,34 +171,52 @@ namespace Mentor
             this.lblHelp.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.lblHelp.Location = new Point(6, 6);
             this.lblHelp.Name = "lblHelp";
-            this.lblHelp.Size = new Size(420, 150);
+            this.lblHelp.Size = new Size(500, 110);
+            // 
+            // lblChemical
+            // 
+            this.lblChemical.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblChemical.Location = new Point(6, 120);
+            this.lblChemical.Name = "lblChemical";
+            this.lblChemical.Size = new Size(240, 16);
+            this.lblChemical.Text = "Chemical";
+            this.lblChemical.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // lblModule
             // 
             this.lblModule.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblModule.Location = new Point(6, 160);
+            this.lblModule.Location = new Point(246, 120);
             this.lblModule.Name = "lblModule";
             this.lblModule.Size = new Size(100, 16);
             this.lblModule.Text = "Module";
             this.lblModule.TextAlign = ContentAlignment.MiddleCenter;
             // 
+            // lblBit
+            // 
+            this.lblBit.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit.Location = new Point(346, 120);
+            this.lblBit.Name = "lblBit";
+            this.lblBit.Size = new Size(46, 16);
+            this.lblBit.Text = "Bit";
+            this.lblBit.TextAlign = ContentAlignment.MiddleCenter;
+            // 
             // lblMax
             // 
             this.lblMax.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblMax.Location = new Point(107, 160);
+            this.lblMax.Location = new Point(392, 120);
             this.lblMax.Name = "lblMax";
             this.lblMax.Size = new Size(100, 16);
             this.lblMax.Text = "Maximum";
             this.lblMax.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // pnlModules
+            // pnlChemicals
             // 
-            this.pnlModules.AutoScroll = true;
-            this.pnlModules.BorderStyle = BorderStyle.Fixed3D;
-            this.pnlModules.Location = new Point(6, 180);
-            this.pnlModules.Name = "pnlModules";
-            this.pnlModules.Size = new Size(230, 330);
-            this.pnlModules.TabIndex = 0;
+            this.pnlChemicals.AutoScroll = true;
+            this.pnlChemicals.BorderStyle = BorderStyle.Fixed3D;
+            this.pnlChemicals.Location = new Point(6, 140);
+            this.pnlChemicals.Name = "pnlChemicals";
+            this.pnlChemicals.Size = new Size(515, 370);
+            this.pnlChemicals.TabIndex = 0;
             // 
             // cmdExit
             // 
@@ -196,12 +244,14 @@ namespace Mentor
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(432, 580);
+            this.ClientSize = new Size(527, 580);
             this.ControlBox = false;
             this.Controls.Add(this.lblHelp);
+            this.Controls.Add(this.lblChemical);
             this.Controls.Add(this.lblModule);
+            this.Controls.Add(this.lblBit);
             this.Controls.Add(this.lblMax);
-            this.Controls.Add(this.pnlModules);
+            this.Controls.Add(this.pnlChemicals);
             this.Controls.Add(this.cmdExit);
             this.Controls.Add(this.cmdCancel);
             this.FormBorderStyle = FormBorderStyle.Fixed3D;
