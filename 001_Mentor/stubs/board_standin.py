@@ -106,12 +106,10 @@ def handle(cmd, d, outdir):
             state["file"] = None
         elif cmd == 0x30 and len(d) >= 2:
             return bytes(2 * (d[0] | d[1] << 8))
-        elif cmd in (0x31, 0x32, 0x34):
+        elif cmd in (0x31, 0x32):
             return bytes(128)
         elif cmd == 0x33:
             return bytes(8)
-        elif cmd == 0x35:
-            return bytes(18)
         elif cmd == 0x0D:
             return bytes(4)
         elif cmd == 0x0E:
