@@ -168,7 +168,8 @@ namespace Mentor
                     new string[] { "@f" }, new object[] { (int)CakeData.GetFormula(positions[p]) });
                 if (reader.Read())
                 {
-                    for (int i = 0; i < 9; i++) words[p * 9 + i] = (int)db.GetDouble(reader, i);
+                    // Module Change and the reversals are whole numbers, the rest amounts
+                    for (int i = 0; i < 9; i++) words[p * 9 + i] = (i == 0 || i > 6) ? db.GetInt(reader, i) : (int)db.GetDouble(reader, i);
                     if (p == 1)
                     {
                         xferRate = (byte)db.GetInt(reader, 0);

@@ -211,6 +211,44 @@ namespace Mentor.Tests
         }
 
         [Fact]
+        public void CbitTableIsRebuiltFromFunctionsAndEachModuleGetsItsFormulasCbitValues()
+        {
+            clsMilanexDB db = new clsMilanexDB();
+            db.OpenDB();
+            db.ExecuteQuery("INSERT INTO Functions ([Function Number], [Function Name], [Compatible], [Op Code], [Module 1 Cbit #], [Module 2 Cbit #]) VALUES (1, 'Soap', 0, 6, 3, 4);");
+            db.ExecuteQuery("INSERT INTO Cbits ([Formula Number], [Function Number], [Value Module 1], [Value Module 2]) VALUES (0, 1, 10, 11);");
+            db.ExecuteQuery("INSERT INTO Cbits ([Formula Number], [Function Number], [Value Module 1], [Value Module 2]) VALUES (7, 1, 25, 26);");
+            db.CloseDB();
+
+            Cbits.CreateCbitTable();
+            var rows = new List<string>();
+            using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(dir, "Milanex.mdb")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT [Module Number], [Cbit Number], [Cbit Name], [Op Code] FROM CbitTable ORDER BY [Module Number];";
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read()) rows.Add(reader[0] + " " + reader[1] + " " + reader[2] + " " + reader[3]);
+            }
+            Assert.Equal(new[] { "1 3 Soap 6", "2 4 Soap 6" }, rows);
+
+            // Module 1 holds formula 7 (its own row), module 2 formula 5 (the global row)
+            Config.SimulatorMode = true;
+            ProcComm.OpenPort(true);
+            Config.G1CBW = false;
+            Config.hconfig.NumOfStorage = 1;
+            Config.hconfig.NumOfModules = 2;
+            Config.IntermediateBelt = 0;
+            Config.FirstModule = 1;
+            CakeData.Cake = new CakeData.CakeDataStruct();
+            CakeData.SetFormula(1, 7);
+            CakeData.SetFormula(2, 5);
+            Cbits.SendDynamicCbitData();
+            Assert.Equal(25, Cbits.SaveCbitTimers[2]);
+            Assert.Equal(11, Cbits.SaveCbitTimers[3]);
+        }
+
+        [Fact]
         public void ProcessorUpdateSendsCbwBinToTheBoard()
         {
             StartBoard();
