@@ -153,22 +153,28 @@ def serve(fd, outdir):
 
 
 def keys():
-    for line in sys.stdin:
-        k = line.strip()
-        with lock:
-            if k == "s":
-                state["running"] = True
-            elif k == "k":
-                state["running"] = False
-            elif k == "e":
-                data[PAD] |= 0x02
-            elif k == "l":
-                state["badlrc"] += 1
-            elif k == "n":
-                state["mute"] += 1
-            elif k == "q":
-                state["socat"].terminate()
-                os._exit(0)
+    try:
+        for line in sys.stdin:
+            key(line.strip())
+    except OSError:          # started in the background of a terminal: no keys
+        pass
+
+
+def key(k):
+    with lock:
+        if k == "s":
+            state["running"] = True
+        elif k == "k":
+            state["running"] = False
+        elif k == "e":
+            data[PAD] |= 0x02
+        elif k == "l":
+            state["badlrc"] += 1
+        elif k == "n":
+            state["mute"] += 1
+        elif k == "q":
+            state["socat"].terminate()
+            os._exit(0)
 
 
 def main():
@@ -186,6 +192,7 @@ def main():
     while not (os.path.exists(link) and os.path.exists(board)):
         time.sleep(0.05)
     state["socat"] = socat
+    signal.signal(signal.SIGTTIN, signal.SIG_IGN)
     signal.signal(signal.SIGTERM, lambda *x: (socat.terminate(), os._exit(0)))
     fd = os.open(board, os.O_RDWR | os.O_NOCTTY)
     init_data()
