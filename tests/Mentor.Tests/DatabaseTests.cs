@@ -39,6 +39,15 @@ namespace Mentor.Tests
         }
 
         [Fact]
+        public void AMissingMainDatabaseIsReplacedByTheBackup()
+        {
+            string dir = TestInstall.Create();
+            File.Move(Path.Combine(dir, "Milanex.mdb"), Path.Combine(dir, "Backup.mdb"));
+            Assert.True(Security.VerifyPassword("Callelin", "mentor"));
+            Assert.True(File.Exists(Path.Combine(dir, "Milanex.mdb")));
+        }
+
+        [Fact]
         public void ConfigRoundTripsVersionIsCheckedAndTheDatabaseCompacts()
         {
             string dir = TestInstall.Create();
@@ -148,6 +157,9 @@ namespace Mentor.Tests
             ph.AddRecord(DateTime.Now.AddDays(-40), 1, 1, 1, 1, 1);
             ph.AddRecord(DateTime.Now, 70, 71, 72, 73, 74);
             ph.DeleteOldRecs();
+            ph.Close();
+            ph = new PhDatabase();
+            ph.Open();
             var r = ph.Query(null, "SELECT [Ph1], [Ph5] FROM Ph");
             Assert.True(r.Read());
             Assert.Equal(70, ph.GetInt(r, 0));
