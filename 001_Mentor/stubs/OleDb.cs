@@ -13,7 +13,6 @@ namespace System.Data.OleDb
     public class OleDbConnection : ShimConnection
     {
         public OleDbConnection() { }
-        public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
 
         public void Open()
         {

@@ -15,7 +15,6 @@ namespace System.Data.SqlClient
     public class SqlConnection : ShimConnection
     {
         public SqlConnection() { }
-        public SqlConnection(string connectionString) { ConnectionString = connectionString; }
 
         /// <summary>The file that holds database X.</summary>
         public static string DatabaseFile(string name)

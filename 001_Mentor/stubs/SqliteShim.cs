@@ -170,7 +170,7 @@ namespace Mentor
 
         protected ShimCommand(ShimParameters p) { Parameters = p; }
 
-        internal virtual SqliteCommand Sqlite()
+        internal SqliteCommand Sqlite()
         {
             if (ShimConn == null || ShimConn.Conn == null) throw new InvalidOperationException("The connection is not open.");
             SqliteCommand cmd = ShimConn.Conn.CreateCommand();
@@ -184,10 +184,6 @@ namespace Mentor
             using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteNonQuery();
         }
 
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteScalar();
-        }
 
         public void Dispose() { }
     }
@@ -201,8 +197,6 @@ namespace Mentor
         internal ShimParameters(bool byName) { this.byName = byName; }
 
         public void AddWithValue(string name, object value) { list.Add(new KeyValuePair<string, object>(name, value ?? DBNull.Value)); }
-        public void Clear() { list.Clear(); }
-        public int Count { get { return list.Count; } }
 
         internal void Bind(SqliteCommand cmd)
         {
@@ -231,16 +225,10 @@ namespace Mentor
         }
 
         public bool Read() { return R.Read(); }
-        public bool HasRows { get { return R.HasRows; } }
-        public bool IsClosed { get { return R.IsClosed; } }
         public int FieldCount { get { return R.FieldCount; } }
-        public object this[int i] { get { return R[i]; } }
         public object this[string name] { get { return R[name]; } }
-        public string GetName(int i) { return R.GetName(i); }
         public int GetOrdinal(string name) { return R.GetOrdinal(name); }
-        public Type GetFieldType(int i) { return R.GetFieldType(i); }
         public bool IsDBNull(int i) { return R.IsDBNull(i); }
-        public object GetValue(int i) { return R.GetValue(i); }
         public int GetValues(object[] values) { return R.GetValues(values); }
         public string GetString(int i) { return R.GetString(i); }
         public bool GetBoolean(int i) { return R.GetBoolean(i); }
