@@ -71,8 +71,9 @@ namespace Mentor
         static readonly Regex DeleteStar = new Regex(@"^\s*DELETE\s+(DISTINCTROW\s+)?(\[?\w+\]?\.)?\*\s+FROM\b", RegexOptions.IgnoreCase);
         static readonly Regex Primary = new Regex(@"^\s*CREATE\s+INDEX\s+(.*)\bWITH\s+PRIMARY\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Ddl = new Regex(@"^\s*(CREATE\s+TABLE|ALTER\s+TABLE)\b", RegexOptions.IgnoreCase);
-        static readonly Regex BitType = new Regex(@"\bBIT\b(?!\s+NOT\s+NULL)", RegexOptions.IgnoreCase);
-        static readonly Regex TextType = new Regex(@"\b(TEXT|CHARACTER|CHAR|VARCHAR|MEMO)\b(\s*\(\s*\d+\s*\))?(?!\s+COLLATE)", RegexOptions.IgnoreCase);
+        // Bracketed names are matched first and kept, so that only type names change.
+        static readonly Regex BitType = new Regex(@"\[[^\]]*\]|\bBIT\b(?!\s+NOT\s+NULL)", RegexOptions.IgnoreCase);
+        static readonly Regex TextType = new Regex(@"\[[^\]]*\]|\b(TEXT|CHARACTER|CHAR|VARCHAR|MEMO)\b(\s*\(\s*\d+\s*\))?(?!\s+COLLATE)", RegexOptions.IgnoreCase);
         static readonly Regex BareParam = new Regex(@"(?<![\w@\[.])param\d+\b", RegexOptions.IgnoreCase);
 
         /// <summary>
@@ -87,8 +88,8 @@ namespace Mentor
             sql = Primary.Replace(sql, "CREATE UNIQUE INDEX $1");
             if (Ddl.IsMatch(sql))
             {
-                sql = BitType.Replace(sql, "BIT NOT NULL DEFAULT 0");
-                sql = TextType.Replace(sql, "$0 COLLATE NOCASE");
+                sql = BitType.Replace(sql, m => m.Value.StartsWith("[") ? m.Value : "BIT NOT NULL DEFAULT 0");
+                sql = TextType.Replace(sql, m => m.Value.StartsWith("[") ? m.Value : m.Value + " COLLATE NOCASE");
             }
             sql = IndexPerTable(sql);
             // Placeholders outside quotes and brackets become '?'.
