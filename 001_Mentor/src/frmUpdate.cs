@@ -191,9 +191,9 @@ namespace Mentor
 
     private static bool IsInsideFolder(string folder,string entryName)
     {
-      // The trailing backslash keeps a sibling such as "Update2" from passing the prefix test.
+      // The trailing separator keeps a sibling such as "Update2" from passing the prefix test.
       // With root C:\X\Update\, the entry "..\a.txt" resolves to C:\X\a.txt and is rejected.
-      string root=System.IO.Path.GetFullPath(folder).TrimEnd('\\')+@"\";
+      string root=System.IO.Path.GetFullPath(folder).TrimEnd(System.IO.Path.DirectorySeparatorChar)+System.IO.Path.DirectorySeparatorChar;
       string target=System.IO.Path.GetFullPath(System.IO.Path.Combine(root,entryName));
       return target.StartsWith(root,StringComparison.OrdinalIgnoreCase);
     }

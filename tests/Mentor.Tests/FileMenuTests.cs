@@ -1,0 +1,347 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Mentor.Tests
+{
+    /// <summary>
+    /// The File menu's jobs, the log-on and the programmer window, each through the forms the
+    /// menus open, driven as a user would: text typed into the boxes, buttons clicked, dialogs
+    /// answered.
+    /// </summary>
+    public class FileMenuTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, Any);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(name);
+        }
+
+        static T Get<T>(object o, string name) { return (T)Field(o, name); }
+
+        static void Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, Any);
+                if (m != null) { m.Invoke(o, args); return; }
+            }
+            throw new MissingMethodException(name);
+        }
+
+        static void Click(object form, string button) { Get<Button>(form, button).PerformClick(); }
+
+        static void Type(object form, string box, string text) { Get<TextBox>(form, box).Text = text; }
+
+        /// <summary>
+        /// Runs act. Every modal dialog that opens meanwhile is handed to answer (from the message
+        /// loop, so it may open dialogs of its own); message boxes are recorded and answered Yes/OK.
+        /// </summary>
+        static List<string> Dialogs(Action act, Action<Form> answer = null)
+        {
+            var texts = new List<string>();
+            var seen = new HashSet<Form>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
+                    seen.Add(f);
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add((string)Field(f, "msgbox_text"));
+                        f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.Yes));
+                    }
+                    else if (answer != null) f.BeginInvoke(new Action(() => answer(f)));
+                }
+            };
+            timer.Start();
+            try { act(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        static List<string> LogOn(string user, string password)
+        {
+            return Dialogs(() => { using (var login = new frmLogin()) login.ShowDialog(); }, f =>
+            {
+                Type(f, "txtUsername", user);
+                Type(f, "txtPassword", password);
+                Click(f, "cmdDone");
+                if (f.Visible) Click(f, "cmdCancel");
+            });
+        }
+
+        static string Install()
+        {
+            string dir = TestInstall.Create();
+            Language.FillInMainPageText();
+            Security.LoggedOn = false;
+            Security.ClearRights();
+            return dir;
+        }
+
+        [Fact]
+        public void LogOnAsCreatedUserAndCallelin_WrongPasswordRefused_LogOff()
+        {
+            Install();
+            Security.NewUser("Ann", "pw1");
+            Security.SetNewRights("Ann", new Security.RightsStruct { FormulaEdit = true });
+
+            Assert.Single(LogOn("Ann", "wrong"));
+            Assert.False(Security.LoggedOn);
+
+            Assert.Empty(LogOn("Ann", "pw1"));
+            Assert.True(Security.LoggedOn);
+            Assert.Equal("Ann", Security.CurrentUser);
+            Assert.True(Security.Rights.FormulaEdit);
+            Assert.False(Security.Rights.All);
+
+            Security.LoggedOn = false;
+            Assert.Empty(LogOn("Callelin", TestInstall.CallelinPassword));
+            Assert.True(Security.LoggedOn);
+            Assert.True(Security.Rights.All);
+        }
+
+        /// <summary>
+        /// Adds, changes or deletes the row keyed number in a names form's table editor, then
+        /// closes the form with Done.
+        /// </summary>
+        static void EditNames(Form form, string number, string name, bool delete = false)
+        {
+            form.Show();
+            DataTableEditor editor = Get<DataTableEditor>(form, "dataTableEditor1");
+            var records = Get<DataTableEditor.RecordClass>(editor, "Records");
+            Panel row = records.Cast<Panel>().FirstOrDefault(p => p.Controls[0].Text == number);
+            if (row == null)
+            {
+                Click(editor, "cmdAdd");
+                row = records[records.Count - 1];
+                row.Controls[0].Text = number;
+            }
+            row.Controls[1].Focus();
+            if (delete) Click(editor, "cmdDelete");
+            else row.Controls[1].Text = name;
+            Click(form, "cmdDone");
+        }
+
+        static string[] PickList(frmDataList.ListType type)
+        {
+            var list = new frmDataList(type, 1);
+            list.Show();
+            string[] items = Get<ListBox>(list, "lstDataList").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+            list.Close();
+            return items;
+        }
+
+        [Theory]
+        [InlineData("Customers")]
+        [InlineData("Goods")]
+        [InlineData("Operators")]
+        public void NamesAddChangeDelete_SeenInTheLoadEntryPickList(string job)
+        {
+            Install();
+            Func<Form> open = () => job == "Customers" ? new frmCustNames() : job == "Goods" ? (Form)new frmGoodsData() : new frmEmployeeNames();
+            var type = job == "Customers" ? frmDataList.ListType.CustomerList : job == "Goods" ? frmDataList.ListType.GoodsList : frmDataList.ListType.OperatorList;
+
+            EditNames(open(), "7", "Harbor Hotel");
+            Assert.Contains("7  Harbor Hotel", PickList(type));
+            EditNames(open(), "7", "Harbour Inn");
+            Assert.Contains("7  Harbour Inn", PickList(type));
+            Assert.DoesNotContain("7  Harbor Hotel", PickList(type));
+            EditNames(open(), "7", null, delete: true);
+            Assert.DoesNotContain(PickList(type), s => s.StartsWith("7 "));
+        }
+
+        [Fact]
+        public void Users_AddSetRightsChangePasswordDelete()
+        {
+            Install();
+            var users = new frmUsers();
+            users.Show();
+            ListBox list = Get<ListBox>(users, "lstUsers");
+
+            Dialogs(() => Click(users, "cmdAdd"), f =>
+            {
+                Type(f, "txtUsername", "Bob");
+                Type(f, "txtPassword", "one");
+                Type(f, "txtConfirmPass", "one");
+                Click(f, "cmdDone");
+            });
+            Assert.Equal("Bob", list.SelectedItem);
+            Get<CheckBox>(users, "chkManual").Checked = true;
+            Click(users, "cmdUpdate");
+            Assert.True(Security.GetRights("Bob").Manual);
+
+            Dialogs(() => Click(users, "cmdChangePassword"), f =>
+            {
+                Type(f, "txtPassword", "two");
+                Type(f, "txtConfirmPass", "two");
+                Click(f, "cmdDone");
+            });
+            Assert.True(Security.VerifyPassword("Bob", "two"));
+            Assert.False(Security.VerifyPassword("Bob", "one"));
+
+            Assert.Single(Dialogs(() => Click(users, "cmdDelete")));
+            Assert.DoesNotContain("Bob", list.Items.Cast<string>());
+            Assert.False(Security.VerifyPassword("Bob", "two"));
+            users.Close();
+        }
+
+        [Fact]
+        public void PostwashLookup_WritesTheFileForEachRemotePCSetForThisMachine()
+        {
+            string dir = Install();
+            // A remote PC name is reached as \\name\C$\callelin; a name that is a folder here
+            // points it at this machine.
+            string pc = Path.Combine(dir, "pc1");
+            Directory.CreateDirectory(Path.Combine(pc, "C$", "callelin"));
+            var form = new frmPostwashLookup();
+            form.Show();
+            Type(form, "txtRemotePC1", pc);
+            Click(form, "cmdDone");
+
+            var lookup = new PostWashLookupFile();
+            Assert.Equal(pc, lookup.RemotePC[0]);
+            lookup.CreateLookupFiles();
+            Assert.True(File.Exists(Path.Combine(pc, "C$", "callelin", "PostWash.DAT")));
+        }
+
+        static string Db(string dir) { return Path.Combine(dir, "Milanex.mdb"); }
+
+        [Fact]
+        public void BackupAndRestore_ThroughAChosenFolder()
+        {
+            string dir = Install();
+            string stick = Path.Combine(dir, "stick");
+            Directory.CreateDirectory(stick);
+            Security.NewUser("Saved", "x");
+
+            var backup = new frmBackup();
+            backup.Show();
+            Type(backup, "txtFolder", stick);
+            Assert.Equal(new[] { "Backup Succeeded" }, Dialogs(() => Click(backup, "cmdBackup")));
+            Assert.Equal(File.ReadAllBytes(Db(dir)), File.ReadAllBytes(Db(stick)));
+            Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups")));
+
+            Security.DeleteUser("Saved");
+            var restore = new frmRestore();
+            restore.Show();
+            Type(restore, "txtFolder", stick);
+            Assert.Equal(new[] { "Restore Succeeded" }, Dialogs(() => Click(restore, "cmdRestore")));
+            Assert.True(Security.VerifyPassword("Saved", "x"));
+        }
+
+        [Fact]
+        public void Copy_FromASecondInstallation()
+        {
+            string dir = Install();
+            // The other computer's Mentor folder, \\name\c$\Program Files (x86)\Callelin\Mentor,
+            // with a computer name that is a folder here.
+            string pc = Path.Combine(dir, "pc2");
+            string other = Path.Combine(pc, "c$", "Program Files (x86)", "Callelin", "Mentor");
+            Directory.CreateDirectory(other);
+            File.Copy(Db(dir), Db(other));
+            var src = new clsMilanexDB();
+            src.OpenDB(other);
+            src.ExecuteQuery("INSERT INTO Customers VALUES (12, 'From the other one');");
+            // clsCopyDB copies only from an installation of this program's version.
+            src.ExecuteQuery("UPDATE Version SET [VersionNumber]=@v;", new[] { "@v" }, new object[] { Application.ProductVersion });
+            src.CloseDB();
+
+            var copy = new frmCopyDb();
+            copy.Show();
+            Type(copy, "txtCopyFrom", pc);
+            Click(copy, "cmdCopy");
+            Assert.Contains("Copying Customers....Done", Get<TextBox>(copy, "txtStatus").Text);
+            Assert.Equal(pc, Config.ReadLastCopyFrom());
+            Assert.Contains("12  From the other one", PickList(frmDataList.ListType.CustomerList));
+            copy.Close();
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
+        }
+
+        [Fact]
+        public void Update_UnpacksTheZipItIsGiven()
+        {
+            string dir = Install();
+            string zip = Path.Combine(dir, "MentorUpdate.Zip");
+            using (var z = new Ionic.Zip.ZipFile())
+            {
+                z.AddEntry("version.txt", "99.0.0.0");
+                z.AddEntry("WebCtrl.exe", "new");
+                z.Save(zip);
+            }
+            var update = new frmUpdate();
+            update.Show();
+            Get<ListBox>(update, "lstDrives").SelectedIndex = 0;
+            // The package is not at the drive's root, so the file dialog browses to it.
+            var asked = Dialogs(() => Click(update, "cmdUpdate"), f =>
+            {
+                All(f).Last(c => c.GetType() == typeof(ComboBox)).Text = zip;
+                All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+            Assert.Contains("PC software will be updated to version 99.0.0.0", asked.Single());
+            Assert.True(update.DoTheUpdate);
+            Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "Update", "WebCtrl.exe")));
+        }
+
+        [Fact]
+        public void Mildata_ProgrammerOpensADatabaseThroughTheShortcut_LogsOn_MenusOpenForms()
+        {
+            string dir = Install();
+            string pc = Path.Combine(dir, "cbw8");
+            string other = Path.Combine(pc, "c$", "Program Files (x86)", "Callelin", "Mentor");
+            Directory.CreateDirectory(other);
+            File.Copy(Db(dir), Db(other));
+            File.Copy(Path.Combine(dir, "Language.mdb"), Path.Combine(other, "Language.mdb"));
+            Config.MildataMode = true;
+            try
+            {
+                var prog = new frmProgrammer();
+                prog.Show();
+                Dialogs(() => Click(prog, "cmdSetup"), f =>
+                {
+                    Type(f, "txtPC1", pc);
+                    Click(f, "cmdDone");
+                });
+
+                Dialogs(() => Click(prog, "cmdShortcut1"), f =>
+                {
+                    Type(f, "txtUsername", "Callelin");
+                    Type(f, "txtPassword", TestInstall.CallelinPassword);
+                    Click(f, "cmdDone");
+                });
+                Assert.True(prog.DBIsOpen);
+                Assert.Equal(Path.GetFullPath(other), Path.GetFullPath(Config.InstallDir.Replace('\\', '/')));
+                Assert.True(Security.LoggedOn);
+                Assert.True(Get<mnuTouch>(prog, "mnuFile").Visible);
+
+                var opened = new List<string>();
+                foreach (var pick in new[] { Tuple.Create("mnuFile", 0), Tuple.Create("mnuConfig", 2), Tuple.Create("mnuProgram", 3) })
+                {
+                    mnuTouch menu = Get<mnuTouch>(prog, pick.Item1);
+                    Button item = Get<Button[]>(menu, "cmdItem")[pick.Item2];
+                    Dialogs(() => Call(menu, "cmdItem_Click", item, EventArgs.Empty), f => { opened.Add(f.GetType().Name); f.Close(); });
+                }
+                Assert.Equal(new[] { "frmCustNames", "frmFunctions", "frmAllCbits" }, opened);
+                prog.Close();
+            }
+            finally { Config.MildataMode = false; }
+        }
+    }
+}
