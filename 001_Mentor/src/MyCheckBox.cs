@@ -59,7 +59,7 @@ public bool NoText
 	}
 
 
-private string txt;
+private string txt = "";
 
 [EditorBrowsable(EditorBrowsableState.Always)]
 [Browsable(true)]
