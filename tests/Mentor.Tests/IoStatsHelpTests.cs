@@ -22,6 +22,7 @@ namespace Mentor.Tests
             Config.Read();
             Language.FillInCakeDataText();
             Language.FillInMenus();
+            ProcComm.Close();
             ProcComm.OpenPort(true);
         }
 
@@ -136,6 +137,56 @@ namespace Mentor.Tests
             Call(f, "cmdDone_Click");
             Assert.Equal(12, CakeData.GetFormula(1));
             Assert.Equal(34, CakeData.GetCustomer(1));
+        }
+
+        /// <summary>
+        /// Controller mode against the board stand-in: a Standard I/O output click and the
+        /// calibrate form's zero and calibrate arrive as frames.
+        /// </summary>
+        [Fact]
+        public void StdIOOutputAndScaleCalibrateReachTheBoardLink()
+        {
+            Install();
+            ProcComm.Close();
+            string oldCwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Config.InstallDir;
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(d, "001_Mentor", "stubs", "board_standin.py"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+            var lines = new System.Collections.Generic.List<string>();
+            var ready = new System.Threading.ManualResetEvent(false);
+            var board = new System.Diagnostics.Process();
+            board.StartInfo = new System.Diagnostics.ProcessStartInfo("python3", "\"" + Path.Combine(d, "001_Mentor", "stubs", "board_standin.py") + "\" --dir \"" + Config.InstallDir + "\"")
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            board.OutputDataReceived += (o, e) => { if (e.Data == null) return; lock (lines) lines.Add(e.Data); if (e.Data.StartsWith("board stand-in ready")) ready.Set(); };
+            try
+            {
+                board.Start();
+                board.BeginOutputReadLine();
+                Assert.True(ready.WaitOne(10000));
+                ProcComm.OpenPort(false);
+
+                frmStdIO io = Show(new frmStdIO());
+                Panel out0E = Find<Panel>(io, "pnlOut0E");
+                MethodInfo click = out0E.Controls[0].Controls[0].GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                click.Invoke(out0E.Controls[0].Controls[0], new object[] { EventArgs.Empty });
+                io.Close();
+                frmCalibrate cal = Show(new frmCalibrate());
+                Call(cal, "cmdZero_Click");
+                cal.Close();
+                System.Threading.Thread.Sleep(500);
+                lock (lines)
+                {
+                    Assert.Contains("cmd 0x28 len 2", lines);
+                    Assert.Equal(3, lines.Count(l => l == "cmd 0x02 len 1"));
+                }
+            }
+            finally
+            {
+                ProcComm.Close();
+                board.StandardInput.WriteLine("q");
+                if (!board.WaitForExit(3000)) board.Kill();
+                Environment.CurrentDirectory = oldCwd;
+            }
         }
 
         [Theory]
