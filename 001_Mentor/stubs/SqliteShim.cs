@@ -71,8 +71,9 @@ namespace Mentor
         static readonly Regex DeleteStar = new Regex(@"^\s*DELETE\s+(DISTINCTROW\s+)?(\[?\w+\]?\.)?\*\s+FROM\b", RegexOptions.IgnoreCase);
         static readonly Regex Primary = new Regex(@"^\s*CREATE\s+INDEX\s+(.*)\bWITH\s+PRIMARY\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Ddl = new Regex(@"^\s*(CREATE\s+TABLE|ALTER\s+TABLE)\b", RegexOptions.IgnoreCase);
-        static readonly Regex BitType = new Regex(@"\bBIT\b(?!\s+NOT\s+NULL)", RegexOptions.IgnoreCase);
-        static readonly Regex TextType = new Regex(@"\b(TEXT|CHARACTER|CHAR|VARCHAR|MEMO)\b(\s*\(\s*\d+\s*\))?(?!\s+COLLATE)", RegexOptions.IgnoreCase);
+        // Bracketed names are matched first and kept, so that only type names change.
+        static readonly Regex BitType = new Regex(@"\[[^\]]*\]|\bBIT\b(?!\s+NOT\s+NULL)", RegexOptions.IgnoreCase);
+        static readonly Regex TextType = new Regex(@"\[[^\]]*\]|\b(TEXT|CHARACTER|CHAR|VARCHAR|MEMO)\b(\s*\(\s*\d+\s*\))?(?!\s+COLLATE)", RegexOptions.IgnoreCase);
         static readonly Regex BareParam = new Regex(@"(?<![\w@\[.])param\d+\b", RegexOptions.IgnoreCase);
 
         /// <summary>
@@ -87,8 +88,8 @@ namespace Mentor
             sql = Primary.Replace(sql, "CREATE UNIQUE INDEX $1");
             if (Ddl.IsMatch(sql))
             {
-                sql = BitType.Replace(sql, "BIT NOT NULL DEFAULT 0");
-                sql = TextType.Replace(sql, "$0 COLLATE NOCASE");
+                sql = BitType.Replace(sql, m => m.Value.StartsWith("[") ? m.Value : "BIT NOT NULL DEFAULT 0");
+                sql = TextType.Replace(sql, m => m.Value.StartsWith("[") ? m.Value : m.Value + " COLLATE NOCASE");
             }
             sql = IndexPerTable(sql);
             // Placeholders outside quotes and brackets become '?'.
@@ -170,7 +171,7 @@ namespace Mentor
 
         protected ShimCommand(ShimParameters p) { Parameters = p; }
 
-        internal virtual SqliteCommand Sqlite()
+        internal SqliteCommand Sqlite()
         {
             if (ShimConn == null || ShimConn.Conn == null) throw new InvalidOperationException("The connection is not open.");
             SqliteCommand cmd = ShimConn.Conn.CreateCommand();
@@ -184,10 +185,6 @@ namespace Mentor
             using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteNonQuery();
         }
 
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteScalar();
-        }
 
         public void Dispose() { }
     }
@@ -201,8 +198,6 @@ namespace Mentor
         internal ShimParameters(bool byName) { this.byName = byName; }
 
         public void AddWithValue(string name, object value) { list.Add(new KeyValuePair<string, object>(name, value ?? DBNull.Value)); }
-        public void Clear() { list.Clear(); }
-        public int Count { get { return list.Count; } }
 
         internal void Bind(SqliteCommand cmd)
         {
@@ -231,16 +226,10 @@ namespace Mentor
         }
 
         public bool Read() { return R.Read(); }
-        public bool HasRows { get { return R.HasRows; } }
-        public bool IsClosed { get { return R.IsClosed; } }
         public int FieldCount { get { return R.FieldCount; } }
-        public object this[int i] { get { return R[i]; } }
         public object this[string name] { get { return R[name]; } }
-        public string GetName(int i) { return R.GetName(i); }
         public int GetOrdinal(string name) { return R.GetOrdinal(name); }
-        public Type GetFieldType(int i) { return R.GetFieldType(i); }
         public bool IsDBNull(int i) { return R.IsDBNull(i); }
-        public object GetValue(int i) { return R.GetValue(i); }
         public int GetValues(object[] values) { return R.GetValues(values); }
         public string GetString(int i) { return R.GetString(i); }
         public bool GetBoolean(int i) { return R.GetBoolean(i); }
