@@ -25,12 +25,7 @@ namespace Mentor.Tests
         {
             ProcComm.Close();
             ProcComm.ShuttingDown = false;
-            // A fresh install folder with fresh copies of the databases the build makes
-            dir = Path.Combine(Path.GetTempPath(), "mentor-board-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
-                if (f.EndsWith(".mdb") || f.EndsWith(".db")) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
-            Config.InstallDir = dir;
+            dir = TestInstall.Create();
             Environment.CurrentDirectory = dir;
             Config.SimulatorMode = false;
             CBWData.StartSimulator = false;
