@@ -384,8 +384,9 @@ namespace Mentor
         private void AddFormula(int Number, int Source)
         {
             clsMilanexDB db = new clsMilanexDB();
+            // OleDb binds parameters by position, so each statement gets its values in order.
             string[] p = { "@p0", "@p1" };
-            object[] v = { Number, Source };
+            string[] p0 = { "@p0" };
 
             db.OpenDB();
             if (Source < 0)
@@ -396,11 +397,11 @@ namespace Mentor
                 for (int m = 1; m <= 16; m++)
                     cols += ", [Value Module " + m + "]";
                 db.ExecuteQuery("DELETE FROM CopyForm");
-                db.ExecuteQuery("INSERT INTO CopyForm SELECT * FROM Formulas WHERE [Formula Number] = @p1", p, v);
-                db.ExecuteQuery("UPDATE CopyForm SET [Formula Number] = @p0", p, v);
+                db.ExecuteQuery("INSERT INTO CopyForm SELECT * FROM Formulas WHERE [Formula Number] = @p0", p0, new object[] { Source });
+                db.ExecuteQuery("UPDATE CopyForm SET [Formula Number] = @p0", p0, new object[] { Number });
                 db.ExecuteQuery("INSERT INTO Formulas SELECT * FROM CopyForm");
                 db.ExecuteQuery("INSERT INTO Cbits ([Formula Number], [Function Number]" + cols + ") SELECT @p0, [Function Number]" + cols +
-                    " FROM Cbits WHERE [Formula Number] = @p1", p, v);
+                    " FROM Cbits WHERE [Formula Number] = @p1", p, new object[] { Number, Source });
             }
             db.CloseDB();
             LoadFormula(Number);
