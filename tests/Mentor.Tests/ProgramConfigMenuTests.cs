@@ -386,5 +386,67 @@ namespace Mentor.Tests
             Click(f, "cmdDone_Click");
             Assert.Equal("http://127.0.0.1/chem", DataFusionForChem.GetURL());
         }
+
+        // ---------------- What the saves send reaches the board ----------------
+
+        [Fact]
+        public void SavesSendTheirDataToTheBoard()
+        {
+            Install();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Config.InstallDir;
+            string d = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(d, "001_Mentor", "stubs", "board_standin.py")))
+                d = System.IO.Path.GetDirectoryName(d.TrimEnd('/'));
+            var received = new List<string>();
+            var board = new System.Diagnostics.Process();
+            board.StartInfo = new System.Diagnostics.ProcessStartInfo("python3", "\"" + System.IO.Path.Combine(d, "001_Mentor", "stubs", "board_standin.py") +
+                "\" --dir \"" + Config.InstallDir + "\"") { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            board.OutputDataReceived += (s, e) => { if (e.Data != null) lock (received) received.Add(e.Data); };
+            board.Start();
+            board.BeginOutputReadLine();
+            Func<string, bool> got = cmd =>
+            {
+                for (int i = 0; i < 50; i++)
+                {
+                    lock (received) if (received.Any(l => l.StartsWith("cmd " + cmd))) return true;
+                    System.Threading.Thread.Sleep(100);
+                }
+                return false;
+            };
+            try
+            {
+                for (int i = 0; i < 50 && !received.Any(l => l.StartsWith("board stand-in ready")); i++)
+                    System.Threading.Thread.Sleep(100);
+                ProcComm.Close();
+                ProcComm.OpenPort(false);
+                Assert.True(ProcComm.PortOpen);
+
+                var f = Show(new frmFormulas(false));
+                Call(f, "SaveFormula");
+                Assert.True(got("0x23"));                                 // formula data
+                f.Close();
+                Click(Show(new frmAllCbits()), "cmdExit_Click");
+                Assert.True(got("0x22"));                                 // dynamic cbits
+                Click(Show(new frmSteamDisinfect()), "cmdExit_Click");
+                Assert.True(got("0x25"));                                 // steam disinfect
+                Click(Show(new frmInterpret()), "cmdExit_Click");
+                Assert.True(got("0x26"));                                 // interpret relays
+                Click(Show(new frmConfigInputs()), "cmdExit_Click");
+                Assert.True(got("0x20"));                                 // module config
+                Click(Show(new frmFunctions()), "cmdExit_Click");
+                Assert.True(got("0x21"));                                 // static cbits
+                Click(Show(new frmModVlvConfig()), "cmdDone_Click");
+                Assert.True(got("0x24"));                                 // modulating valve config
+            }
+            finally
+            {
+                ProcComm.Close();
+                board.StandardInput.WriteLine("q");
+                if (!board.WaitForExit(3000))
+                    board.Kill();
+                Environment.CurrentDirectory = cwd;
+            }
+        }
     }
 }
