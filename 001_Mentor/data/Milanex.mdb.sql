@@ -41,6 +41,8 @@ CREATE TABLE WaterFlow ([Module] SMALLINT NOT NULL PRIMARY KEY, [FlowTo] SMALLIN
 CREATE TABLE WaterInfo ([Water1Name] TEXT(10) COLLATE NOCASE, [Water2Name] TEXT(10) COLLATE NOCASE, [Water3Name] TEXT(10) COLLATE NOCASE, [Water4Name] TEXT(10) COLLATE NOCASE, [Water5Name] TEXT(10) COLLATE NOCASE, [FlowSplit1] SMALLINT, [FlowSplit2] SMALLINT, [FlowLift1] SMALLINT, [FlowLift2] SMALLINT);
 CREATE TABLE PhMeters ([PhMeter] SMALLINT NOT NULL PRIMARY KEY, [Module] SMALLINT, [Max] SMALLINT, [Min] SMALLINT);
 CREATE TABLE PulseFlow ([PumpNumber] SMALLINT NOT NULL PRIMARY KEY, [CbitNumber] SMALLINT, [PumpedFlow] SMALLINT, [CountOffset] SMALLINT, [FlowPercent] SMALLINT);
+-- The rows PulseFlowInfo.CreatePulseFlowTable makes with the table (Save only updates them).
+INSERT INTO PulseFlow VALUES (0, 0, 0, 0, 95), (1, 0, 0, 0, 95), (2, 0, 0, 0, 95), (3, 0, 0, 0, 95);
 CREATE TABLE Mildata ([Display] SMALLINT, [Name] CHARACTER(20) COLLATE NOCASE, [MachineNumber] SMALLINT, [MachineType] SMALLINT);
 CREATE TABLE AltPF ([Module] SMALLINT NOT NULL PRIMARY KEY, [Amount] SMALLINT);
 CREATE TABLE StmDisinf ([Module] SMALLINT NOT NULL PRIMARY KEY, [TEMP] SMALLINT);

@@ -324,6 +324,36 @@ namespace Mentor.Tests
         }
 
         [Fact]
+        public void G1UserInputs_SavesANewMessage()
+        {
+            Install();
+            var f = Show(new frmG1UserInputs());
+            Click(f, "cmdAdd_Click");
+            var rows = (System.Collections.IList)Field<object>(f, "G1UserInputs");
+            Panel row = (Panel)rows[rows.Count - 1];
+            row.Controls[0].Text = "2";
+            row.Controls[1].Text = "4";
+            row.Controls[2].Text = "Door open";
+            Click(f, "cmdExit_Click");
+            Assert.Equal("Door open", Scalar("SELECT [Message] FROM UserErrors WHERE [Module Number]=2 AND [Message Number]=4"));
+        }
+
+        [Fact]
+        public void PulseFlowPumps_SavesAPumpsFlowPercent()
+        {
+            Install();
+            Config.PulseFlow = 1;
+            Config.Constants[31] = 1;
+            PulseFlowInfo.GetPulseFlowConfig();
+            var f = Show(new frmPFPumpConfig());
+            Field<RadioButton[]>(f, "radioPumped")[0].Checked = true;
+            Field<Control[]>(f, "txtFlowPercent")[0].Text = "50";
+            Click(f, "cmdDone_Click");
+            Config.PulseFlow = 0;
+            Assert.Equal(50, Convert.ToInt32(Scalar("SELECT [FlowPercent] FROM PulseFlow WHERE [PumpNumber]=0")));
+        }
+
+        [Fact]
         public void RemoteDisplays_SavesTheMildataPcAndPort()
         {
             Install();
@@ -385,6 +415,20 @@ namespace Mentor.Tests
             Field<TextBox>(f, "txtChemURL").Text = "http://127.0.0.1/chem";
             Click(f, "cmdDone_Click");
             Assert.Equal("http://127.0.0.1/chem", DataFusionForChem.GetURL());
+        }
+
+        // ---------------- Printing ----------------
+
+        [Fact]
+        public void FunctionsAndHardwarePrintOpenThePreviewWithTheirData()
+        {
+            Install();
+            var f = Show(new frmFunctions());
+            Assert.True(PreviewPages(() => Click(f, "cmdPrint_Click")) >= 1);
+            f.Close();
+            var h = Show(new frmHardwareConfig());
+            Assert.True(PreviewPages(() => Click(h, "buttonPrint_Click")) >= 1);
+            h.Close();
         }
 
         // ---------------- What the saves send reaches the board ----------------
