@@ -180,7 +180,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(422, 200);
+            ClientSize = new Size(422, 215);
             ControlBox = false;
             Controls.Add(cmdCancel);
             Controls.Add(cmdSave);

@@ -107,7 +107,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(294, 330);
+            ClientSize = new Size(294, 345);
             ControlBox = false;
             Controls.Add(cmdDone);
             FormBorderStyle = FormBorderStyle.Fixed3D;

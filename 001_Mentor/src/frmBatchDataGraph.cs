@@ -115,7 +115,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(1341, 695);
+            ClientSize = new Size(1341, 710);
             ControlBox = false;
             Controls.Add(cmdDone);
             Controls.Add(chartBatch);

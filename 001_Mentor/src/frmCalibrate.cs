@@ -124,7 +124,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(386, 124);
+            ClientSize = new Size(386, 138);
             ControlBox = false;
             Controls.Add(cmdDone);
             Controls.Add(cmdCalibrate);

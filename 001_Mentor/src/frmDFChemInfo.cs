@@ -174,7 +174,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(1024, 695);
+            ClientSize = new Size(1024, 710);
             ControlBox = false;
             Controls.Add(cmdDone);
             Controls.Add(cmdClear);

@@ -109,7 +109,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(756, 386);
+            ClientSize = new Size(756, 401);
             ControlBox = false;
             Controls.Add(cmdDone);
             FormBorderStyle = FormBorderStyle.Fixed3D;

@@ -183,7 +183,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(1341, 878);
+            ClientSize = new Size(1341, 893);
             ControlBox = false;
             Controls.Add(cmdDone);
             Controls.Add(cmdDateSelect);

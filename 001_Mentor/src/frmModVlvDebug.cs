@@ -106,7 +106,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(844, 380);
+            ClientSize = new Size(844, 395);
             ControlBox = false;
             Controls.Add(cmdDone);
             Controls.Add(lstValves);

@@ -136,7 +136,7 @@ namespace Mentor
 
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(374, 262);
+            ClientSize = new Size(374, 277);
             ControlBox = false;
             Controls.Add(cmdDone);
             Controls.Add(cmdReset);
