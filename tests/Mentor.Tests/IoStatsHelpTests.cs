@@ -396,6 +396,25 @@ namespace Mentor.Tests
         }
 
         [Fact]
+        public void AddAndDeleteBagOnTheMainWindow()
+        {
+            Install();
+            Config.hconfig.LoadSys = 4;
+            Config.LastBagPosition = 1;
+            CakeData.SetFormula(0, 9);
+            CakeData.SetCustomer(0, 2);
+            PageA page = new PageA();
+            Call(page, "cmdAddBag_Click");
+            Assert.Equal(9, CakeData.GetFormula(1));
+            Assert.Equal(2, CakeData.GetCustomer(1));
+            Assert.Equal(0, Config.LastBagPosition);
+            Call(page, "cmdDeleteBag_Click");
+            Assert.Equal(1000, CakeData.GetFormula(1));
+            Assert.Equal(1, Config.LastBagPosition);
+            page.Dispose();
+        }
+
+        [Fact]
         public void MessageClosesItselfAndCalibrateOpens()
         {
             Install();
