@@ -26,9 +26,13 @@ namespace System.Windows.Forms
 
         private void ShowPage()
         {
-            string file = Uri.UnescapeDataString(url.AbsolutePath);
+            // The callers build "file:///" + folder + "/" + name + "#page=N..."; the folder already
+            // starts with "/" here, so the path is the text between "file:" and "#".
+            string text = url.OriginalString;
+            int hash = text.IndexOf('#');
+            string file = "/" + (hash < 0 ? text : text.Substring(0, hash)).Substring(5).TrimStart('/');
             int n = 1;
-            Match m = Regex.Match(url.Fragment, @"page=(\d+)");
+            Match m = Regex.Match(hash < 0 ? "" : text.Substring(hash), @"page=(\d+)");
             if (m.Success) n = int.Parse(m.Groups[1].Value);
             string png = Path.Combine(Path.GetTempPath(), "mentor-pdf-" + Guid.NewGuid().ToString("N"));
             if (!Render(file, n, png) && n != 1) Render(file, 1, png);

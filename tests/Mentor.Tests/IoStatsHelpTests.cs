@@ -341,10 +341,10 @@ namespace Mentor.Tests
             Assert.Equal(6, shown.Length);
             foreach (Form f in shown)
             {
-                // Mono's WebBrowser keeps no Url without a browser engine, so the file is read
-                // from the form.
                 string file = (string)f.GetType().GetField("file", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(dir, file)));
+                Control b = f.Controls.Find("Browser", true)[0];
+                Assert.NotNull(b.GetType().GetField("page", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b));
                 f.Close();
             }
         }
