@@ -55,8 +55,13 @@ namespace Mentor
         /// <summary>Opens an existing SQLite file; several connections (threads too) share it, so WAL and a busy wait.</summary>
         public static SqliteConnection Open(string file)
         {
-            SqliteConnection c = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True;Journal Mode=WAL");
+            SqliteConnection c = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True");
             c.Open();
+            using (SqliteCommand cmd = c.CreateCommand())
+            {
+                cmd.CommandText = "PRAGMA busy_timeout=10000; PRAGMA journal_mode=WAL;";
+                cmd.ExecuteNonQuery();
+            }
             return c;
         }
 
