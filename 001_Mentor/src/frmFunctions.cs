@@ -662,8 +662,8 @@ namespace Mentor
                 MessageBox.Show("Cannot have more than 255 functions");
             else
             {
-                // Indexes panel 0, so at least one function must already be listed.
-                Function[0].Controls[txtName].Focus();
+                if (Function.Count > 0)
+                    Function[0].Controls[txtName].Focus();
                 Function.AddNewPanel(newnum, true);
                 Function[Function.Count - 1].Controls[txtName].Focus();
             }

@@ -310,6 +310,17 @@ namespace Mentor.Tests
         }
 
         [Fact]
+        public void Functions_AddWorksOnAFreshInstallWithNoFunctions()
+        {
+            TestInstall.Create();
+            Config.Read();
+            var f = Show(new frmFunctions());
+            Click(f, "cmdAdd_Click");
+            Assert.Single(((System.Collections.IList)Field<object>(f, "Function")).Cast<object>());
+            f.Close();
+        }
+
+        [Fact]
         public void Inputs_SavesANewInput()
         {
             Install();
