@@ -171,12 +171,12 @@ namespace Mentor
             this.lblHelp.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.lblHelp.Location = new Point(6, 6);
             this.lblHelp.Name = "lblHelp";
-            this.lblHelp.Size = new Size(500, 110);
+            this.lblHelp.Size = new Size(515, 130);
             // 
             // lblChemical
             // 
             this.lblChemical.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblChemical.Location = new Point(6, 120);
+            this.lblChemical.Location = new Point(6, 136);
             this.lblChemical.Name = "lblChemical";
             this.lblChemical.Size = new Size(240, 16);
             this.lblChemical.Text = "Chemical";
@@ -185,7 +185,7 @@ namespace Mentor
             // lblModule
             // 
             this.lblModule.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblModule.Location = new Point(246, 120);
+            this.lblModule.Location = new Point(246, 136);
             this.lblModule.Name = "lblModule";
             this.lblModule.Size = new Size(100, 16);
             this.lblModule.Text = "Module";
@@ -194,7 +194,7 @@ namespace Mentor
             // lblBit
             // 
             this.lblBit.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblBit.Location = new Point(346, 120);
+            this.lblBit.Location = new Point(346, 136);
             this.lblBit.Name = "lblBit";
             this.lblBit.Size = new Size(46, 16);
             this.lblBit.Text = "Bit";
@@ -203,7 +203,7 @@ namespace Mentor
             // lblMax
             // 
             this.lblMax.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            this.lblMax.Location = new Point(392, 120);
+            this.lblMax.Location = new Point(392, 136);
             this.lblMax.Name = "lblMax";
             this.lblMax.Size = new Size(100, 16);
             this.lblMax.Text = "Maximum";
@@ -213,9 +213,9 @@ namespace Mentor
             // 
             this.pnlChemicals.AutoScroll = true;
             this.pnlChemicals.BorderStyle = BorderStyle.Fixed3D;
-            this.pnlChemicals.Location = new Point(6, 140);
+            this.pnlChemicals.Location = new Point(6, 156);
             this.pnlChemicals.Name = "pnlChemicals";
-            this.pnlChemicals.Size = new Size(515, 370);
+            this.pnlChemicals.Size = new Size(515, 354);
             this.pnlChemicals.TabIndex = 0;
             // 
             // cmdExit
