@@ -341,10 +341,10 @@ namespace Mentor.Tests
             Assert.Equal(6, shown.Length);
             foreach (Form f in shown)
             {
-                // Mono's WebBrowser keeps no Url without a browser engine, so the file is read
-                // from the form.
                 string file = (string)f.GetType().GetField("file", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(dir, file)));
+                Control b = f.Controls.Find("Browser", true)[0];
+                Assert.NotNull(b.GetType().GetField("page", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b));
                 f.Close();
             }
         }
@@ -393,6 +393,25 @@ namespace Mentor.Tests
             EditLoadDataForm s = Show(new EditLoadDataForm(1, "Storage", false, null));
             Assert.Equal(CakeData.GetFormula(0).ToString(), Find<NumericTextBox>(s, "txtFormula").Text);
             s.Close();
+        }
+
+        [Fact]
+        public void AddAndDeleteBagOnTheMainWindow()
+        {
+            Install();
+            Config.hconfig.LoadSys = 4;
+            Config.LastBagPosition = 1;
+            CakeData.SetFormula(0, 9);
+            CakeData.SetCustomer(0, 2);
+            PageA page = new PageA();
+            Call(page, "cmdAddBag_Click");
+            Assert.Equal(9, CakeData.GetFormula(1));
+            Assert.Equal(2, CakeData.GetCustomer(1));
+            Assert.Equal(0, Config.LastBagPosition);
+            Call(page, "cmdDeleteBag_Click");
+            Assert.Equal(1000, CakeData.GetFormula(1));
+            Assert.Equal(1, Config.LastBagPosition);
+            page.Dispose();
         }
 
         [Fact]
