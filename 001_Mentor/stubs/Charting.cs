@@ -105,8 +105,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Font f = Font;
             Rectangle r = new Rectangle(60, 40, Width - 90, Height - 100);
             if (Titles.Count > 0)
-                using (Font tf = Titles[0].Font ?? new Font(f.FontFamily, 12))
-                    g.DrawString(Titles[0].Text, tf, Brushes.Black, (Width - g.MeasureString(Titles[0].Text, tf).Width) / 2, 8);
+            {
+                Font tf = Titles[0].Font ?? f;
+                g.DrawString(Titles[0].Text, tf, Brushes.Black, (Width - g.MeasureString(Titles[0].Text, tf).Width) / 2, 8);
+            }
             double x0 = double.MaxValue, x1 = double.MinValue, y0 = 0, y1 = double.MinValue;
             bool dates = false, columns = false;
             foreach (Series s in Series)
