@@ -15,7 +15,6 @@ namespace System.Data.SqlClient
     public class SqlConnection : ShimConnection
     {
         public SqlConnection() { }
-        public SqlConnection(string connectionString) { ConnectionString = connectionString; }
 
         /// <summary>The file that holds database X.</summary>
         public static string DatabaseFile(string name)
@@ -63,15 +62,7 @@ namespace System.Data.SqlClient
             if (ShimConn == null || ShimConn.State != ConnectionState.Open) throw new InvalidOperationException("The connection is not open.");
             string file = SqlConnection.DatabaseFile(m.Groups[1].Value);
             if (File.Exists(file)) throw new InvalidOperationException("Database '" + m.Groups[1].Value + "' already exists.");
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + file))
-            {
-                c.Open();
-                using (SqliteCommand cmd = c.CreateCommand())
-                {
-                    cmd.CommandText = "PRAGMA journal_mode=WAL;";
-                    cmd.ExecuteNonQuery();
-                }
-            }
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + file + ";Journal Mode=WAL")) c.Open();
             return -1;
         }
     }

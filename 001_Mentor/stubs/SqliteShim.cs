@@ -76,8 +76,9 @@ namespace Mentor
         static readonly Regex DeleteStar = new Regex(@"^\s*DELETE\s+(DISTINCTROW\s+)?(\[?\w+\]?\.)?\*\s+FROM\b", RegexOptions.IgnoreCase);
         static readonly Regex Primary = new Regex(@"^\s*CREATE\s+INDEX\s+(.*)\bWITH\s+PRIMARY\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex Ddl = new Regex(@"^\s*(CREATE\s+TABLE|ALTER\s+TABLE)\b", RegexOptions.IgnoreCase);
-        static readonly Regex BitType = new Regex(@"\bBIT\b(?!\s+NOT\s+NULL)", RegexOptions.IgnoreCase);
-        static readonly Regex TextType = new Regex(@"\b(TEXT|CHARACTER|CHAR|VARCHAR|MEMO)\b(\s*\(\s*\d+\s*\))?(?!\s+COLLATE)", RegexOptions.IgnoreCase);
+        // Bracketed names are matched first and kept, so that only type names change.
+        static readonly Regex BitType = new Regex(@"\[[^\]]*\]|\bBIT\b(?!\s+NOT\s+NULL)", RegexOptions.IgnoreCase);
+        static readonly Regex TextType = new Regex(@"\[[^\]]*\]|\b(TEXT|CHARACTER|CHAR|VARCHAR|MEMO)\b(\s*\(\s*\d+\s*\))?(?!\s+COLLATE)", RegexOptions.IgnoreCase);
         static readonly Regex BareParam = new Regex(@"(?<![\w@\[.])param\d+\b", RegexOptions.IgnoreCase);
 
         /// <summary>
@@ -92,8 +93,8 @@ namespace Mentor
             sql = Primary.Replace(sql, "CREATE UNIQUE INDEX $1");
             if (Ddl.IsMatch(sql))
             {
-                sql = BitType.Replace(sql, "BIT NOT NULL DEFAULT 0");
-                sql = TextType.Replace(sql, "$0 COLLATE NOCASE");
+                sql = BitType.Replace(sql, m => m.Value.StartsWith("[") ? m.Value : "BIT NOT NULL DEFAULT 0");
+                sql = TextType.Replace(sql, m => m.Value.StartsWith("[") ? m.Value : m.Value + " COLLATE NOCASE");
             }
             sql = IndexPerTable(sql);
             // Placeholders outside quotes and brackets become '?'.
@@ -136,7 +137,7 @@ namespace Mentor
     public abstract class ShimConnection : IDisposable
     {
         internal SqliteConnection Conn;
-        internal readonly List<SqliteDataReader> Readers = new List<SqliteDataReader>();
+        internal readonly List<ShimReader> Readers = new List<ShimReader>();
         public string ConnectionString { get; set; }
         public ConnectionState State { get { return Conn != null || ServerOpen ? ConnectionState.Open : ConnectionState.Closed; } }
         internal bool ServerOpen;
@@ -153,11 +154,9 @@ namespace Mentor
         {
             if (Conn != null)
             {
-                lock (Readers)
-                {
-                    foreach (SqliteDataReader r in Readers) r.Close();
-                    Readers.Clear();
-                }
+                ShimReader[] open;
+                lock (Readers) open = Readers.ToArray();
+                foreach (ShimReader r in open) r.Close();
                 Conn.Close();
                 Conn.Dispose();
             }
@@ -177,7 +176,7 @@ namespace Mentor
 
         protected ShimCommand(ShimParameters p) { Parameters = p; }
 
-        internal virtual SqliteCommand Sqlite()
+        internal SqliteCommand Sqlite()
         {
             if (ShimConn == null || ShimConn.Conn == null) throw new InvalidOperationException("The connection is not open.");
             SqliteCommand cmd = ShimConn.Conn.CreateCommand();
@@ -191,17 +190,6 @@ namespace Mentor
             using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteNonQuery();
         }
 
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand cmd = Sqlite()) return cmd.ExecuteScalar();
-        }
-
-        internal SqliteDataReader Reader()
-        {
-            SqliteDataReader r = Sqlite().ExecuteReader();
-            lock (ShimConn.Readers) ShimConn.Readers.Add(r);
-            return r;
-        }
 
         public void Dispose() { }
     }
@@ -215,8 +203,6 @@ namespace Mentor
         internal ShimParameters(bool byName) { this.byName = byName; }
 
         public void AddWithValue(string name, object value) { list.Add(new KeyValuePair<string, object>(name, value ?? DBNull.Value)); }
-        public void Clear() { list.Clear(); }
-        public int Count { get { return list.Count; } }
 
         internal void Bind(SqliteCommand cmd)
         {
@@ -233,21 +219,22 @@ namespace Mentor
     public abstract class ShimReader : IDisposable
     {
         internal SqliteDataReader R;
-        ShimConnection owner;
+        readonly SqliteCommand cmd;
+        readonly ShimConnection owner;
 
-        internal ShimReader(ShimCommand cmd) { R = cmd.Reader(); owner = cmd.ShimConn; }
+        internal ShimReader(ShimCommand c)
+        {
+            cmd = c.Sqlite();
+            R = cmd.ExecuteReader();
+            owner = c.ShimConn;
+            lock (owner.Readers) owner.Readers.Add(this);
+        }
 
         public bool Read() { return R.Read(); }
-        public bool HasRows { get { return R.HasRows; } }
-        public bool IsClosed { get { return R.IsClosed; } }
         public int FieldCount { get { return R.FieldCount; } }
-        public object this[int i] { get { return R[i]; } }
         public object this[string name] { get { return R[name]; } }
-        public string GetName(int i) { return R.GetName(i); }
         public int GetOrdinal(string name) { return R.GetOrdinal(name); }
-        public Type GetFieldType(int i) { return R.GetFieldType(i); }
         public bool IsDBNull(int i) { return R.IsDBNull(i); }
-        public object GetValue(int i) { return R.GetValue(i); }
         public int GetValues(object[] values) { return R.GetValues(values); }
         public string GetString(int i) { return R.GetString(i); }
         public bool GetBoolean(int i) { return R.GetBoolean(i); }
@@ -259,10 +246,12 @@ namespace Mentor
         public decimal GetDecimal(int i) { return R.GetDecimal(i); }
         public DateTime GetDateTime(int i) { return R.GetDateTime(i); }
 
+        /// <summary>Also ends the statement, so that closing the connection closes the file.</summary>
         public void Close()
         {
             R.Close();
-            lock (owner.Readers) owner.Readers.Remove(R);
+            cmd.Dispose();
+            lock (owner.Readers) owner.Readers.Remove(this);
         }
 
         public void Dispose() { Close(); }

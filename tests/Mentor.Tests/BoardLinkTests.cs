@@ -103,12 +103,15 @@ namespace Mentor.Tests
             typeof(PageA).GetField("InsertEmptyText", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(page, "");
             FieldInfo keepTalking = typeof(PageA).GetField("KeepTalking", BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             keepTalking.SetValue(page, true);
-            Thread comm = new Thread(() => Call(page, "CommThread"));
+            Exception error = null;
+            Thread comm = new Thread(() => { try { Call(page, "CommThread"); } catch (Exception e) { error = e; } });
+            comm.IsBackground = true;
             comm.Start();
             try
             {
                 RunCBW.Start();
-                for (int i = 0; i < 100 && ProdData.Transfers == 0; i++) Thread.Sleep(200);
+                for (int i = 0; i < 100 && ProdData.Transfers == 0 && error == null; i++) Thread.Sleep(200);
+                Assert.True(error == null, error == null ? "" : error.InnerException.ToString());
                 Assert.Equal(1, ProdData.Transfers);
                 Assert.Equal(7, CakeData.GetFormula(2));
                 Assert.Equal(3, CakeData.GetCustomer(2));
@@ -200,6 +203,44 @@ namespace Mentor.Tests
             Assert.Equal(1500, CakeData.GetWeight(5));
             Assert.Equal(9, CakeData.GetEmployee(5));
             Assert.Equal(0x05000064u, CakeData.GetBatchNum(47));
+        }
+
+        [Fact]
+        public void CbitTableIsRebuiltFromFunctionsAndEachModuleGetsItsFormulasCbitValues()
+        {
+            clsMilanexDB db = new clsMilanexDB();
+            db.OpenDB();
+            db.ExecuteQuery("INSERT INTO Functions ([Function Number], [Function Name], [Compatible], [Op Code], [Module 1 Cbit #], [Module 2 Cbit #]) VALUES (1, 'Soap', 0, 6, 3, 4);");
+            db.ExecuteQuery("INSERT INTO Cbits ([Formula Number], [Function Number], [Value Module 1], [Value Module 2]) VALUES (0, 1, 10, 11);");
+            db.ExecuteQuery("INSERT INTO Cbits ([Formula Number], [Function Number], [Value Module 1], [Value Module 2]) VALUES (7, 1, 25, 26);");
+            db.CloseDB();
+
+            Cbits.CreateCbitTable();
+            var rows = new List<string>();
+            using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(dir, "Milanex.mdb")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT [Module Number], [Cbit Number], [Cbit Name], [Op Code] FROM CbitTable ORDER BY [Module Number];";
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read()) rows.Add(reader[0] + " " + reader[1] + " " + reader[2] + " " + reader[3]);
+            }
+            Assert.Equal(new[] { "1 3 Soap 6", "2 4 Soap 6" }, rows);
+
+            // Module 1 holds formula 7 (its own row), module 2 formula 5 (the global row)
+            Config.SimulatorMode = true;
+            ProcComm.OpenPort(true);
+            Config.G1CBW = false;
+            Config.hconfig.NumOfStorage = 1;
+            Config.hconfig.NumOfModules = 2;
+            Config.IntermediateBelt = 0;
+            Config.FirstModule = 1;
+            CakeData.Cake = new CakeData.CakeDataStruct();
+            CakeData.SetFormula(1, 7);
+            CakeData.SetFormula(2, 5);
+            Cbits.SendDynamicCbitData();
+            Assert.Equal(25, Cbits.SaveCbitTimers[2]);
+            Assert.Equal(11, Cbits.SaveCbitTimers[3]);
         }
 
         [Fact]
