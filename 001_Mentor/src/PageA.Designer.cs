@@ -1793,6 +1793,7 @@ namespace Mentor
             this.Controls.Add(this.pnlCamera2);
             this.Controls.Add(this.pnlRemoteDisplays);
             this.Controls.Add(this.statusStrip);
+            this.ForeColor = System.Drawing.Color.White;
             this.KeyPreview = true;
             this.Name = "PageA";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
