@@ -55,7 +55,7 @@ namespace Mentor
         /// <summary>Opens an existing SQLite file; several connections (threads too) share it, so WAL and a busy wait.</summary>
         public static SqliteConnection Open(string file)
         {
-            SqliteConnection c = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True");
+            SqliteConnection c = new SqliteConnection("Data Source=" + file + ";FailIfMissing=True;Journal Mode=WAL");
             c.Open();
             using (SqliteCommand cmd = c.CreateCommand())
             {
