@@ -70,6 +70,7 @@ class Handler(BaseHTTPRequestHandler):
         self.send_response(200)
         self.send_header('Content-Type', 'text/xml; charset=utf-8')
         self.send_header('Content-Length', str(len(out)))
+        self.send_header('Connection', 'close')
         self.end_headers()
         self.wfile.write(out)
 

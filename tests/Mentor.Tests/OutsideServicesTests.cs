@@ -62,7 +62,12 @@ namespace Mentor.Tests
 
         static bool WaitFor(Func<bool> ok)
         {
-            for (int i = 0; i < 100; i++) { Application.DoEvents(); if (ok()) return true; Thread.Sleep(100); }
+            for (int i = 0; i < 100; i++)
+            {
+                Application.DoEvents();
+                try { if (ok()) return true; } catch (NullReferenceException) { }
+                Thread.Sleep(100);
+            }
             return false;
         }
 
@@ -89,20 +94,22 @@ namespace Mentor.Tests
             // Made before the thread's own client: Mono's configuration does not take two first reads at once
             var sc = Service();
             PageA page = new PageA();
+            SynchronizationContext.SetSynchronizationContext(null);
             Set(page, "KeepTalking", true);
             Set(page, "WebServiceNeedsConfig", true);
             Thread t = new Thread(() => Call(page, "WebServiceUpateThread")) { IsBackground = true };
             t.Start();
             try
             {
-                var formulas = (System.Collections.Generic.List<string>)Get(page, "FormulaNames");
-                var customers = (System.Collections.Generic.List<string>)Get(page, "CustomerNames");
+                System.Collections.Generic.List<string> formulas = null, customers = null;
                 // One entry per storage place, module and the place after them
                 Assert.True(WaitFor(() =>
                 {
                     int[] f = sc.GetFormulas();
+                    formulas = (System.Collections.Generic.List<string>)Get(page, "FormulaNames");
+                    customers = (System.Collections.Generic.List<string>)Get(page, "CustomerNames");
                     return f != null && f.Length == 7 && f[1] == 7 && sc.GetCustomers()[1] == 3 && sc.GetWeights()[1] == 50
-                        && sc.NumberOfModules() == 4 && sc.NumberOfStorage() == 2 && !(bool)Get(page, "UpdatingNames")
+                        && sc.NumberOfModules() == 4 && sc.NumberOfStorage() == 2 && !(bool)Get(page, "UpdatingNames") && customers.Count > 0
                         && string.Join("|", customers) == string.Join("|", sc.GetCustomerNames() ?? new string[0])
                         && string.Join("|", formulas) == string.Join("|", sc.GetFormulaNames() ?? new string[0]);
                 }));
