@@ -27,6 +27,8 @@ namespace Mentor.Tests
             dir = TestInstall.Create();
             // The web service client completes its calls on pool threads; the test host keeps several busy
             ThreadPool.SetMinThreads(16, 16);
+            // Mono's web service client waits forever for a reply posted to a forms context that its own call blocks
+            SynchronizationContext.SetSynchronizationContext(null);
         }
 
         public void Dispose()
