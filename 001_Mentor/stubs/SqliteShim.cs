@@ -59,7 +59,7 @@ namespace Mentor
             c.Open();
             using (SqliteCommand cmd = c.CreateCommand())
             {
-                cmd.CommandText = "PRAGMA busy_timeout=10000; PRAGMA journal_mode=WAL;";
+                cmd.CommandText = "PRAGMA busy_timeout=10000";
                 cmd.ExecuteNonQuery();
             }
             return c;
