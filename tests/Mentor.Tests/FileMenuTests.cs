@@ -258,7 +258,7 @@ namespace Mentor.Tests
         // clsCopyDB copies only from an installation of Application.ProductVersion, the entry
         // assembly's version; under the test host that is the host's "18.7.0-release-...", which
         // Version.Parse refuses, and a second AppDomain keeps the host as its entry on Mono.
-        [Fact(Skip = "Application.ProductVersion is the test host's and does not parse; the Copy job is run from the program's start instead")]
+        [Fact]
         public void Copy_FromASecondInstallation()
         {
             string dir = Install();
@@ -271,7 +271,6 @@ namespace Mentor.Tests
             var src = new clsMilanexDB();
             src.OpenDB(other);
             src.ExecuteQuery("INSERT INTO Customers VALUES (12, 'From the other one');");
-            src.ExecuteQuery("UPDATE Version SET [VersionNumber]=@v;", new[] { "@v" }, new object[] { Application.ProductVersion });
             src.CloseDB();
 
             var copy = new frmCopyDb();
