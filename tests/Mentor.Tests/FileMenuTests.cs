@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -288,29 +289,75 @@ namespace Mentor.Tests
             foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
         }
 
+        // The restarted Mentor: a process running this Mentor.exe (the updater stand-in starts it by its full path).
+        static int RunningFrom(string exe)
+        {
+            foreach (string p in Directory.GetDirectories("/proc"))
+                try { if (File.ReadAllText(p + "/cmdline").Split('\0').Contains(exe)) return int.Parse(Path.GetFileName(p)); }
+                catch { }
+            return 0;
+        }
+
         [Fact]
-        public void Update_UnpacksTheZipItIsGiven()
+        public void Update_WebCtrlRuns_TheUpdaterCopiesTheChangedFileAndStartsMentorAgain()
         {
             string dir = Install();
+            // The installation: the build's files beside Mentor.exe, WebCtrl.exe and Updater.exe among them.
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                if (!File.Exists(Path.Combine(dir, Path.GetFileName(f)))) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            Security.NewUser("Starter", "x");
+            File.Copy(Db(dir), Path.Combine(dir, "G1Milanex.mdb"));
+            Security.DeleteUser("Starter");
+            Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
             string zip = Path.Combine(dir, "MentorUpdate.Zip");
             using (var z = new Ionic.Zip.ZipFile())
             {
                 z.AddEntry("version.txt", "99.0.0.0");
-                z.AddEntry("WebCtrl.exe", "new");
+                z.AddEntry("flow.pdf", "changed");
                 z.Save(zip);
             }
-            var update = new frmUpdate();
-            update.Show();
-            Get<ListBox>(update, "lstDrives").SelectedIndex = 0;
-            // The package is not at the drive's root, so the file dialog browses to it.
-            var asked = Dialogs(() => Click(update, "cmdUpdate"), f =>
+            // Started as the README says, in Simulator mode from the installation folder.
+            string cwd = Environment.CurrentDirectory, home = Environment.GetEnvironmentVariable("HOME");
+            Environment.CurrentDirectory = dir;
+            Environment.SetEnvironmentVariable("HOME", dir);
+            Config.SimulatorMode = true;
+            Config.RedrawModules = true;
+            try
             {
-                All(f).Last(c => c.GetType() == typeof(ComboBox)).Text = zip;
-                All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-            });
-            Assert.Contains("PC software will be updated to version 99.0.0.0", asked.Single());
-            Assert.True(update.DoTheUpdate);
-            Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "Update", "WebCtrl.exe")));
+                var page = new PageA();
+                page.Show();
+                mnuTouch menu = Get<mnuTouch>(page, "mnuFile");
+                Call(menu, "OnClick", EventArgs.Empty);
+                // The package is not at the drive's root, so the file dialog browses to it.
+                var asked = Dialogs(() => Get<Button[]>(menu, "cmdItem")[7].PerformClick(), f =>
+                {
+                    if (f is frmUpdate)
+                    {
+                        Get<ListBox>(f, "lstDrives").SelectedIndex = 0;
+                        Click(f, "cmdUpdate");
+                        return;
+                    }
+                    All(f).Last(c => c.GetType() == typeof(ComboBox)).Text = zip;
+                    All(f).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                });
+                Assert.Contains("PC software will be updated to version 99.0.0.0", asked.Single());
+                Assert.True(Security.VerifyPassword("Starter", "x"));
+                Assert.True(File.Exists(Path.Combine(dir, "Desktop", "Mentor.url")));
+                Assert.True(page.IsDisposed);
+
+                int restarted = 0;
+                for (int i = 0; i < 300 && restarted == 0; i++) { System.Threading.Thread.Sleep(100); restarted = RunningFrom(Path.Combine(dir, "Mentor.exe")); }
+                Assert.NotEqual(0, restarted);
+                Process.GetProcessById(restarted).Kill();
+                Assert.Equal("changed", File.ReadAllText(Path.Combine(dir, "flow.pdf")));
+            }
+            finally
+            {
+                Config.SimulatorMode = false;
+                ProcComm.ShuttingDown = false;
+                Environment.CurrentDirectory = cwd;
+                Environment.SetEnvironmentVariable("HOME", home);
+            }
         }
 
         [Fact]
