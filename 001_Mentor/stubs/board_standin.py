@@ -7,6 +7,9 @@ Mentor's working folder), and answers ProcComm's frames on the other end:
 STX 0x02, command, length (2 bytes, low first), data, LRC (two's complement of the byte sum of
 command, length and data). A frame with a wrong LRC gets NAK (0x15). It keeps the 300-byte
 CBWData.DataStruct; keystroke 0x04 starts the rotation, 0x0B stops it, SendEmpty asks for holes.
+While running it counts the rotation timer and reports the levels it marks as OK as satisfied.
+It keeps the outputs it is sent (standard output n as relay 112 + n, where I/O > Std I/O shows
+it; the pulse flow outputs) and reports them in the outputs reads.
 Every frame received is printed as "cmd 0xNN len N". Uploaded files land in DIR/upload/.
 
 Keys on stdin (one per line): s start, k stop, e insert-empty input for the next transfer,
@@ -18,13 +21,14 @@ import argparse, os, select, signal, subprocess, sys, threading, time
 
 STX, NAK = 0x02, 0x15
 # DataStruct offsets (CBWData.cs, Pack = 1)
-RUNTIMER, ACTUALWEIGHT, DESIREDWEIGHT = 10, 112, 114
+RUNTIMER, ROTTIMER, LEVELSAT, ACTUALWEIGHT, DESIREDWEIGHT = 10, 15, 120, 112, 114
 DESIREDTEMP, ACTUALTEMP, TEMPSAT, LEVELOK, H2OLEVEL = 52, 72, 124, 116, 44
 ROTATION, COUNT, SAVECOUNT, STATUSBYTE, PAD, WARNING = 147, 148, 149, 150, 151, 158
 EMPTYCOUNTS, TOTALHOLES = 160, 161
 
 lock = threading.Lock()
 data = bytearray(300)
+relay, pf = bytearray(120 + 24 * 8), bytearray(8)      # Cbits.relay, the pulse flow outputs
 state = {"running": False, "timer": 0, "badlrc": 0, "mute": 0, "file": None, "name": ""}
 
 
@@ -44,15 +48,17 @@ def init_data():
     data[DESIREDWEIGHT:DESIREDWEIGHT + 2] = (1100).to_bytes(2, "little")
 
 
-def step():
+def step(tenths):
     """One rotation step, as the program's own RotationSimulator walks them: 0-10 rotate,
-    SaveCount times back to 3, then 12 and the transfer 13-17."""
+    SaveCount times back to 3, then 12 and the transfer 13-17. The rotation timer counts the
+    tenths of a second since the rotation left 0, so at 0 it holds the last rotation's time."""
     with lock:
         if not state["running"]:
-            data[ROTATION], data[COUNT] = 18, 0
+            data[ROTATION], data[COUNT], data[ROTTIMER] = 18, 0, 0
             data[STATUSBYTE] &= 0xFE
             return
         data[STATUSBYTE] |= 0x01
+        data[LEVELSAT:LEVELSAT + 4] = data[LEVELOK:LEVELOK + 4]
         r = data[ROTATION]
         if r > 17:
             r = 0
@@ -72,6 +78,7 @@ def step():
         else:
             r += 1
         data[ROTATION] = r
+        data[ROTTIMER] = tenths if r == 1 else min(255, data[ROTTIMER] + tenths)
         run = int.from_bytes(data[RUNTIMER:RUNTIMER + 2], "little") + 1
         data[RUNTIMER:RUNTIMER + 2] = (run & 0xFFFF).to_bytes(2, "little")
 
@@ -104,12 +111,18 @@ def handle(cmd, d, outdir):
             with open(os.path.join(outdir, "upload", state["name"]), "wb") as f:
                 f.write(state["file"])
             state["file"] = None
+        elif cmd == 0x28 and len(d) >= 2 and 112 + d[0] < len(relay):
+            relay[112 + d[0]] = d[1]
+        elif cmd == 0x29 and len(d) >= 2 and d[0] < len(pf):
+            pf[d[0]] = d[1]
         elif cmd == 0x30 and len(d) >= 2:
             return bytes(2 * (d[0] | d[1] << 8))
-        elif cmd in (0x31, 0x32):
+        elif cmd == 0x31:
+            return bytes(relay)
+        elif cmd == 0x32:
             return bytes(128)
         elif cmd == 0x33:
-            return bytes(8)
+            return bytes(pf)
         elif cmd == 0x0D:
             return bytes(4)
         elif cmd == 0x0E:
@@ -201,7 +214,7 @@ def main():
     def ticker():
         while True:
             time.sleep(a.step)
-            step()
+            step(round(a.step * 10))
     threading.Thread(target=ticker, daemon=True).start()
     print("board stand-in ready on " + link, flush=True)
     try:

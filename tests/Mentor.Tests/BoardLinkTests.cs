@@ -145,6 +145,8 @@ namespace Mentor.Tests
             Assert.True(CBWData.Read());
             Assert.NotEqual(18, CBWData.data.Rotation);
             Assert.Equal(1, CBWData.data.StatusByte & 1);
+            Assert.NotEqual(0, CBWData.data.RotationTimer);
+            Assert.Equal(CBWData.data.LevelOkRegister, CBWData.data.LevelSatRegister);
 
             RunCBW.Stop();
             Thread.Sleep(500);

@@ -38,6 +38,11 @@ namespace Mentor.Tests
             return (T)f.Controls.Find(name, true)[0];
         }
 
+        static bool On(Control p)
+        {
+            return ((System.Drawing.Bitmap)((PictureBox)p.Controls[0]).Image).GetPixel(8, 8).G > 0;
+        }
+
         static void Call(object o, string method)
         {
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -168,7 +173,13 @@ namespace Mentor.Tests
                 frmStdIO io = Show(new frmStdIO());
                 Panel out0E = Find<Panel>(io, "pnlOut0E");
                 MethodInfo click = out0E.Controls[0].Controls[0].GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                click.Invoke(out0E.Controls[0].Controls[0], new object[] { EventArgs.Empty });
+                // Switched on, it shows on; a second click switches it off
+                foreach (bool on in new[] { true, false })
+                {
+                    click.Invoke(out0E.Controls[0].Controls[0], new object[] { EventArgs.Empty });
+                    Call(io, "timer1_Tick");
+                    Assert.Equal(on, On(out0E.Controls[0]));
+                }
                 io.Close();
                 frmCalibrate cal = Show(new frmCalibrate());
                 Call(cal, "cmdZero_Click");
