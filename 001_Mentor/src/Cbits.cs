@@ -14,7 +14,8 @@ namespace Mentor
 
         public static int[] Timers = new int[128];
         public static int[] SaveCbitTimers = new int[128];
-        public static byte[] relay = new byte[128];
+        // Cbits 1..120, then 24 for each output board (Config > Hardware allows 7) and the data-pass board after them
+        public static byte[] relay = new byte[120 + 24 * 8];
         public static bool ManualPulseFlow = false;
 
         private static byte xferRate = 0;

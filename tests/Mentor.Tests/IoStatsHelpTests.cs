@@ -114,6 +114,13 @@ namespace Mentor.Tests
             Assert.Equal("Drycode 0", Find<Panel>(d, "pnlOut0").Controls[1].Text);
             Assert.Equal("Customer 7", Find<Panel>(d, "pnlOut23").Controls[1].Text);
             d.Close();
+            // The data-pass board follows the output boards: with one, its third output is relay 146
+            Config.hconfig.NumOfOutBoards = 1;
+            Cbits.relay[146] = 1;
+            d = Show(new frmDataPass());
+            Assert.True(On(Find<Panel>(d, "pnlOut2")));
+            Assert.False(On(Find<Panel>(d, "pnlOut1")));
+            d.Close();
         }
 
         [Fact]
