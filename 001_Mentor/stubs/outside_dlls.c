@@ -4,7 +4,8 @@
  *    opened by InitPort; it answers InitRemEff while the port is open and keeps the last efficiency sent;
  *  - datapass.dll (electronic allied loading and chemical injection): the loading system's side is played back
  *    from what Mentor writes: a discharge record (WriteDischData) is offered as the next load (ReadBagReady 1,
- *    ReadLoadData) until Mentor asks to drop the bag (WriteDropBag 1); the chemical flag and data are kept;
+ *    ReadLoadData, its weight in whole units where Mentor writes tenths) until Mentor asks to drop the bag
+ *    (WriteDropBag 1); the chemical flag and data are kept;
  *  - advapi32 LogonUser / DuplicateToken and kernel32 CloseHandle (the log-on for a network share): the token is
  *    this process's own user, so the impersonation that follows changes nothing.
  * State lives in this process only. Build: cc -shared -fPIC -o libmentorstubs.so outside_dlls.c */
@@ -53,7 +54,7 @@ int32_t WriteDischData(uint16_t *p, int32_t size)
     if (memcmp(disch, p, size) != 0) {
         memcpy(disch, p, size);
         batch++;
-        load[0] = 1; load[1] = disch[0]; load[2] = disch[1]; load[3] = disch[2];
+        load[0] = 1; load[1] = disch[0]; load[2] = disch[1]; load[3] = (disch[2] + 5) / 10;
         memcpy(&load[4], &batch, 4);
     }
     return 0;

@@ -230,7 +230,10 @@ namespace Mentor.Tests
             Assert.True(EAlliedLoading.BagReady);
             Assert.Equal(12, EAlliedLoading.Formula);
             Assert.Equal(34, EAlliedLoading.Customer);
-            Assert.Equal(560, EAlliedLoading.Weight);
+            Config.SimulatorMode = false;
+            Config.hconfig.RemSoilSel = Config.hconfig.RemCustSel = Config.hconfig.Miltrac = 0;
+            DataEntry.Update();
+            Assert.Equal(560, CakeData.GetWeight(0));
 
             EChemical.SendEChemData();
             EChemical.WriteChemFlag(1);
