@@ -332,7 +332,7 @@ namespace Mentor
 
                         // Flags are cleared before the command runs, so a failed write is sent
                         // again only after the row is edited again.
-                        r.Add = false;
+                        r.Add = r.Change = false;
                     }
                     else if (r.Change && keyColumn != -1)
                     {

@@ -49,7 +49,7 @@ namespace Mentor.Tests
         /// Runs act. Every modal dialog that opens meanwhile is handed to answer (from the message
         /// loop, so it may open dialogs of its own); message boxes are recorded and answered Yes/OK.
         /// </summary>
-        static List<string> Dialogs(Action act, Action<Form> answer = null)
+        internal static List<string> Dialogs(Action act, Action<Form> answer = null)
         {
             var texts = new List<string>();
             var seen = new HashSet<Form>();
@@ -127,15 +127,15 @@ namespace Mentor.Tests
         }
 
         /// <summary>
-        /// Adds, changes or deletes the row keyed number in a names form's table editor, then
-        /// closes the form with Done.
+        /// Adds, changes or deletes the row keyed number in a names form's table editor (add: a
+        /// new row even where number exists), then closes the form with Done; returns the messages.
         /// </summary>
-        static void EditNames(Form form, string number, string name, bool delete = false)
+        static List<string> EditNames(Form form, string number, string name, bool delete = false, bool add = false)
         {
             form.Show();
             DataTableEditor editor = Get<DataTableEditor>(form, "dataTableEditor1");
             var records = Get<DataTableEditor.RecordClass>(editor, "Records");
-            Panel row = records.Cast<Panel>().FirstOrDefault(p => p.Controls[0].Text == number);
+            Panel row = records.Cast<Panel>().FirstOrDefault(p => p.Controls[0].Text == number && !add);
             if (row == null)
             {
                 Click(editor, "cmdAdd");
@@ -145,7 +145,8 @@ namespace Mentor.Tests
             row.Controls[1].Focus();
             if (delete) Click(editor, "cmdDelete");
             else row.Controls[1].Text = name;
-            Click(form, "cmdDone");
+            // A click on Done takes the focus from the row first
+            return Dialogs(() => { Get<Button>(form, "cmdDone").Focus(); Click(form, "cmdDone"); });
         }
 
         static string[] PickList(frmDataList.ListType type)
@@ -168,6 +169,8 @@ namespace Mentor.Tests
             var type = job == "Customers" ? frmDataList.ListType.CustomerList : job == "Goods" ? frmDataList.ListType.GoodsList : frmDataList.ListType.OperatorList;
 
             EditNames(open(), "7", "Harbor Hotel");
+            Assert.Contains("7  Harbor Hotel", PickList(type));
+            Assert.Single(EditNames(open(), "7", "Refused", add: true));
             Assert.Contains("7  Harbor Hotel", PickList(type));
             EditNames(open(), "7", "Harbour Inn");
             Assert.Contains("7  Harbour Inn", PickList(type));
