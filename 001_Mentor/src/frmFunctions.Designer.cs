@@ -314,6 +314,9 @@ namespace Mentor
                     if ((NewCbit > Max816Cbit) && (NewCbit < 121))
                     {
                         MessageBox.Show("Cbits must be between 1 and " + Max816Cbit.ToString() + " or 121 and " + Max24OutCbit);
+                        CbitUsed[NewCbit] = false;
+                        CbitUsed[OrigCbit] = true;
+                        txtBit.OriginalValue = OrigCbit;
                         txtBit.Text = txtBit.OriginalValue.ToString();
                         OutofRange = true;
                     }

@@ -296,6 +296,10 @@ namespace Mentor.Tests
             var f = Show(new frmFunctions());
             Click(f, "cmdAdd_Click");
             var rows = (System.Collections.IList)Field<object>(f, "Function");
+            // Soap's cbit 50 is out of range (1..8, 121..145): refused and not saved
+            Panel soap = (Panel)rows[0];
+            Type(soap.Controls[6], "50");
+            Assert.Single(FileMenuTests.Dialogs(() => soap.Controls[0].Focus()));
             Panel row = (Panel)rows[rows.Count - 1];
             row.Controls[0].Text = "Rinse";
             row.Controls[6].Text = "7";
@@ -307,6 +311,7 @@ namespace Mentor.Tests
             Click(f, "cmdExit_Click");
             Assert.Equal(7, Convert.ToInt32(Scalar("SELECT [Module 1 Cbit #] FROM Functions WHERE [Function Name]='Rinse'")));
             Assert.Equal("Rinse", Scalar("SELECT [Cbit Name] FROM CbitTable WHERE [Module Number]=1 AND [Cbit Number]=7"));
+            Assert.Equal(5, Convert.ToInt32(Scalar("SELECT [Module 1 Cbit #] FROM Functions WHERE [Function Name]='Soap'")));
         }
 
         [Fact]
