@@ -549,6 +549,9 @@ namespace Mentor
             {
                 NewFuncNum = 256;
             }
+            // Inputs added since the last save are not in the database yet
+            for (i = 0; i < this.Function.Count; i++)
+                if (this.Function.GetFunctionNumber(i) >= NewFuncNum) NewFuncNum = this.Function.GetFunctionNumber(i) + 1;
 
             // check to see if this number has been used
             if (NewFuncNum > 255)

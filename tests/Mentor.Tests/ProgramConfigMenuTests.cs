@@ -330,13 +330,18 @@ namespace Mentor.Tests
         {
             Install();
             var f = Show(new frmConfigInputs());
-            Click(f, "cmdAdd_Click");
             var rows = (System.Collections.IList)Field<object>(f, "Function");
-            Panel row = (Panel)rows[rows.Count - 1];
-            row.Controls[0].Text = "Door";
-            row.Controls[2].Text = "3";
+            // Two added before the save
+            foreach (string name in new[] { "Door", "Gate" })
+            {
+                Click(f, "cmdAdd_Click");
+                Panel row = (Panel)rows[rows.Count - 1];
+                row.Controls[0].Text = name;
+                row.Controls[2].Text = name == "Door" ? "3" : "4";
+            }
             Click(f, "cmdExit_Click");
             Assert.Equal(3, Convert.ToInt32(Scalar("SELECT [Module 1 Cbit #] FROM Inputs WHERE [Input Name]='Door'")));
+            Assert.NotEqual(Scalar("SELECT [Input Number] FROM Inputs WHERE [Input Name]='Door'"), Scalar("SELECT [Input Number] FROM Inputs WHERE [Input Name]='Gate'"));
         }
 
         [Fact]
