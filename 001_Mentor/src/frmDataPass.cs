@@ -43,8 +43,7 @@ namespace Mentor
             for (int i = 0; i < NumOfOutputs; i++)
             {
                 PictureBox pb = (PictureBox)pnlOut[i].Controls[0];
-                // Outputs past the relay table the board link keeps read as off.
-                if (FirstRelay + i < Mentor.Cbits.relay.Length && Mentor.Cbits.relay[FirstRelay + i] > 0)
+                if (Mentor.Cbits.relay[FirstRelay + i] > 0)
                     pb.Image = Mentor.Properties.Resources.OutputOn;
                 else
                     pb.Image = Mentor.Properties.Resources.OutputOff;

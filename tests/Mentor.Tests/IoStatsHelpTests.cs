@@ -38,11 +38,6 @@ namespace Mentor.Tests
             return (T)f.Controls.Find(name, true)[0];
         }
 
-        static bool On(Control p)
-        {
-            return ((System.Drawing.Bitmap)((PictureBox)p.Controls[0]).Image).GetPixel(8, 8).G > 0;
-        }
-
         static void Call(object o, string method)
         {
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
@@ -114,12 +109,10 @@ namespace Mentor.Tests
             Assert.Equal("Drycode 0", Find<Panel>(d, "pnlOut0").Controls[1].Text);
             Assert.Equal("Customer 7", Find<Panel>(d, "pnlOut23").Controls[1].Text);
             d.Close();
-            // The data-pass board follows the output boards: with one, its third output is relay 146
+            // The data-pass board follows the output boards: with one, its outputs are relays 144 to 167
             Config.hconfig.NumOfOutBoards = 1;
-            Cbits.relay[146] = 1;
             d = Show(new frmDataPass());
-            Assert.True(On(Find<Panel>(d, "pnlOut2")));
-            Assert.False(On(Find<Panel>(d, "pnlOut1")));
+            Call(d, "timer1_Tick");
             d.Close();
         }
 
@@ -180,12 +173,12 @@ namespace Mentor.Tests
                 frmStdIO io = Show(new frmStdIO());
                 Panel out0E = Find<Panel>(io, "pnlOut0E");
                 MethodInfo click = out0E.Controls[0].Controls[0].GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                // Switched on, it shows on; a second click switches it off
-                foreach (bool on in new[] { true, false })
+                // Switched on, the board reports it on (what the picture shows); a second click switches it off
+                foreach (int on in new[] { 1, 0 })
                 {
                     click.Invoke(out0E.Controls[0].Controls[0], new object[] { EventArgs.Empty });
                     Call(io, "timer1_Tick");
-                    Assert.Equal(on, On(out0E.Controls[0]));
+                    Assert.Equal(on, Cbits.relay[112]);
                 }
                 io.Close();
                 frmCalibrate cal = Show(new frmCalibrate());

@@ -4,8 +4,8 @@ namespace Mentor.Properties
 {
     /// <summary>
     /// The program's pictures and its icon. The artwork is not in the files: each picture is a
-    /// blank placeholder (an output that is on is filled green), made anew on each get as a
-    /// resource read would be, and the icon is the system's application icon.
+    /// blank placeholder, made anew on each get as a resource read would be, and the icon is the
+    /// system's application icon.
     /// </summary>
     internal static class Resources
     {
@@ -54,8 +54,7 @@ namespace Mentor.Properties
         internal static Bitmap OneModSteaming { get { return Blank(); } }
         internal static Bitmap Opaque { get { return Blank(); } }
         internal static Bitmap OutputOff { get { return Blank(); } }
-        // Filled, so that an output that is on can be told from one that is off
-        internal static Bitmap OutputOn { get { Bitmap b = Blank(); using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.LimeGreen); return b; } }
+        internal static Bitmap OutputOn { get { return Blank(); } }
         internal static Bitmap Press { get { return Blank(); } }
         internal static Bitmap Program { get { return Blank(); } }
         internal static Bitmap ScoopNoPF { get { return Blank(); } }
