@@ -102,7 +102,9 @@ Close();
 private void cmdOK_Click(object sender, EventArgs e)
 {
 TextBox.Text = txtEntry.Text;
-Close();
+// Ends the dialog through DialogResult: under Mono, Close() is ignored while another dialog (such
+// as the log-on that opened the keyboard) counts as the active form.
+DialogResult = DialogResult.OK;
 }
 
 private void CreateControls()

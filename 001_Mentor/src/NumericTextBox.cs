@@ -124,13 +124,8 @@ Close();
 
 private void cmdOK_Click(object sender, EventArgs e)
 {
-// The text is set while the pad is still up, so it counts as the user's edit and the original
-// values stay as they were.
-NumBox.Text = lblEntry.Text;
-Close();
-// Raises LostFocus on the text box so its handlers run after an entry, as ListTextBox does after
-// a pick.
-NumBox.InvokeLostFocus(NumBox, e);
+// The box takes the entry once the pad has closed (see OnClick).
+DialogResult = DialogResult.OK;
 }
 
 private void CreateControls()
@@ -212,7 +207,7 @@ get
 
 /// <summary>
 /// True when s is empty or a number the box takes: digits, one decimal point only with
-/// AllowDecimalValues, and no more than MaximumValue.
+/// AllowDecimalValues, no more than MaximumValue and no longer than MaxLength.
 /// </summary>
 private bool Accepts(string s)
 {
@@ -220,6 +215,9 @@ double d;
 
 if (s.Length == 0)
 	return true;
+
+if (s.Length > MaxLength)
+	return false;
 
 foreach (char c in s)
 	if (!char.IsDigit(c) && !(AllowDecimal && c == DecimalPoint[0]))
@@ -271,7 +269,16 @@ if (!PadIsUp && !NoPad && !ReadOnly && Enabled)
 	{
 	frmNumberPad Pad = new frmNumberPad(this);
 	PadIsUp = true;
-	Pad.ShowDialog();
+	// Select sets the text once the pad has closed: under Mono a form's controls read disabled
+	// while a dialog is up, and the form's handlers take the entry as typed input only when
+	// enabled. PadIsUp keeps the original values as they were.
+	if (Pad.ShowDialog() == DialogResult.OK)
+		{
+		Text = Pad.Controls["lblEntry"].Text;
+		// Raises LostFocus so the box's handlers run after an entry, as ListTextBox does after a
+		// pick.
+		InvokeLostFocus(this, e);
+		}
 	PadIsUp = false;
 	Pad.Dispose();
 	}

@@ -54,19 +54,36 @@ namespace Mentor.Tests
             }
         }
 
-        // Acts on the first open form of type T as soon as it shows (also inside a modal loop).
-        static void WhenOpen<T>(Action<T> act) where T : Form
+        // Acts on the first open form of type T (of those which picks) as soon as it shows (also inside a modal loop).
+        static void WhenOpen<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 100;
             t.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
                 if (f == null) return;
                 t.Stop();
                 act(f);
             };
             t.Start();
+        }
+
+        // Clicks the box and taps keys on the number pad or keyboard it opens (Shift where a key's case
+        // is not shown), then Select.
+        static void Tap(Control box, string keys)
+        {
+            WhenOpen<Form>(k =>
+            {
+                foreach (string c in keys.Select(c => c.ToString()))
+                {
+                    if (!k.Controls.OfType<Button>().Any(b => b.Text == c))
+                        F<Button>(k, "cmdShift").PerformClick();
+                    k.Controls.OfType<Button>().First(b => b.Text == c).PerformClick();
+                }
+                F<Button>(k, "cmdOK").PerformClick();
+            }, k => k.GetType().DeclaringType == box.GetType());
+            Click(box);
         }
 
         void Open()
@@ -136,11 +153,17 @@ namespace Mentor.Tests
         public void LoadEntryForPositionZeroAndPickLists()
         {
             Sql("INSERT INTO Customers VALUES (42, 'Harbour Hotel')");
-            Sql("UPDATE HardwareConfig SET ManualWeight = 1");
+            // Manual weight, and a loading system without a Conwa, so the weight box shows.
+            Sql("UPDATE HardwareConfig SET ManualWeight = 1, LoadSys = 2");
             Open();
-            F<TextBox>(page, "txtFormulaIn").Text = "3";
-            F<TextBox>(page, "txtActualWeight").Text = "55";
+            // Keys past the box's MaxLength (4) are refused.
+            Tap(F<TextBox>(page, "txtFormulaIn"), "70000");
+            Assert.Equal(7000, (int)CakeData.GetFormula(0));
+            Tap(F<TextBox>(page, "txtFormulaIn"), "3");
+            Tap(F<TextBox>(page, "txtCustomerIn"), "25");
+            Tap(F<TextBox>(page, "txtActualWeight"), "55");
             Assert.Equal(3, (int)CakeData.GetFormula(0));
+            Assert.Equal(25, (int)CakeData.GetCustomer(0));
             Assert.Equal(550, (int)CakeData.GetWeight(0));
 
             WhenOpen<frmDataList>(f =>
@@ -159,8 +182,8 @@ namespace Mentor.Tests
         {
             WhenOpen<frmLogin>(f =>
             {
-                F<TextBox>(f, "txtUsername").Text = "Callelin";
-                F<TextBox>(f, "txtPassword").Text = "mentor";
+                Tap(F<TextBox>(f, "txtUsername"), "Callelin");
+                Tap(F<TextBox>(f, "txtPassword"), "mentor");
                 F<Button>(f, "cmdDone").PerformClick();
             });
             Click(F<PictureBox>(page, "picLogged"));
