@@ -67,6 +67,8 @@ namespace Mentor
 
         private void cmdPrint_Click(object sender, EventArgs e)
         {
+            // The preview control leaves its own preview controller on the document.
+            pDoc.PrintController = new StandardPrintController();
             pDoc.Print();
         }
 

@@ -266,6 +266,8 @@ namespace Mentor
         {
             // This prints through the same PrintPage handler as the preview, using the document's
             // default printer settings without a dialog.
+            // The preview control leaves its own preview controller on the document.
+            pDoc.PrintController = new System.Drawing.Printing.StandardPrintController();
             pDoc.Print();
         }
 

@@ -221,6 +221,23 @@ namespace Mentor.Tests
             Modal<frmPrintPreview>(() => new PrintChemData().ShowIt(), p => Assert.True(PreviewPages(p) > 0));
         }
 
+        /// <summary>Print in a preview puts a job on the default printer (the CUPS PDF queue) and the preview stays.</summary>
+        [Fact]
+        public void PrintInAPreviewPrintsOnTheDefaultPrinter()
+        {
+            Install();
+            Func<int> done = () => System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o")
+                { RedirectStandardOutput = true, UseShellExecute = false }).StandardOutput.ReadToEnd().Split('\n').Count(l => l != "");
+            int before = done();
+            Modal<frmPrintPreview>(() => new PrintIOList().ShowIt(), p =>
+            {
+                Find<Button>(p, "cmdPrint").PerformClick();
+                p.Refresh();
+            });
+            for (int i = 0; i < 60 && done() == before; i++) System.Threading.Thread.Sleep(500);
+            Assert.True(done() > before, "no job completed on the printer");
+        }
+
         [Fact]
         public void StatsChartsShowTheirData()
         {
