@@ -2,8 +2,10 @@
 // library has the type names only: ChartArea.AxisX, ChartArea.Axes and Series.SmartLabelStyle are
 // null there (the designer code of frmAccountingData and frmChemicalUsage stops on them) and the
 // chart draws nothing. Compiled into Mentor, this wins over the framework's (CS0436). It keeps what
-// the forms set and draws columns or lines, point and axis labels, the title and a legend.
+// the forms set and draws columns or lines, point and axis labels, the title and a legend, and redraws
+// when its points, series or titles change.
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -43,7 +45,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Title() { }
         public Title(string text) { Text = text; }
         public Font Font;
-        public string Name = "", Text = "";
+        public string Name = "";
+        internal Chart Chart;
+        string text = "";
+        public string Text { get { return text; } set { text = value; if (Chart != null) Chart.Invalidate(); } }
     }
 
     public class DataPoint
@@ -54,7 +59,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int LabelAngle;
     }
 
-    public class DataPointCollection : List<DataPoint>
+    /// <summary>A list of the chart's: a change redraws the chart. A series or title added takes the chart along.</summary>
+    public class ChartList<T> : Collection<T>
+    {
+        internal Chart Chart;
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            if (item is Series) (item as Series).Points.Chart = Chart;
+            if (item is Title) (item as Title).Chart = Chart;
+            if (Chart != null) Chart.Invalidate();
+        }
+        protected override void ClearItems() { base.ClearItems(); if (Chart != null) Chart.Invalidate(); }
+    }
+
+    public class DataPointCollection : ChartList<DataPoint>
     {
         internal Series Owner;
         /// <summary>A DateTime X is kept as an OLE date, as the real chart does.</summary>
@@ -82,7 +101,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public DataPointCollection Points;
     }
 
-    public class SeriesCollection : List<Series>
+    public class SeriesCollection : ChartList<Series>
     {
         public Series Add(string name) { Series s = new Series(name); Add(s); return s; }
     }
@@ -91,11 +110,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public List<ChartArea> ChartAreas = new List<ChartArea>();
         public SeriesCollection Series = new SeriesCollection();
-        public List<Title> Titles = new List<Title>();
+        public ChartList<Title> Titles = new ChartList<Title>();
         public List<Legend> Legends = new List<Legend>();
         static readonly Color[] Palette = { Color.SteelBlue, Color.DarkOrange, Color.SeaGreen, Color.Firebrick, Color.MediumPurple, Color.Goldenrod, Color.Teal, Color.Gray };
 
-        public Chart() { BackColor = Color.White; DoubleBuffered = true; }
+        public Chart() { BackColor = Color.White; DoubleBuffered = true; Series.Chart = Titles.Chart = this; }
         public void BeginInit() { }
         public void EndInit() { }
 
