@@ -30,8 +30,7 @@ namespace Mentor.Tests
             Sql("INSERT INTO Functions ([Function Number], [Function Name], [Compatible], [Op Code], [Show in Formula], [AllFormulas], [Module 1 Cbit #], [Module 2 Cbit #]) VALUES (11, 'Temp', 0, 1, 0, 1, 6, 6)");
             Sql("INSERT INTO CbitTable ([Module Number], [Cbit Number], [Cbit Name], [Op Code], [Function Number], [Compatible]) VALUES (1, 5, 'Soap', 6, 10, 1)");
             Sql("INSERT INTO CbitTable ([Module Number], [Cbit Number], [Cbit Name], [Op Code], [Function Number], [Compatible]) VALUES (1, 6, 'Temp', 1, 11, 0)");
-            // The chemicals page takes its columns from formula 0, the empty formula, read first.
-            Sql("INSERT INTO Formulas ([Formula Number], [Formula Name]) VALUES (0, 'Empty')");
+            // Formula 0 ships with the database; a new function gets a Cbits row in every formula.
             Sql("INSERT INTO Cbits ([Formula Number], [Function Number]) VALUES (0, 10)");
             Sql("INSERT INTO Formulas ([Formula Number], [Formula Name], [Weight]) VALUES (1, 'Whites', 100)");
             Sql("INSERT INTO Cbits ([Formula Number], [Function Number], [Value Module 1]) VALUES (1, 10, 2.5)");
@@ -185,10 +184,12 @@ namespace Mentor.Tests
         }
 
         [Fact]
-        public void Chemicals_SavesAChangedAmount()
+        public void Chemicals_ShowAColumnPerChemicalAndARowPerFormula_AndSaveAChangedAmount()
         {
             Install();
             var f = Show(new frmAllFormulas());
+            Assert.Equal(new[] { "Soap (1)" }, Field<Panel>(f, "pnlInnerHeader").Controls.Cast<Control>().Select(c => c.Text));
+            Assert.Equal(new[] { "0", "1" }, Field<Panel>(f, "pnlInnerFormulas").Controls.Cast<Control>().Select(c => c.Controls[0].Text));
             Type(Boxes(f)[1], "4");
             Click(f, "cmdExit_Click");
             Assert.Equal(4.0, Convert.ToDouble(Scalar("SELECT [Value Module 1] FROM Cbits WHERE [Formula Number]=1 AND [Function Number]=10")));
