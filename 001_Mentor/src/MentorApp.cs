@@ -9,6 +9,11 @@ namespace Mentor {
             Config.ReadInstallDir();
             Config.SetMode();
 
+            // Dialogs are shown with ShowDialog and never disposed. Mono's finalizer of such a form
+            // (Form.Dispose(false)) takes it from its owner's owned forms on the finalizer thread, where
+            // an exception ends the program; so no form that has been modal is finalized.
+            Application.Idle+=new System.EventHandler(Application_Idle);
+
             // SetMode must run before MildataMode is read. Exactly one main form is shown, and
             // closing it calls ExitThread, which ends the application.
             if(Config.MildataMode) {
@@ -23,6 +28,10 @@ namespace Mentor {
             }
         }
 
+        void Application_Idle(object sender,System.EventArgs e) {
+            foreach(Form f in Application.OpenForms)
+                if(f.Modal) System.GC.SuppressFinalize(f);
+        }
         void ProgrammerForm_FormClosed(object sender,FormClosedEventArgs e) {
             ExitThread();
         }

@@ -127,6 +127,41 @@ namespace Mentor.Tests
         }
 
         /// <summary>
+        /// Mentor's start (MentorApp) in Simulator mode; in its main window a wrong password is refused,
+        /// then the right one logs on. The log-on dialog and its message box are never disposed, so the
+        /// collector finalizes them, and Mono's Form finalizer then removes the message box from the
+        /// log-on form (RemoveOwnedForm) on the finalizer thread, where an exception ends Mentor.
+        /// </summary>
+        [Fact]
+        public void LogOnDialogsLeftToTheCollectorAreNotFinalized()
+        {
+            string dir = Install();
+            string cfg = AppDomain.CurrentDomain.BaseDirectory + "mentorcfg.xml";
+            File.WriteAllText(cfg, "<Root><CBW><Install>" + dir + "</Install></CBW></Root>");
+            File.WriteAllText(Path.Combine(dir, "mentorcfg.xml"), "<Root><CBW><Extended><Mode>Simulator</Mode></Extended></CBW></Root>");
+            Config.RedrawModules = true;
+            object app = Activator.CreateInstance(typeof(PageA).Assembly.GetType("Mentor.MentorApp"));
+            File.Delete(cfg);
+            var page = Get<PageA>(app, "PageAForm");
+            var ui = System.Threading.Thread.CurrentThread;
+            int removedOffThread = 0;
+            foreach (string password in new[] { "wrong", CallelinPassword })
+                Dialogs(() => Call(page, "picLogged_Click", null, EventArgs.Empty), f =>
+                {
+                    f.ControlRemoved += (s, e) => { if (System.Threading.Thread.CurrentThread != ui) removedOffThread++; };
+                    Type(f, "txtUsername", "Callelin");
+                    Type(f, "txtPassword", password);
+                    Click(f, "cmdDone");
+                    if (f.Visible) Click(f, "cmdCancel");
+                });
+            Assert.True(Security.LoggedOn);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            page.Close();
+            Assert.Equal(0, removedOffThread);
+        }
+
+        /// <summary>
         /// Adds, changes or deletes the row keyed number in a names form's table editor, then
         /// closes the form with Done.
         /// </summary>
