@@ -264,7 +264,7 @@ namespace Mentor
             Label ModLabel = new Label();
             ModPanel.Controls.Add(ModLabel);
             ModLabel.Width = 20;
-            ModLabel.Height = 12;
+            ModLabel.Height = 13;
             ModLabel.Top = 3;
             ModLabel.Left = -1;
             ModLabel.Tag = Count;
@@ -336,7 +336,7 @@ namespace Mentor
             Label FMeter1 = new Label();
             ModPanel.Controls.Add(FMeter1);
             FMeter1.Width = 43;
-            FMeter1.Height = 16;
+            FMeter1.Height = 17;
             FMeter1.Top = 99;
             FMeter1.Left = ModValveHeight;
             FMeter1.Tag = Count;
@@ -350,7 +350,7 @@ namespace Mentor
             Label FMeter2 = new Label();
             ModPanel.Controls.Add(FMeter2);
             FMeter2.Width = 43;
-            FMeter2.Height = 16;
+            FMeter2.Height = 17;
             FMeter2.Top = 118;
             FMeter2.Left = ModValveHeight;
             FMeter2.Tag = Count;
