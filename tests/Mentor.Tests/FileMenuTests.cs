@@ -129,8 +129,9 @@ namespace Mentor.Tests
         /// <summary>
         /// Mentor's start (MentorApp) in Simulator mode; in its main window a wrong password is refused,
         /// then the right one logs on. The log-on dialog and its message box are never disposed, so the
-        /// collector finalizes them, and Mono's Form finalizer then removes the message box from the
-        /// log-on form (RemoveOwnedForm) on the finalizer thread, where an exception ends Mentor.
+        /// collector finalizes them, and Mono's Form finalizer then takes the message box from the log-on
+        /// form's owned forms (RemoveOwnedForm), which lays the log-on form out on the finalizer thread;
+        /// an exception there (GDI+) ends Mentor.
         /// </summary>
         [Fact]
         public void LogOnDialogsLeftToTheCollectorAreNotFinalized()
@@ -143,12 +144,18 @@ namespace Mentor.Tests
             object app = Activator.CreateInstance(typeof(PageA).Assembly.GetType("Mentor.MentorApp"));
             File.Delete(cfg);
             var page = Get<PageA>(app, "PageAForm");
+            // The first MainTimer tick runs the start, which ends by closing its splash window.
+            for (int i = 0; i < 3000 && (Get<bool>(page, "StartUp") || !Get<bool>(page, "KeepTalking")); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
             var ui = System.Threading.Thread.CurrentThread;
-            int removedOffThread = 0;
+            int laidOutOffThread = 0;
             foreach (string password in new[] { "wrong", CallelinPassword })
                 Dialogs(() => Call(page, "picLogged_Click", null, EventArgs.Empty), f =>
                 {
-                    f.ControlRemoved += (s, e) => { if (System.Threading.Thread.CurrentThread != ui) removedOffThread++; };
+                    f.Layout += (s, e) => { if (System.Threading.Thread.CurrentThread != ui) laidOutOffThread++; };
                     Type(f, "txtUsername", "Callelin");
                     Type(f, "txtPassword", password);
                     Click(f, "cmdDone");
@@ -158,7 +165,7 @@ namespace Mentor.Tests
             GC.Collect();
             GC.WaitForPendingFinalizers();
             page.Close();
-            Assert.Equal(0, removedOffThread);
+            Assert.Equal(0, laidOutOffThread);
         }
 
         /// <summary>
