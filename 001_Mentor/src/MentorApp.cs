@@ -11,7 +11,8 @@ namespace Mentor {
 
             // Dialogs are shown with ShowDialog and never disposed. Mono's finalizer of such a form
             // (Form.Dispose(false)) takes it from its owner's owned forms on the finalizer thread, where
-            // an exception ends the program; so no form that has been modal is finalized.
+            // an exception ends the program. Idle also runs in each dialog's own message loop, so every
+            // form that is modal is seen there and left to the collector without its finalizer.
             Application.Idle+=new System.EventHandler(Application_Idle);
 
             // SetMode must run before MildataMode is read. Exactly one main form is shown, and
