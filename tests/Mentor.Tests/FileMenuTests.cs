@@ -128,6 +128,48 @@ namespace Mentor.Tests
         }
 
         /// <summary>
+        /// Mentor's start (MentorApp) in Simulator mode; in its main window a wrong password is refused,
+        /// then the right one logs on. The log-on dialog and its message box are never disposed, so the
+        /// collector finalizes them, and Mono's Form finalizer then takes the message box from the log-on
+        /// form's owned forms (RemoveOwnedForm), which lays the log-on form out on the finalizer thread;
+        /// an exception there (GDI+) ends Mentor.
+        /// </summary>
+        [Fact]
+        public void LogOnDialogsLeftToTheCollectorAreNotFinalized()
+        {
+            string dir = Install();
+            string cfg = AppDomain.CurrentDomain.BaseDirectory + "mentorcfg.xml";
+            File.WriteAllText(cfg, "<Root><CBW><Install>" + dir + "</Install></CBW></Root>");
+            File.WriteAllText(Path.Combine(dir, "mentorcfg.xml"), "<Root><CBW><Extended><Mode>Simulator</Mode></Extended></CBW></Root>");
+            Config.RedrawModules = true;
+            object app = Activator.CreateInstance(typeof(PageA).Assembly.GetType("Mentor.MentorApp"));
+            File.Delete(cfg);
+            var page = Get<PageA>(app, "PageAForm");
+            // The first MainTimer tick runs the start, which ends by closing its splash window.
+            for (int i = 0; i < 3000 && (Get<bool>(page, "StartUp") || !Get<bool>(page, "KeepTalking")); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            var ui = System.Threading.Thread.CurrentThread;
+            int laidOutOffThread = 0;
+            foreach (string password in new[] { "wrong", CallelinPassword })
+                Dialogs(() => Call(page, "picLogged_Click", null, EventArgs.Empty), f =>
+                {
+                    f.Layout += (s, e) => { if (System.Threading.Thread.CurrentThread != ui) laidOutOffThread++; };
+                    Type(f, "txtUsername", "Callelin");
+                    Type(f, "txtPassword", password);
+                    Click(f, "cmdDone");
+                    if (f.Visible) Click(f, "cmdCancel");
+                });
+            Assert.True(Security.LoggedOn);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            page.Close();
+            Assert.Equal(0, laidOutOffThread);
+        }
+
+        /// <summary>
         /// Adds, changes or deletes the row keyed number in a names form's table editor (add: a
         /// new row even where number exists), then closes the form with Done; returns the messages.
         /// </summary>
