@@ -334,6 +334,9 @@ namespace Mentor
                 temp1.Left = this.pnlInnerHeader.Controls[index].Left + this.pnlInnerHeader.Controls[index].Width + 1;
 
             temp1.Top = 33;
+            // Sized with the 3D border counted, so the text has its line's height (Mono's
+            // TextRenderer sizing leaves it out, and a clipped line is not drawn).
+            temp1.UseCompatibleTextRendering = true;
             temp1.AutoSize = true;
             temp1.Font = new Font(temp1.Font.FontFamily, 9.75f, FontStyle.Bold);
             temp1.BorderStyle = BorderStyle.Fixed3D;

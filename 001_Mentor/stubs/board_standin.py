@@ -29,6 +29,7 @@ EMPTYCOUNTS, TOTALHOLES = 160, 161
 lock = threading.Lock()
 data = bytearray(300)
 relay, pf = bytearray(120 + 24 * 8), bytearray(8)      # Cbits.relay, the pulse flow outputs
+timers = [0] * 256                                      # Cbits.Timers, in seconds
 state = {"running": False, "timer": 0, "badlrc": 0, "mute": 0, "file": None, "name": ""}
 
 
@@ -115,8 +116,10 @@ def handle(cmd, d, outdir):
             relay[112 + d[0]] = d[1]
         elif cmd == 0x29 and len(d) >= 2 and d[0] < len(pf):
             pf[d[0]] = d[1]
+        elif cmd == 0x27 and len(d) >= 4 and d[0] | d[1] << 8 < len(timers):
+            timers[d[0] | d[1] << 8] = d[2] | d[3] << 8
         elif cmd == 0x30 and len(d) >= 2:
-            return bytes(2 * (d[0] | d[1] << 8))
+            return b"".join(t.to_bytes(2, "little") for t in timers[:d[0] | d[1] << 8])
         elif cmd == 0x31:
             return bytes(relay)
         elif cmd == 0x32:
@@ -216,6 +219,13 @@ def main():
             time.sleep(a.step)
             step(round(a.step * 10))
     threading.Thread(target=ticker, daemon=True).start()
+
+    def countdown():
+        while True:
+            time.sleep(1)
+            with lock:
+                timers[:] = [max(0, t - 1) for t in timers]
+    threading.Thread(target=countdown, daemon=True).start()
     print("board stand-in ready on " + link, flush=True)
     try:
         serve(fd, os.path.abspath(a.dir))

@@ -245,6 +245,39 @@ namespace Mentor.Tests
             Assert.Equal(11, Cbits.SaveCbitTimers[3]);
         }
 
+        /// <summary>I/O > Manual Chem Inject: a time entered on the pad runs the chemical on the board, which counts
+        /// it down, and a click on its picture while it runs stops it.</summary>
+        [Fact]
+        public void ManualChemInjectCountsAnEnteredTimeDownAndAClickOnTheRunningOutputStopsIt()
+        {
+            StartBoard();
+            clsMilanexDB db = new clsMilanexDB();
+            db.OpenDB();
+            db.ExecuteQuery("INSERT INTO CbitTable ([Module Number], [Cbit Number], [Cbit Name], [Op Code], [Function Number], [Compatible]) VALUES (1, 3, 'Soap', 6, 1, 0);");
+            db.CloseDB();
+            Security.LoggedOn = true;
+            Security.SetRights("Callelin");
+            frmManualChem f = new frmManualChem();
+            f.Show();
+            try
+            {
+                Control row = f.Controls.Find("OutputPanel", true)[0];
+                MainWindowTests.Tap(row.Controls[1], "30");
+                MainWindowTests.Pump(() => false, 2500);
+                Assert.InRange(int.Parse(row.Controls[1].Text), 26, 29);
+
+                MainWindowTests.Click(row.Controls[0]);
+                MainWindowTests.Pump(() => false, 1500);
+                Assert.Equal("0", row.Controls[1].Text);
+            }
+            finally
+            {
+                f.Close();
+                Security.LoggedOn = false;
+                Security.ClearRights();
+            }
+        }
+
         [Fact]
         public void ProcessorUpdateSendsCbwBinToTheBoard()
         {

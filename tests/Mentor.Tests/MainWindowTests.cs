@@ -39,12 +39,12 @@ namespace Mentor.Tests
 
         static T F<T>(object o, string name) { return (T)F(o, name); }
 
-        static void Click(Control c)
+        internal static void Click(Control c)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
         }
 
-        static void Pump(Func<bool> done, int ms)
+        internal static void Pump(Func<bool> done, int ms)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!done() && sw.ElapsedMilliseconds < ms)
@@ -71,7 +71,7 @@ namespace Mentor.Tests
 
         // Clicks the box and taps keys on the number pad or keyboard it opens (Shift where a key's case
         // is not shown), then Select.
-        static void Tap(Control box, string keys)
+        internal static void Tap(Control box, string keys)
         {
             WhenOpen<Form>(k =>
             {

@@ -187,8 +187,12 @@ namespace Mentor.Tests
         public void Chemicals_ShowAColumnPerChemicalAndARowPerFormula_AndSaveAChangedAmount()
         {
             Install();
+            // Text is measured and drawn as Program.Main sets it; a header's line must fit its label, or it is not drawn.
+            Application.SetCompatibleTextRenderingDefault(false);
             var f = Show(new frmAllFormulas());
+            Application.SetCompatibleTextRenderingDefault(true);
             Assert.Equal(new[] { "Soap (1)" }, Field<Panel>(f, "pnlInnerHeader").Controls.Cast<Control>().Select(c => c.Text));
+            Assert.All(Field<Panel>(f, "pnlInnerHeader").Controls.Cast<Control>(), c => Assert.True(c.ClientSize.Height >= c.Font.Height));
             Assert.Equal(new[] { "0", "1" }, Field<Panel>(f, "pnlInnerFormulas").Controls.Cast<Control>().Select(c => c.Controls[0].Text));
             Type(Boxes(f)[1], "4");
             Click(f, "cmdExit_Click");
