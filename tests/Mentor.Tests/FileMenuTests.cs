@@ -398,6 +398,8 @@ namespace Mentor.Tests
             }
             finally
             {
+                // PageA's Application.Exit() leaves a quit on the thread's queue; take it, or the next modal loop ends at once.
+                Application.DoEvents();
                 Config.SimulatorMode = false;
                 ProcComm.ShuttingDown = false;
                 Environment.CurrentDirectory = cwd;
