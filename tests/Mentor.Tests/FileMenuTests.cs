@@ -49,6 +49,7 @@ namespace Mentor.Tests
         /// <summary>
         /// Runs act. Every modal dialog that opens meanwhile is handed to answer (from the message
         /// loop, so it may open dialogs of its own); message boxes are recorded and answered Yes/OK.
+        /// As a user's click, an answer comes only once the dialog's modal loop has gone idle.
         /// </summary>
         internal static List<string> Dialogs(Action act, Action<Form> answer = null)
         {
@@ -61,12 +62,17 @@ namespace Mentor.Tests
                 {
                     if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
                     seen.Add(f);
+                    Action reply = null;
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         texts.Add((string)Field(f, "msgbox_text"));
-                        f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.Yes));
+                        reply = () => f.DialogResult = DialogResult.Yes;
                     }
-                    else if (answer != null) f.BeginInvoke(new Action(() => answer(f)));
+                    else if (answer != null) reply = () => answer(f);
+                    if (reply == null) continue;
+                    EventHandler idle = null;
+                    idle = (s2, e2) => { Application.Idle -= idle; if (f.Visible) f.BeginInvoke(reply); };
+                    Application.Idle += idle;
                 }
             };
             timer.Start();
