@@ -59,10 +59,24 @@ namespace Mentor
 			{
 				// An existing database may still lack a table, so each one is checked on the open
 				// connection.
+				bool HasProcessTable = IsTable("ProcessData");
 				if(!IsTable("BatchData"))
 					CreateBatchDataTable();
-				if(!IsTable("ProcessData"))
+				if(!HasProcessTable)
 					CreateProcessDataTable();
+				// The table creators close DBConn, so it is reopened if needed.
+				if(this.DBConn.State != System.Data.ConnectionState.Open)
+				{
+					try
+					{
+						this.DBConn.Open();
+					}
+					catch(Exception ex)
+					{
+						IsNew = true;
+						lf.Write("Batch Database Open failed. " + ex.Message);
+					}
+				}
 			}
 
 			return !IsNew;
