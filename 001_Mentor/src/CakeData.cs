@@ -401,10 +401,10 @@ namespace Mentor
 
             if (Config.EnableGoods != 0)
             {
-                reader = db.OpenQuery(comm, "SELECT [Goods Code], [Formula] FROM Goods;");
+                reader = db.OpenQuery(comm, "SELECT [Goods Code], [Formula] FROM Goods WHERE ([Goods Code] < 1000);");
                 while (reader.Read())
                 {
-                    // A goods code of 1000 or more, or below zero, is out of range and throws.
+                    // The filter keeps codes below 1000; a goods code below zero is out of range and throws.
                     GoodsTable[db.GetInt(reader, 0)] = (UInt16) db.GetInt(reader, 1);
                 }
             }
