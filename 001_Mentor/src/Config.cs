@@ -388,6 +388,13 @@ namespace Mentor
             "ChemPass SMALLINT, " +
             "HLD SMALLINT, " +
             "Employee SMALLINT, " +
+            "ExProof SMALLINT, " +
+            "IntBelt SMALLINT, " +
+            "PulseRatio SMALLINT, " +
+            "ChemRatio SMALLINT, " +
+            "SecondPFTank SMALLINT, " +
+            "HELMS SMALLINT, " +
+            "HELMSFormOnly SMALLINT, " +
             "MildataIP TEXT(20));";
             
         
