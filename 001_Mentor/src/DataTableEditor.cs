@@ -61,6 +61,7 @@ namespace Mentor
                 public bool Change;
                 public bool Delete;
                 public bool Add;
+                public string Key;     // Key column value as stored in the table
             };
 
             public RecordClass(Panel host, DataSet set, OleDbConnection conn, string TableName)
@@ -254,8 +255,8 @@ namespace Mentor
                         {
                             try
                             {
-                                // NULL or non-string values throw here and show as an empty field.
-                                Data.Text = rdr.GetString(i);
+                                // NULL shows as an empty field; other values show as their text.
+                                Data.Text = rdr.IsDBNull(i) ? "" : Convert.ToString(rdr.GetValue(i));
                             }
                             catch { Data.Text = ""; }
                         }
@@ -275,6 +276,7 @@ namespace Mentor
                     pos += Width + 1;
                 }
 
+                if (keyColumn != -1) info.Key = aPanel.Controls[keyColumn].Text;
                 aPanel.Width = HeaderPanel.Width;
                 return aPanel;
             }
@@ -369,7 +371,7 @@ namespace Mentor
 
                         // @key is added after every @paramN because it comes last in the command
                         // text.
-                        command.Parameters.AddWithValue("@key", p.Controls[keyColumn].Text);
+                        command.Parameters.AddWithValue("@key", r.Key);
 
                         r.Change = false;
                     }
@@ -381,6 +383,7 @@ namespace Mentor
                         try
                         {
                             command.ExecuteNonQuery();
+                            if (keyColumn != -1) r.Key = p.Controls[keyColumn].Text;
                         }
                         catch (Exception ee)
                         {
@@ -441,7 +444,7 @@ namespace Mentor
                     command = dbConn.CreateCommand();
 
                     command.CommandText = "DELETE FROM " + tbl + " WHERE [" + columns[keyColumn].ColumnName + "]=@key;";
-                    command.Parameters.AddWithValue("@key", this[index].Controls[keyColumn].Text);
+                    command.Parameters.AddWithValue("@key", rInfo.Key);
 
                     try
                     {
@@ -842,6 +845,7 @@ namespace Mentor
         private void cmdAdd_Click(object sender, EventArgs e)
         {
 
+            if (Records == null) return;
             if (Records.Count > 0) Records[0].Controls[0].Focus();      // Force the 1st panel focus so the edit box does not capture the key board
             Records.AddNewPanel(true, pnlHeader, null);
             // The new row is last in the list. Focusing its first field sets pnlData.Tag to its
@@ -858,6 +862,7 @@ namespace Mentor
 
         private void cmdPrint_Click(object sender, EventArgs e)
         {
+            if (Records == null) return;
             frmPrintPreview p;
             PrintDocument pDoc = new PrintDocument();
             pDoc.PrintPage += new PrintPageEventHandler(pDoc_PrintPage);

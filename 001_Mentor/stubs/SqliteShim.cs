@@ -236,6 +236,7 @@ namespace Mentor
         public int GetOrdinal(string name) { return R.GetOrdinal(name); }
         public bool IsDBNull(int i) { return R.IsDBNull(i); }
         public int GetValues(object[] values) { return R.GetValues(values); }
+        public object GetValue(int i) { return R.GetValue(i); }
         public string GetString(int i) { return R.GetString(i); }
         public bool GetBoolean(int i) { return R.GetBoolean(i); }
         public byte GetByte(int i) { return R.GetByte(i); }
