@@ -72,6 +72,14 @@ namespace Mentor
             frmHelp HelpWindow;
 
             DBConn = OpenHelpDB();
+            if (DBConn == null)
+            {
+                HelpWindow = new frmHelp(0, RefManual);
+                for (int ButtonNum = 0; ButtonNum < 5; ButtonNum++)
+                    HelpWindow.ButtonEnable(ButtonNum, false);
+                HelpWindow.ShowDialog();
+                return;
+            }
             // TableName is only ever "Errors" or "Warnings", passed in by the two wrappers below.
             Reader = OpenQuery(DBConn, cmd, "SELECT * FROM " + TableName + " WHERE [Number]=" + Number.ToString());
             if (Reader.Read())
