@@ -255,6 +255,12 @@ if (! FormIsUp)
 		FormIsUp = true;
 		FirstKeyPressed = false;
 		ListForm.ShowDialog();
+		if (FormIsUp)
+			{
+			BackColor = SaveColor;
+			FormIsUp = false;
+			NumericValueInitialized = false;
+			}
 		}
 	}
 }
