@@ -708,9 +708,8 @@ namespace Mentor
                 // Set Valve 1 Graphic
                 if (Valve1State == 1 && Info.Valve1On == false)
                 {
-                    // Controls[1], [2] and [3] of the outer panel are taken as valves 1, 2 and 3,
-                    // with the module panel always at Controls[0]. These indexes hold only when
-                    // each earlier valve panel was created in AddNewPanel.
+                    // Controls[1] of the outer panel is taken as valve 1, valves 2 and 3 are found
+                    // by name, and the module panel is always at Controls[0].
                     this[ModNum].Controls[1].BackgroundImage = ValveGraphic(Info.Valve1Water, 1);
                     Info.Valve1On = true;
                 }
@@ -740,13 +739,13 @@ namespace Mentor
                 {
                     // The empty catch skips a child that is not there, and the On flag below is
                     // still updated.
-                    try { this[ModNum].Controls[2].BackgroundImage = ValveGraphic(Info.Valve2Water, 1); }
+                    try { this[ModNum].Controls["V2Panel"].BackgroundImage = ValveGraphic(Info.Valve2Water, 1); }
                     catch { }
                     Info.Valve2On = true;
                 }
                 if (Valve2State == 0 && Info.Valve2On)
                 {
-                    try { this[ModNum].Controls[2].BackgroundImage = ValveGraphic(Info.Valve2Water, 0); }
+                    try { this[ModNum].Controls["V2Panel"].BackgroundImage = ValveGraphic(Info.Valve2Water, 0); }
                     catch { }
                     Info.Valve2On = false;
                 }
@@ -755,8 +754,8 @@ namespace Mentor
                 {
                     try
                     {
-                        this[ModNum].Controls[2].Controls[0].Text = Percent2.ToString() + "%";
-                        this[ModNum].Controls[2].Controls[1].Visible = Cbits.ManualPulseFlow;
+                        this[ModNum].Controls["V2Panel"].Controls[0].Text = Percent2.ToString() + "%";
+                        this[ModNum].Controls["V2Panel"].Controls[1].Visible = Cbits.ManualPulseFlow;
                     }
                     catch { }
                 }
@@ -767,13 +766,13 @@ namespace Mentor
                 // Set Valve 3 Graphic
                 if (Valve3State == 1 && Info.Valve3On == false)
                 {
-                    try { this[ModNum].Controls[3].BackgroundImage = ValveGraphic(Info.Valve3Water, 1); }
+                    try { this[ModNum].Controls["v3Panel"].BackgroundImage = ValveGraphic(Info.Valve3Water, 1); }
                     catch { }
                     Info.Valve3On = true;
                 }
                 if (Valve3State == 0 && Info.Valve3On)
                 {
-                    try { this[ModNum].Controls[3].BackgroundImage = ValveGraphic(Info.Valve3Water, 0); }
+                    try { this[ModNum].Controls["v3Panel"].BackgroundImage = ValveGraphic(Info.Valve3Water, 0); }
                     catch { }
                     Info.Valve3On = false;
                 }
