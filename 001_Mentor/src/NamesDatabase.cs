@@ -224,7 +224,7 @@ namespace Mentor
 				while(rdrNames.Read())
 				{
 					fNum = GetInt(rdrNames, 0);
-					fName = rdrNames.GetString(1);
+					fName = rdrNames.IsDBNull(1) ? "" : rdrNames.GetString(1);
 					// Formula names are limited to 30 characters, so a 35-character name keeps its
 					// first 30.
 					if(fName.Length > 30)
