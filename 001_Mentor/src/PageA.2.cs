@@ -913,7 +913,7 @@ namespace Mentor
                     }
                     else
                     {
-                        PFBar[i].Value = desiredflow;
+                        PFBar[i].Value = Math.Min(actualflow, desiredflow);
                         PFBar[i].Maximum = desiredflow;
                     }
                 }
