@@ -550,7 +550,7 @@ namespace Mentor
             FormulaNames = new List<string>();
             CustomerNames = new List<string>();
             // One entry for every storage position, every module and one more position. All the
-            // per-position lists are sized once here.
+            // per-position lists are first sized here.
             int mods = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + 1;
             for (int i = 0; i < mods; i++)
             {
@@ -590,6 +590,9 @@ namespace Mentor
                     }
                     catch { }
                 }
+                mods = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + 1;
+                while (fnums.Count < mods) { fnums.Add(0); cnums.Add(0); weights.Add(0); }
+                while (atemps.Count < Config.hconfig.NumOfModules) { atemps.Add(0); dtemps.Add(0); }
                 for (int i = 0; i < mods; i++)
                 {
                     // With goods enabled, fnums holds goods numbers, so the name lookups below
