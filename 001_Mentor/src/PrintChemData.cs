@@ -18,6 +18,8 @@ namespace Mentor
         private OleDbDataReader rdr;
         private clsMilanexDB MilanexDB = new clsMilanexDB();
         private int PageNum;
+        private string ChemGroup = "";
+        private Int32 TotalUnits = 0;
 
         public PrintChemData()
         {
@@ -36,10 +38,9 @@ namespace Mentor
         {
             float prn_height = 0;
             Int32 LineNum = 0;
-            Int32 TotalUnits = 0;
             float left = (float)e.MarginBounds.Left;
             float top = (float)e.MarginBounds.Top;
-            string ChemGroup, ChemName;
+            string ChemName;
             Font prnFont = new Font("Courier New", 10, FontStyle.Regular);
             Font boldFont = new Font("Courier New", 10, FontStyle.Bold);
             string ChemPrinted = null;
@@ -81,11 +82,12 @@ namespace Mentor
             {
                 MilanexDB.OpenDB();
                 rdr = MilanexDB.OpenQuery(cmd, "SELECT [Chemical Name], [Module Number], [Total Units] FROM ChemicalTimers ORDER BY [Chemical Name];");
+                ChemGroup = "";
+                TotalUnits = 0;
             }
 
-            // ChemGroup and TotalUnits start empty and at zero on every page, since both live only
-            // for this call.
-            ChemGroup = "";
+            // ChemGroup and TotalUnits start empty and at zero on the first page and carry over
+            // across page breaks.
 
             // The line check comes before Read so no row is lost at a page break.
             while ((LineNum < prn_height) && (rdr.Read()))
@@ -100,8 +102,8 @@ namespace Mentor
                 }
 
                 // On a name change, the previous chemical's total is printed before the new
-                // chemical's first row. An empty ChemGroup means no chemical has been seen yet on
-                // this page.
+                // chemical's first row. An empty ChemGroup means no chemical has been seen yet in
+                // this report.
                 if (ChemGroup != ChemName)
                 {
                     // The total starts at character 55 of the line.
@@ -125,7 +127,7 @@ namespace Mentor
                 PrintFunctions.PrintLine(ChemPrinted, prnFont, LineNum++, e);
 
                 // Units are added after the row is printed, so the total covers every row of that
-                // chemical on this page.
+                // chemical on every page.
                 TotalUnits = TotalUnits + MilanexDB.GetInt(rdr, 2);
             }
 
@@ -135,6 +137,8 @@ namespace Mentor
             else
             {
                 e.HasMorePages = false;
+                if (ChemGroup != "")
+                    PrintFunctions.PrintLine(" ".PadRight(55) + TotalUnits.ToString("N0"), prnFont, LineNum++, e);
                 rdr.Close();
                 MilanexDB.CloseDB();
                 PageNum = 1;
