@@ -166,7 +166,7 @@ namespace Mentor
                     StreamReader sr = new StreamReader(Config.InstallDir + "\\binver.txt");
                     try
                     {
-                        BinRev = sr.ReadToEnd();
+                        BinRev = sr.ReadToEnd().TrimEnd('\r', '\n');
                         sr.Close();
 
                         BinRevNum = VersionToNum(BinRev);
