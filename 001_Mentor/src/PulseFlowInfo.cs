@@ -259,7 +259,7 @@ namespace Mentor
             clsMilanexDB dbMilanex = new clsMilanexDB();
 
             dbMilanex.OpenDB();
-            for (i = 0; i < 3; i++)
+            for (i = 0; i < MAX_PULSE_FLOW_PUMPS; i++)
             {
                 if (PumpedFlow[i])
                     pumpedFlow = 1;
