@@ -30,7 +30,7 @@ namespace Mentor
                     Efficiency = 999;
 
                 // Status moves from 0 to 2 when the port opens and from 2 to 1 when the unit
-                // initialises. A successful send sets it back to 2, so each later call
+                // initialises. A failed send sets it back to 2, so the next call
                 // re-initialises the unit before sending.
                 if (CommStatus == 0)
                     if (InitPort(Config.Constants[35]) == READWRITE_SUCCESS)
@@ -39,7 +39,7 @@ namespace Mentor
                     if (InitRemEff(ADDRESS) == 1)
                         CommStatus = 1;
                 if (CommStatus == 1)
-                    if (TalkToRemEff(ADDRESS, Efficiency) == READWRITE_SUCCESS)
+                    if (TalkToRemEff(ADDRESS, Efficiency) != READWRITE_SUCCESS)
                         CommStatus = 2;
             }
         }

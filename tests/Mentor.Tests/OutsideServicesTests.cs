@@ -247,7 +247,7 @@ namespace Mentor.Tests
             Assert.Equal(0, RemoteEfficiencyDisplay.CommStatus);
             Config.Constants[35] = 2;
             RemoteEfficiencyDisplay.SendEfficiency(899);
-            Assert.Equal(2, RemoteEfficiencyDisplay.CommStatus);
+            Assert.Equal(1, RemoteEfficiencyDisplay.CommStatus);
         }
     }
 }
