@@ -33,8 +33,8 @@ namespace Mentor
 
         private static byte[] ReceiveBuffer;
         /// <summary>
-        /// A single socket is shared by every display request. It is replaced only after an
-        /// InvalidOperationException during connect.
+        /// A single socket is shared by every display request. It is replaced after any
+        /// failed connect.
         /// </summary>
         private static Socket sock;
 
@@ -257,6 +257,8 @@ namespace Mentor
             catch (Exception ex)
             {
                 Connected = false;
+                sock.Dispose();
+                sock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 err.Write("Error connecting to Mildata socket. " + ex.Message);
             }
         }
