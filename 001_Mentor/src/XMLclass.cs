@@ -22,7 +22,6 @@ namespace Mentor
         public bool OpenFile(string FileName)
         {
             bool Success = true;
-            SaveFileName = FileName;
             // Open XML file
             try
             {
@@ -35,13 +34,13 @@ namespace Mentor
                 using (XmlReader reader = XmlReader.Create(FileName, settings))
                 {
                     xmlFile = XElement.Load(reader);
+                    SaveFileName = FileName;
                 }
             }
             catch (Exception e)
             {
                 Success = false;
-                // On failure the tree is not replaced, but SaveFileName already names the new
-                // file.
+                // On failure neither the tree nor SaveFileName is replaced.
                 LastErrorMessage = e.Message;
             }
             return Success;
@@ -108,9 +107,8 @@ namespace Mentor
 
                 for (int index=0; index<ElementList.Length; index++)
                 {
-                    // Any() searches the whole subtree, but Element() takes only a direct child of
-                    // that name.
-                    if (Elements[index].Descendants(ElementList[index]).Any())
+                    // Any() and Element() both look only at direct children of that name.
+                    if (Elements[index].Elements(ElementList[index]).Any())
                         Elements[index + 1] = Elements[index].Element((ElementList[index]));
                     else
                     {
@@ -147,7 +145,7 @@ namespace Mentor
 
                 for (int index=0; index<ElementList.Length; index++)
                 {
-                    if (Elements[index].Descendants(ElementList[index]).Any())
+                    if (Elements[index].Elements(ElementList[index]).Any())
                         Elements[index + 1] = Elements[index].Element((ElementList[index]));
                     else
                     {
