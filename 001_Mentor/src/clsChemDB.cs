@@ -142,7 +142,7 @@ namespace Mentor
 				cmd.CommandText = "INSERT INTO Messages VALUES (0, '" +
 					TimeStamp.ToString("yyyy-MM-ddTHH:mm:ss") + "', " +
 					module.ToString() + ", @chem, " +
-					amount.ToString() + ", 0, @errmsg);";
+					amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + error.ToString() + ", @errmsg);";
 				// SqlClient sends no value for a parameter set to null, which would make the
 				// insert fail. Null is therefore stored as an empty string.
 				cmd.Parameters.AddWithValue("@chem", chem ?? "");
