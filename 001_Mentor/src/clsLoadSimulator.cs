@@ -173,6 +173,8 @@ namespace Mentor
             }
             // Dispose runs even when Close throws.
             DBConn.Dispose();
+            DBConn = new System.Data.SqlClient.SqlConnection();
+            DBConn.ConnectionString = "Server=localhost\\SQLEXPRESS;Database=" + DataBaseName + ";Trusted_Connection=True;";
         }
     }
 }
