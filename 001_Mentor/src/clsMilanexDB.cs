@@ -56,8 +56,10 @@ namespace Mentor {
                 }
                 catch (Exception ex) {
                     // The backup is always taken from InstallDir, whatever path was given, and the
-                    // retry reuses the same connection string. This never happens in MildataMode.
-                    if (!Config.MildataMode && OKtoUseBackupDB && File.Exists(Config.InstallDir + "\\" + BackupFileName)) {
+                    // retry reuses the same connection string. This never happens in MildataMode,
+                    // nor when the open fails for a reason other than the file, such as a missing
+                    // provider.
+                    if (!Config.MildataMode && OKtoUseBackupDB && !(ex is InvalidOperationException) && File.Exists(Config.InstallDir + "\\" + BackupFileName)) {
                         // The old file is deleted first because File.Copy without overwrite throws
                         // when the target exists.
                         File.Delete(Config.InstallDir + "\\" + FileName);
