@@ -53,9 +53,15 @@ namespace Mentor
             }
             catch
             {
-                // An unreadable or missing file is rewritten from the current arrays and loaded
-                // again. If the second load fails, false is returned and the arrays are left as
-                // they were.
+                // An unreadable or missing file is rewritten from the current arrays, with defaults
+                // for unset entries, and loaded again. If the second load fails, false is returned.
+                for (i = 0; i < MAX_SHORT_CUTS; i++)
+                {
+                    if (CBWName[i] == null)
+                        CBWName[i] = "CBW " + i.ToString();
+                    if (MentorPCName[i] == null)
+                        MentorPCName[i] = "Mentor" + i.ToString();
+                }
                 SaveSetup();
                 ReadStatus = true;
             }
