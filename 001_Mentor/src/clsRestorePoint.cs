@@ -13,6 +13,8 @@ namespace Mentor
         
         private string FullPath;
 
+        private string KeepFile;
+
         public clsRestorePoint()
         {
         }
@@ -43,8 +45,9 @@ namespace Mentor
                 // Get information on this file
                 Info = new FileInfo(file);
                 // Any file in the folder whose last write is over a year old is deleted, whatever
-                // its type, each time a backup is made.
-                if (Info.LastWriteTime.AddYears(1) < DateTime.Now)
+                // its type, each time a backup is made, except the file being restored.
+                if (Info.LastWriteTime.AddYears(1) < DateTime.Now &&
+                    !string.Equals(Info.Name, KeepFile, StringComparison.OrdinalIgnoreCase))
                     Info.Delete();
             }
         }
@@ -78,7 +81,15 @@ namespace Mentor
         public bool Restore(string FileName)
         {
             // Backup current database first
-            Backup();
+            KeepFile = FileName;
+            try
+            {
+                Backup();
+            }
+            finally
+            {
+                KeepFile = null;
+            }
 
             // Name of database file
             string RestoreFile = Config.InstallDir + "\\Milanex.mdb";
