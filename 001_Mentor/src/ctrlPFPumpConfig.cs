@@ -63,6 +63,7 @@ namespace Mentor
             // Handlers are attached only after the fields are filled, so loading does not set
             // DataChanged.
             radioAlt.CheckedChanged += new EventHandler(radioAlt_CheckedChanged);
+            radioPumped.CheckedChanged += new EventHandler(radioPumped_CheckedChanged);
             txtFlowPercent.TextChanged += new EventHandler(txtFlowPercent_TextChanged);
             txtCountOffset.TextChanged += new EventHandler(txtCountOffset_TextChanged);
             txtFlowMeterCounts.TextChanged += new EventHandler(txtFlowMeterCounts_TextChanged);
