@@ -371,6 +371,8 @@ namespace Mentor
             while (oDREmp.Read() == true)
             {
                 FormulaNumber = clsMentorDB.GetInt(oDREmp, (int)Fields.FormulaNum);
+                if (FirstRecord == true && lastFormulaIndex == 0)
+                    LastFormula = FormulaNumber;
                 // A change of formula number means all rows of LastFormula have been read. Its
                 // flow value goes into the last slot and its row panel is built from ChemValues.
                 if (LastFormula != FormulaNumber)
@@ -438,7 +440,7 @@ namespace Mentor
                     
 
                 // Header columns and list entries are added only while FirstRecord is true, which
-                // lasts until the formula number first differs from the starting LastFormula of 0.
+                // lasts until the formula number first changes from that of the first row.
                 // Later formulas overwrite these slots by position.
                 if (FirstRecord == true)
                 {
@@ -476,9 +478,19 @@ namespace Mentor
 
             // The last formula has no following change of number to flush it, so it is stored
             // here. With no rows, nothing is added.
-            if (FirstRecord == false)
+            if (lastFormulaIndex > 0)
             {
-                if (MainPulseFlowPump >= 0)
+                if (FirstRecord == true && MainPulseFlowPump >= 0)
+                {
+                    AddNameToHeader("FLOW");
+                    PanelWidth = this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Left +
+                                        this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Width;
+
+                    ChemValues.Add(ChemValue);
+                    FuncNums.Add(0);
+                    ModuleNums.Add(ModuleNumber);
+                }
+                else if (MainPulseFlowPump >= 0)
                 {
                     ChemValues[lastFormulaIndex] = ChemValue;
                     ModuleNums[lastFormulaIndex] = ModuleNumber;
