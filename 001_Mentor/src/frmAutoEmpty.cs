@@ -124,6 +124,7 @@ namespace Mentor
                             ID = MilanexDB.GetInt(data, 0) + 1;
                         else
                             ID = 0;
+                        data.Close();
                         // The value order must match the table's column order, the same order
                         // FillInData reads: last storage, module 1, purge/empty, pockets, ID.
                         SQLCommand = "INSERT INTO AutoTable VALUES(" + lastStorageList.NumericValue + ", "
