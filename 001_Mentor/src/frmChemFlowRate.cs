@@ -126,6 +126,7 @@ namespace Mentor
                             n = MilanexDB.GetInt(aReader, 0) + 1;
                         else
                             n = 0;
+                        aReader.Close();
                         // Column order is chemical name, module, bit, multiplier, ID, taken from
                         // the row's child controls in the order AddNewPanel adds them; reordering
                         // those controls or the table's columns changes what is written. Only the
@@ -133,7 +134,7 @@ namespace Mentor
                         aStr = "INSERT INTO Multiplier VALUES('" + Multipliers[i].Controls[0].Text.Replace("'", "''") + "' ," +
                                                                    Multipliers[i].Controls[1].Text + ", " +
                                                                    Multipliers[i].Controls[2].Text + ", " +
-                                                                   Multipliers[i].Controls[3].Text + ", " +
+                                                                   ((NumericTextBox)Multipliers[i].Controls[3]).DecimalValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                                                                    n.ToString() + ");";
                     }
                     else
@@ -143,7 +144,7 @@ namespace Mentor
                         if (Multipliers[i].Controls[3].Text == "")
                             aStr = "DELETE FROM Multiplier WHERE([ID]=" + n.ToString() + ");";
                         else
-                            aStr = "UPDATE Multiplier SET [Multiplier]=" + Multipliers[i].Controls[3].Text +
+                            aStr = "UPDATE Multiplier SET [Multiplier]=" + ((NumericTextBox)Multipliers[i].Controls[3]).DecimalValue.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                    " WHERE ([ID]=" + n.ToString() + ");";
                     }
                     MilanexDB.ExecuteQuery(aStr);
