@@ -275,6 +275,7 @@ namespace Mentor
 						// gets 42. Each insert runs before the next MAX query, so several new rows
 						// get consecutive IDs.
 						iD = ((!oleDbDataReader.Read()) ? 0 : (MilanexDB.GetInt(oleDbDataReader, 0) + 1));
+						oleDbDataReader.Close();
 						string value = (i == 0) ? "1" : "2";
 						// There is no column list, so the value order must match the table's
 						// column order: name, module, bit, grade in, grade leaving, flag, value,
