@@ -549,6 +549,8 @@ namespace Mentor
             {
                 NewFuncNum = 256;
             }
+            reader.Close();
+
             // Inputs added since the last save are not in the database yet
             for (i = 0; i < this.Function.Count; i++)
                 if (this.Function.GetFunctionNumber(i) >= NewFuncNum) NewFuncNum = this.Function.GetFunctionNumber(i) + 1;
@@ -556,15 +558,14 @@ namespace Mentor
             // check to see if this number has been used
             if (NewFuncNum > 255)
             {
-                i = 0;
-                // Assumes the panels hold the numbers 1, 2, 3... in ascending order. With 1, 2 and
-                // 4 the loop stops at i = 2 and picks 3.
-                while ((i < this.Function.Count) && (this.Function.GetFunctionNumber(i) == i + 1))
+                // The lowest number no panel holds, whatever the panels' order; with 1, 2 and 4
+                // it picks 3.
+                for (NewFuncNum = 1; NewFuncNum <= 255; NewFuncNum++)
                 {
-                    i++;
+                    for (i = 0; i < this.Function.Count && this.Function.GetFunctionNumber(i) != NewFuncNum; i++) ;
+                    if (i == this.Function.Count)
+                        break;
                 }
-
-                NewFuncNum = i + 1;
             }
 
             if (NewFuncNum > 255)
@@ -583,6 +584,9 @@ namespace Mentor
         //--------------------------------------------------
         private void cmdDelete_Click(object sender, EventArgs e)
         {
+            if (this.Function.Count == 0)
+                return;
+
             string tmpString = this.Function[this.DeleteIndex].Controls[0].Text;
             
             if (MessageBox.Show(
