@@ -647,16 +647,20 @@ namespace Mentor
             int i;
             // NextFuncNum is advanced even when the add is refused below.
             NextFuncNum = (newnum = NextFuncNum) + 1; // assign a temp variable and go ahead and clear it out
-            // Past 255, the first panel whose number is not its position + 1 is taken as the gap.
-            // For example, numbers 1, 2, 4 give 3. This relies on panels being in ascending number
-            // order, as loaded by ORDER BY.
+            // Past 255, the lowest number not held by any panel is taken as the gap.
+            // For example, numbers 1, 2, 4 give 3. Panels added since load count too, whatever
+            // their order.
             if (newnum > 255)
             {
                 // number was already taken (we reset the sequence because of delete, etc)
                 // find out what numbers below 255 are unused (last check function num is this->last list entry)
-                for (i = 0; i < (Function.Count) && Function.GetFunctionNumber(i) == (i + 1); i++) ;
+                for (newnum = 1; newnum <= 255; newnum++)
+                {
+                    for (i = 0; i < (Function.Count) && Function.GetFunctionNumber(i) != newnum; i++) ;
+                    if (i == Function.Count)
+                        break;
+                }
                 // found a gap or came to the end of the list
-                newnum = i + 1;
             }
             if (newnum > 255)
                 MessageBox.Show("Cannot have more than 255 functions");
@@ -672,6 +676,8 @@ namespace Mentor
         private void cmdDelete_Click(object sender, EventArgs e)
         {
             string FuncName;
+            if (Function.Count == 0)
+                return;
             // DeleteIndex is set when a function panel gains focus and is 0 until then. Functions
             // 0 and 1 cannot be deleted.
             int FuncNumber = Function.GetFunctionNumber(DeleteIndex);
