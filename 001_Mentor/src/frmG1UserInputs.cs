@@ -399,6 +399,7 @@ namespace Mentor
         txtModuleNum.Font = new Font(txtModuleNum.Font.FontFamily, 12.0f, txtModuleNum.Font.Style);
         txtModuleNum.Text = module.ToString();
         txtModuleNum.TextAlign = HorizontalAlignment.Center;
+        txtModuleNum.Leave += new System.EventHandler(txtNum_Leave);
 
         NumericTextBox txtFunctionNum = new NumericTextBox();
         NewPanel.Controls.Add(txtFunctionNum);
@@ -474,7 +475,7 @@ namespace Mentor
           {
             if (i != index)
             {
-              if (modnum1 == GetModuleNum(i) && num1 == GetInputNum(i))
+              if (modnum1 != 0 && num1 != 0 && modnum1 == GetModuleNum(i) && num1 == GetInputNum(i))
               {
                 MessageBox.Show(Language.MessageText(Language.MessageNum.AlreadyUsed));
                 // Resetting to 0 makes SaveChanges skip the row, since it writes only rows whose
