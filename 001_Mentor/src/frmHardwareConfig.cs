@@ -208,23 +208,32 @@ namespace Mentor
             // alone is enough to resend formula and dynamic cbit data.
             oldTimer14 = Config.Constants[54];
             
-            // Int32.Parse throws on empty or non-numeric text, which ends the save before
-            // Config.Save runs. In the default unchecked context the byte cast keeps only the low
-            // eight bits, so 260 is stored as 4.
-            Config.hconfig.NumOfStorage = (byte) Int32.Parse(this.txtNumStorage.Text);
-            Config.hconfig.NumOfModules = (byte) Int32.Parse(this.txtNumModules.Text);
-            Config.hconfig.NumOfFillTanks = (byte) Int32.Parse(this.txtNumFillTanks.Text);
+            // The count boxes must each hold a value from 0 to 255. If any does not, the save
+            // stops here, before anything in Config is changed, and the form stays open.
+            Byte numStorage, numModules, numFillTanks, numIOBoards, numOutBoards = 0;
+            if (!Byte.TryParse(this.txtNumStorage.Text, out numStorage) ||
+                !Byte.TryParse(this.txtNumModules.Text, out numModules) ||
+                !Byte.TryParse(this.txtNumFillTanks.Text, out numFillTanks) ||
+                !Byte.TryParse(this.txtNumIOBoards.Text, out numIOBoards) ||
+                (!Config.G1CBW && !Byte.TryParse(this.txtNumOutBoards.Text, out numOutBoards)))
+            {
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                return;
+            }
+            Config.hconfig.NumOfStorage = numStorage;
+            Config.hconfig.NumOfModules = numModules;
+            Config.hconfig.NumOfFillTanks = numFillTanks;
 
             // In G1CBW mode the IO board box holds the aux board count, and NumOfIOBoards and
             // NumOfOutBoards keep their earlier values. Otherwise the aux count is forced to 0.
             if (Config.G1CBW)
             {
-                Config.hconfig.NumOfAuxBoards = (byte) Int32.Parse(this.txtNumIOBoards.Text);
+                Config.hconfig.NumOfAuxBoards = numIOBoards;
             }
             else
             {
-                Config.hconfig.NumOfIOBoards = (byte) Int32.Parse(this.txtNumIOBoards.Text);
-                Config.hconfig.NumOfOutBoards = (byte) Int32.Parse(this.txtNumOutBoards.Text);
+                Config.hconfig.NumOfIOBoards = numIOBoards;
+                Config.hconfig.NumOfOutBoards = numOutBoards;
                 Config.hconfig.NumOfAuxBoards = 0;
             }
 
