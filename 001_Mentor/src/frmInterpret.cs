@@ -177,10 +177,12 @@ namespace Mentor
 
                         if (myReader.Read()) ID = Database.GetInt(myReader, 0) + 1;
                         else ID = 0;
+                        myReader.Close();
 
                         // The insert follows the row's control order: name, module, bit, set,
-                        // relay, then ID. Quotes in the name are doubled to fit the SQL literal.
-                        Command = "INSERT INTO Interpret VALUES('" + InterpretRelays[i].Controls[0].Text.Replace("'", "''") + "' ," + InterpretRelays[i].Controls[1].Text + ", " + InterpretRelays[i].Controls[2].Text + ", " + InterpretRelays[i].Controls[3].Text + ", " + InterpretRelays[i].Controls[4].Text + ", " + ID.ToString() + ");";
+                        // relay, then ID. Quotes in the name are doubled to fit the SQL literal, and
+                        // an empty box is stored as 0.
+                        Command = "INSERT INTO Interpret VALUES('" + InterpretRelays[i].Controls[0].Text.Replace("'", "''") + "' ," + InterpretRelays[i].Controls[1].Text + ", " + InterpretRelays[i].Controls[2].Text + ", " + (InterpretRelays[i].Controls[3].Text == "" ? "0" : InterpretRelays[i].Controls[3].Text) + ", " + (InterpretRelays[i].Controls[4].Text == "" ? "0" : InterpretRelays[i].Controls[4].Text) + ", " + ID.ToString() + ");";
                         }
                     else
                         {
@@ -189,7 +191,7 @@ namespace Mentor
                         if ((InterpretRelays[i].Controls[3].Text == "") || (InterpretRelays[i].Controls[3].Text == "0"))
                             Command = "DELETE FROM Interpret WHERE([ID]=" + ID.ToString() + ");";
                         else
-                            Command = "UPDATE Interpret SET [Set Number]=" + InterpretRelays[i].Controls[3].Text + ", [Bit Number]=" + InterpretRelays[i].Controls[4].Text + " WHERE ([ID]=" + ID.ToString() + ");";
+                            Command = "UPDATE Interpret SET [Set Number]=" + InterpretRelays[i].Controls[3].Text + ", [Bit Number]=" + (InterpretRelays[i].Controls[4].Text == "" ? "0" : InterpretRelays[i].Controls[4].Text) + " WHERE ([ID]=" + ID.ToString() + ");";
                         }
 
                     Database.ExecuteQuery(Command);
@@ -260,9 +262,9 @@ namespace Mentor
 
                 RelayInfoStruct IRelayStruct = (RelayInfoStruct)this[index].Tag;
 
-                // A row counts as changed when the edited box is nonzero or the row already exists
-                // in the table. On a new row, typing back 0 clears the flag.
-                if ((txt.NumericValue != 0) || (IRelayStruct.ID != -1)) IRelayStruct.Change = true;
+                // A row counts as changed when either box is nonzero or the row already exists
+                // in the table. On a new row, setting both boxes back to 0 clears the flag.
+                if ((((NumericTextBox)this[index].Controls[3]).NumericValue != 0) || (((NumericTextBox)this[index].Controls[4]).NumericValue != 0) || (IRelayStruct.ID != -1)) IRelayStruct.Change = true;
                 else IRelayStruct.Change = false;
                 }
 
