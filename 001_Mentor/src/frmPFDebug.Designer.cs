@@ -510,7 +510,7 @@ namespace Mentor
             // Form
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(950, 868);
+            this.ClientSize = new Size(950, 987);
             this.ControlBox = false;
             this.Controls.AddRange(new Control[] {
                 pnlFlowTest, cmdResetInit, lbltxtPulseRatio, lblPulseRatio, pnlFlush, pnlOutputs,
