@@ -432,11 +432,17 @@ namespace Mentor
                         }
                     // The test meters from the ActualAmount captured at Start. For example, with a
                     // start of 120 and a desired 300, the valve stays at 50 while ActualAmount is
-                    // below 420. After that it stays at 0 and Start is enabled again.
+                    // below 420. After that it is left at 0, the test ends and Start is enabled again.
                     if ((PFDebugInfo[MainPump].ActualAmount - StartTestAmount) < DesiredTestAmount)
                         percent[MainPump] = 50;
                     else
+                        {
+                        FlowTestStarted = false;
                         cmdStartTest.Enabled = true;
+                        // The main pump's box still shows the test's 50, which the next tick
+                        // would send again.
+                        new NumericTextBox[] { lbltxtPercent1, lbltxtPercent2, lbltxtPercent3, lbltxtPercent4 }[MainPump].Text = "0";
+                        }
                     }
                 // Positions are sent every tick while manual mode is on, except the first tick,
                 // when the boxes have only just been filled from the firmware.
