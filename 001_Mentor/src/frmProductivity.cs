@@ -139,7 +139,7 @@ namespace Mentor
             if (ProdData.Transfers == 0) tbt = -1;  // none yet!
             else tbt = (Int32)ProdData.RunTbt / (int)ProdData.Transfers;
             PrintFunctions.PrintLine(Language.TranslateString(conn, "Average Time Between Transfers"), printFont, nextLine, 0, e);
-            PrintFunctions.PrintLine(TimeLine(tbt), printFont, nextLine++, 30, e);
+            PrintFunctions.PrintLine(tbt < 0 ? "N/A" : TimeLine(tbt), printFont, nextLine++, 30, e);
             
             PrintFunctions.PrintLine(Language.TranslateString(conn, "Last Time Between Transfers"), printFont, nextLine, 0, e);
             PrintFunctions.PrintLine(TimeLine(ProdData.LastTbt), printFont, nextLine++, 30, e);
