@@ -234,6 +234,7 @@ namespace Mentor
                 // Rights from an earlier login are dropped whenever a new database opens, so the
                 // operator must log in again against it.
                 Security.ClearRights();
+                HideMenus();
                 MilanexDB.CheckDatabaseVersion();
                 ThisVersion = MilanexDB.VersionFromDb;
                 if (ThisVersion == MilanexDB.VersionFromDb)
