@@ -157,7 +157,7 @@ namespace Mentor
                 {
                     // Depends on the "D10" layout in FillInList: the first ten characters are the
                     // batch number. If parsing fails, batch 0 is opened.
-                    batch = (uint)int.Parse(lstBatchNum.SelectedItem.ToString().Substring(0, 10));
+                    batch = uint.Parse(lstBatchNum.SelectedItem.ToString().Substring(0, 10));
                 }
                 catch
                 {
