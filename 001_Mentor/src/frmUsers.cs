@@ -246,6 +246,7 @@ namespace Mentor
 			if (R == DialogResult.Yes)
 			{
 				Security.DeleteUser(lstUsers.SelectedItem.ToString());
+				cmdUpdate.Enabled = false;
 				lstUsers.Items.RemoveAt(lstUsers.SelectedIndex);
 			}
 		}
