@@ -50,7 +50,14 @@ if (!DesignMode)
 	// The panel is placed on the form but takes this control's Top and Left, which are parent
 	// coordinates, so they line up when the control sits directly on the form. Button height
 	// follows the control's height at this moment.
+	HandleCreated -= new EventHandler(mnuTouch_ParentChanged);
 	MainForm = FindForm();
+	if (MainForm == null)
+		{
+		// Not on a form yet; build the menus once the handle is created on one.
+		HandleCreated += new EventHandler(mnuTouch_ParentChanged);
+		return;
+		}
 	ButtonHeight = Height;
 	pnlMenus = new Panel();
 	MainForm.Controls.Add(pnlMenus);
