@@ -79,7 +79,7 @@ namespace Mentor
         System.IO.StreamReader MyReader=new System.IO.StreamReader(Config.InstallDir + @"\Update\binver.txt");
         try
         {
-          NewBinVersion=MyReader.ReadToEnd();
+          NewBinVersion=MyReader.ReadToEnd().TrimEnd('\r', '\n');
           MyReader.Close();
         }
         catch {}
@@ -91,7 +91,7 @@ namespace Mentor
         System.IO.StreamReader MyReader=new System.IO.StreamReader(Config.InstallDir + @"\Update\version.txt");
         try
         {
-          NewVersion=MyReader.ReadToEnd();
+          NewVersion=MyReader.ReadToEnd().TrimEnd('\r', '\n');
           MyReader.Close();
         }
         catch {}
