@@ -224,8 +224,16 @@ namespace Mentor.Tests
             EditNames(open(), "7", "Harbour Inn");
             Assert.Contains("7  Harbour Inn", PickList(type));
             Assert.DoesNotContain("7  Harbor Hotel", PickList(type));
-            EditNames(open(), "7", null, delete: true);
-            Assert.DoesNotContain(PickList(type), s => s.StartsWith("7 "));
+            // A changed number renumbers that row
+            Form form = open();
+            form.Show();
+            Panel row = Get<DataTableEditor.RecordClass>(Get<DataTableEditor>(form, "dataTableEditor1"), "Records").Cast<Panel>().Single(p => p.Controls[0].Text == "7");
+            row.Controls[0].Focus();
+            row.Controls[0].Text = "8";
+            Dialogs(() => { Get<Button>(form, "cmdDone").Focus(); Click(form, "cmdDone"); });
+            Assert.Contains("8  Harbour Inn", PickList(type));
+            EditNames(open(), "8", null, delete: true);
+            Assert.DoesNotContain(PickList(type), s => s.StartsWith("8 ") || s.StartsWith("7 "));
         }
 
         [Fact]
@@ -300,6 +308,8 @@ namespace Mentor.Tests
             Assert.Single(Directory.GetFiles(Path.Combine(dir, "Backups")));
 
             Security.DeleteUser("Saved");
+            // A backup last written over a year ago is restored, not cleaned away with old backups
+            File.SetLastWriteTime(Db(stick), DateTime.Now.AddYears(-2));
             var restore = new frmRestore();
             restore.Show();
             Type(restore, "txtFolder", stick);

@@ -331,9 +331,24 @@ namespace Mentor.Tests
         }
 
         [Fact]
+        public void Functions_AddPast255TakesEachFreeNumberOnce()
+        {
+            Install();
+            Sql("INSERT INTO Functions ([Function Number], [Function Name], [Op Code]) VALUES (255, 'Last', 1)");
+            var f = Show(new frmFunctions());
+            Click(f, "cmdAdd_Click");
+            Click(f, "cmdAdd_Click");
+            var rows = (System.Collections.IList)Field<object>(f, "Function");
+            Assert.Equal(new object[] { 1, 2 }, new[] { rows.Count - 2, rows.Count - 1 }.Select(i => Call(rows, "GetFunctionNumber", i)));
+            f.Close();
+        }
+
+        [Fact]
         public void Inputs_SavesANewInput()
         {
             Install();
+            // Past the highest number, 255, the added inputs take the free numbers below it
+            Sql("INSERT INTO Inputs ([Input Number], [Input Name]) VALUES (255, 'Last')");
             var f = Show(new frmConfigInputs());
             var rows = (System.Collections.IList)Field<object>(f, "Function");
             // Two added before the save
@@ -417,6 +432,8 @@ namespace Mentor.Tests
             Install();
             var f = Show(new frmInterpret());
             Boxes(f)[0].Text = "2";
+            // An emptied relay box is stored as 0
+            Boxes(f)[1].Text = "";
             Click(f, "cmdExit_Click");
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT [Set Number] FROM Interpret WHERE [Module Number]=1 AND [Cbit Number]=5")));
         }
