@@ -1,7 +1,8 @@
-// Stand-in for Updater.exe, the maker's separate updater, which cannot be had. File > Update (PageA.4.cs) starts it
-// from the installation folder, with no arguments, once frmUpdate has unpacked the update into Update\ and WebCtrl.exe
-// has run; Mentor then ends. It waits until no Mentor runs from its own folder (here under Mono: no process has that
-// Mentor.exe mapped), copies every file under Update\ over the folder, and starts Mentor.exe again.
+// Stand-in for Updater.exe, the maker's separate updater, which cannot be had. File > Update
+// (PageA.MenusThreadsAndTimers.cs) starts it from the installation folder, with no arguments, once frmUpdate has
+// unpacked the update into Update\ and WebCtrl.exe has run; Mentor then ends. It waits until no Mentor runs from its
+// own folder (here under Mono: no process has that Mentor.exe mapped), copies every file under Update\ over the folder,
+// and starts Mentor.exe again.
 // Built apart from Mentor.exe (mcs, Mentor.csproj) and placed beside it.
 using System.Diagnostics;
 using System.IO;
