@@ -328,8 +328,6 @@ namespace Mentor
             object[] FuncValue = new object[1];
 
             FuncName[0] = "@fname";
-            string cmdstr;
-            string[] cmdarray;
 
             // all should be assigned
             for (int index = 0; index < Function.Count; index++)
@@ -381,17 +379,13 @@ namespace Mentor
                         // left out of the INSERT.
                         for (i = 0; i < Config.hconfig.NumOfModules; i++)
                         {
-                            cmdstr = cmdString;
-                            cmdarray = new string[]{cmdstr, "[Module ", (i+1).ToString(), " Cbit #], [Init ", (i+1).ToString(), "], "};
-                            cmdString = string.Concat(cmdarray);
+                            cmdString += "[Module " + (i+1).ToString() + " Cbit #], [Init " + (i+1).ToString() + "], ";
                         }
-                        cmdstr = cmdString;
-                        cmdarray = new string[]{cmdstr, "[Function Number], [AllFormulas]) VALUES (@fname, ",
+                        cmdString += "[Function Number], [AllFormulas]) VALUES (@fname, " +
 
                         // values
-                        txtCompat.NumericValue.ToString(), ", ", update.ToString(), ", ", txtOpCode.NumericValue.ToString(), ", ",
-                        show.ToString(), ", "};
-                        cmdString = string.Concat(cmdarray);
+                        txtCompat.NumericValue.ToString() + ", " + update.ToString() + ", " + txtOpCode.NumericValue.ToString() + ", " +
+                        show.ToString() + ", ";
 
                         for (i = 0; i < Config.hconfig.NumOfModules; i++)
                         {
@@ -410,13 +404,9 @@ namespace Mentor
                                 ListTextBox init = (ListTextBox)Function[index].Controls[txtInit1 + i * 2];
                                 initdata = init.NumericValue.ToString();
                             }
-                            cmdstr = cmdString;
-                            cmdarray = new string[]{cmdstr, bitdata, ", ", initdata, ", "};
-                            cmdString = string.Concat(cmdarray);
+                            cmdString += bitdata + ", " + initdata + ", ";
                         }
-                        cmdstr = cmdString;
-                        cmdarray = new string[]{cmdstr, number.ToString(), ", ", all.ToString(), ");"};
-                        cmdString = string.Concat(cmdarray);
+                        cmdString += number.ToString() + ", " + all.ToString() + ");";
                         MilanexDB.ExecuteQuery(cmdString, FuncName, FuncValue);
                         // need to add an instance in the cbits links table for every formula
                         dbReader = MilanexDB.OpenQuery(dbCommand, "SELECT [formula number] FROM Formulas");
@@ -450,10 +440,9 @@ namespace Mentor
                             all = 0;
                         FuncValue[0] = Function[index].Controls[txtName].Text; //function name
                         // build insert statement to update the row
-                        cmdarray = new string[]{"UPDATE Functions SET [Function Name] = @fname, [Compatible] = ",
-                        txtCompat.NumericValue.ToString(), ", [Hold Code] = ", update.ToString(), ", [Op Code] = ",
-                        txtOpCode.NumericValue.ToString(), ", [Show in Formula] = ", show.ToString(), ", "};
-                        cmdString = string.Concat(cmdarray);
+                        cmdString = "UPDATE Functions SET [Function Name] = @fname, [Compatible] = " +
+                        txtCompat.NumericValue.ToString() + ", [Hold Code] = " + update.ToString() + ", [Op Code] = " +
+                        txtOpCode.NumericValue.ToString() + ", [Show in Formula] = " + show.ToString() + ", ";
 
                         // Only the configured modules are written; columns for higher modules keep
                         // their stored values.
@@ -471,15 +460,11 @@ namespace Mentor
                                 ListTextBox txtInit = (ListTextBox)Function[index].Controls[txtInit1 + i * 2];
                                 initdata = txtInit.NumericValue.ToString();
                             }
-                            cmdstr = cmdString;
-                            cmdarray = new string[]{cmdstr, "[Module ", (i+1).ToString(), " Cbit #]=",
-                            bitdata, ", [Init ", (i+1).ToString(), "]=", initdata, ", "};
-                            cmdString = string.Concat(cmdarray);
+                            cmdString += "[Module " + (i+1).ToString() + " Cbit #]=" +
+                            bitdata + ", [Init " + (i+1).ToString() + "]=" + initdata + ", ";
                         }
-                        cmdstr = cmdString;
-                        cmdarray = new string[]{cmdstr, "[Function Number]=", number.ToString(), ", [AllFormulas]=", all.ToString(),
-                            " WHERE ([Function Number]=", number.ToString(), ");"};
-                        cmdString = string.Concat(cmdarray);
+                        cmdString += "[Function Number]=" + number.ToString() + ", [AllFormulas]=" + all.ToString() +
+                            " WHERE ([Function Number]=" + number.ToString() + ");";
                         MilanexDB.ExecuteQuery(cmdString, FuncName, FuncValue);
 
                     } // if changed
