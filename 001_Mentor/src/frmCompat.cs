@@ -67,7 +67,7 @@ namespace Mentor
 		/// </summary>
 		private void FillInHeader(bool Forward)
 		{
-			OleDbConnection oleDbConnection = Language.OpenLanguageDB();
+			OleDbConnection conn = Language.OpenLanguageDB();
 			Panel panel;
 			if (Forward)
 			{
@@ -77,67 +77,67 @@ namespace Mentor
 			{
 				panel = pnlBackHeader;
 			}
-			Label label = new Label();
-			panel.Controls.Add(label);
-			label.Left = 1;
-			label.Top = 17;
-			label.Width = 240;
-			label.Height = 16;
-			label.Font = new Font(label.Font.FontFamily, 9.75f, FontStyle.Bold);
-			label.Text = Language.TranslateString(oleDbConnection, "Cbit");
-			Label label2 = new Label();
-			panel.Controls.Add(label2);
-			label2.Left = 241;
-			label2.Top = 17;
-			label2.Width = 100;
-			label2.Height = 16;
-			label2.Font = new Font(label2.Font.FontFamily, 9.75f, FontStyle.Bold);
-			label2.Text = Language.TranslateString(oleDbConnection, "Module");
-			label2.TextAlign = ContentAlignment.MiddleCenter;
-			Label label3 = new Label();
-			panel.Controls.Add(label3);
-			label3.Left = 341;
-			label3.Top = 17;
-			label3.Width = 46;
-			label3.Height = 16;
-			label3.Font = new Font(label3.Font.FontFamily, 9.75f, FontStyle.Bold);
-			label3.Text = Language.TranslateString(oleDbConnection, "Bit");
-			label3.TextAlign = ContentAlignment.MiddleCenter;
-			Label label4 = new Label();
-			panel.Controls.Add(label4);
-			label4.Left = 387;
-			label4.Top = 17;
-			label4.Width = 240;
-			label4.Height = 16;
-			label4.Font = new Font(label4.Font.FontFamily, 9.75f, FontStyle.Bold);
-			label4.Text = Language.TranslateString(oleDbConnection, "In");
-			Label label5 = new Label();
-			panel.Controls.Add(label5);
-			label5.Left = 628;
-			label5.Top = 17;
-			label5.Width = 240;
-			label5.Height = 16;
-			label5.Font = new Font(label5.Font.FontFamily, 9.75f, FontStyle.Bold);
+			Label lblCbit = new Label();
+			panel.Controls.Add(lblCbit);
+			lblCbit.Left = 1;
+			lblCbit.Top = 17;
+			lblCbit.Width = 240;
+			lblCbit.Height = 16;
+			lblCbit.Font = new Font(lblCbit.Font.FontFamily, 9.75f, FontStyle.Bold);
+			lblCbit.Text = Language.TranslateString(conn, "Cbit");
+			Label lblModule = new Label();
+			panel.Controls.Add(lblModule);
+			lblModule.Left = 241;
+			lblModule.Top = 17;
+			lblModule.Width = 100;
+			lblModule.Height = 16;
+			lblModule.Font = new Font(lblModule.Font.FontFamily, 9.75f, FontStyle.Bold);
+			lblModule.Text = Language.TranslateString(conn, "Module");
+			lblModule.TextAlign = ContentAlignment.MiddleCenter;
+			Label lblBit = new Label();
+			panel.Controls.Add(lblBit);
+			lblBit.Left = 341;
+			lblBit.Top = 17;
+			lblBit.Width = 46;
+			lblBit.Height = 16;
+			lblBit.Font = new Font(lblBit.Font.FontFamily, 9.75f, FontStyle.Bold);
+			lblBit.Text = Language.TranslateString(conn, "Bit");
+			lblBit.TextAlign = ContentAlignment.MiddleCenter;
+			Label lblIn = new Label();
+			panel.Controls.Add(lblIn);
+			lblIn.Left = 387;
+			lblIn.Top = 17;
+			lblIn.Width = 240;
+			lblIn.Height = 16;
+			lblIn.Font = new Font(lblIn.Font.FontFamily, 9.75f, FontStyle.Bold);
+			lblIn.Text = Language.TranslateString(conn, "In");
+			Label lblWasIn = new Label();
+			panel.Controls.Add(lblWasIn);
+			lblWasIn.Left = 628;
+			lblWasIn.Top = 17;
+			lblWasIn.Width = 240;
+			lblWasIn.Height = 16;
+			lblWasIn.Font = new Font(lblWasIn.Font.FontFamily, 9.75f, FontStyle.Bold);
 			if (Forward)
 			{
 				// The second grade column is headed "Was In" on the forward tab and "Next In" on
 				// the backward tab.
-				label5.Text = Language.TranslateString(oleDbConnection, "Was In");
+				lblWasIn.Text = Language.TranslateString(conn, "Was In");
 			}
 			else
 			{
-				label5.Text = Language.TranslateString(oleDbConnection, "Next In");
+				lblWasIn.Text = Language.TranslateString(conn, "Next In");
 			}
-			Label label6 = new Label();
-			panel.Controls.Add(label6);
-			label6.Left = 869;
-			label6.Top = 17;
-			label6.Width = 50;
-			label6.Height = 16;
-			label6.Font = new Font(label6.Font.FontFamily, 9.75f, FontStyle.Bold);
-			label6.Text = Language.TranslateString(oleDbConnection, "Value ");
-			label6.TextAlign = ContentAlignment.MiddleCenter;
-			oleDbConnection.Close();
+			Label lblValue = new Label();
+			panel.Controls.Add(lblValue);
+			lblValue.Left = 869;
+			lblValue.Top = 17;
+			lblValue.Width = 50;
+			lblValue.Height = 16;
+			lblValue.Font = new Font(lblValue.Font.FontFamily, 9.75f, FontStyle.Bold);
+			lblValue.Text = Language.TranslateString(conn, "Value ");
+			lblValue.TextAlign = ContentAlignment.MiddleCenter;
+			conn.Close();
 		}
 
 		/// <summary>
@@ -148,52 +148,52 @@ namespace Mentor
 		private void FillInData()
 		{
 			OleDbCommand command = new OleDbCommand();
-			OleDbDataReader oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT * FROM Compatibility WHERE ([Compatible]=1)");
-			while (oleDbDataReader.Read())
+			OleDbDataReader reader = MilanexDB.OpenQuery(command, "SELECT * FROM Compatibility WHERE ([Compatible]=1)");
+			while (reader.Read())
 			{
 				string itemText;
 				// A name that GetString cannot read, such as a null, becomes an empty string
 				// instead of stopping the load.
 				try
 				{
-					itemText = oleDbDataReader.GetString(0);
+					itemText = reader.GetString(0);
 				}
 				catch
 				{
 					itemText = "";
 				}
-				int module = MilanexDB.GetInt(oleDbDataReader, 1);
-				int bit = MilanexDB.GetInt(oleDbDataReader, 2);
-				int classIn = MilanexDB.GetInt(oleDbDataReader, 3);
-				int classIn2 = MilanexDB.GetInt(oleDbDataReader, 4);
-				int value = MilanexDB.GetInt(oleDbDataReader, 6);
-				int id = MilanexDB.GetInt(oleDbDataReader, 7);
+				int module = MilanexDB.GetInt(reader, 1);
+				int bit = MilanexDB.GetInt(reader, 2);
+				int classIn = MilanexDB.GetInt(reader, 3);
+				int classWasIn = MilanexDB.GetInt(reader, 4);
+				int value = MilanexDB.GetInt(reader, 6);
+				int id = MilanexDB.GetInt(reader, 7);
 				// NewAdd is false, so a loaded row can later only be updated or deleted, never
 				// inserted again.
-				FwdCompat.AddNewPanel(itemText, module, bit, classIn, classIn2, value, id, false);
+				FwdCompat.AddNewPanel(itemText, module, bit, classIn, classWasIn, value, id, false);
 			}
-			oleDbDataReader.Close();
-			oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT * FROM Compatibility WHERE ([Compatible]=2)");
-			while (oleDbDataReader.Read())
+			reader.Close();
+			reader = MilanexDB.OpenQuery(command, "SELECT * FROM Compatibility WHERE ([Compatible]=2)");
+			while (reader.Read())
 			{
 				string itemText;
 				try
 				{
-					itemText = oleDbDataReader.GetString(0);
+					itemText = reader.GetString(0);
 				}
 				catch
 				{
 					itemText = "";
 				}
-				int module = MilanexDB.GetInt(oleDbDataReader, 1);
-				int bit = MilanexDB.GetInt(oleDbDataReader, 2);
-				int classIn = MilanexDB.GetInt(oleDbDataReader, 3);
-				int classIn2 = MilanexDB.GetInt(oleDbDataReader, 4);
-				int value = MilanexDB.GetInt(oleDbDataReader, 6);
-				int id = MilanexDB.GetInt(oleDbDataReader, 7);
-				BackCompat.AddNewPanel(itemText, module, bit, classIn, classIn2, value, id, false);
+				int module = MilanexDB.GetInt(reader, 1);
+				int bit = MilanexDB.GetInt(reader, 2);
+				int classIn = MilanexDB.GetInt(reader, 3);
+				int classWasIn = MilanexDB.GetInt(reader, 4);
+				int value = MilanexDB.GetInt(reader, 6);
+				int id = MilanexDB.GetInt(reader, 7);
+				BackCompat.AddNewPanel(itemText, module, bit, classIn, classWasIn, value, id, false);
 			}
-			oleDbDataReader.Close();
+			reader.Close();
 		}
 
 		/// <summary>
@@ -204,40 +204,40 @@ namespace Mentor
 		{
 			CompatBitInfoStruct item = default(CompatBitInfoStruct);
 			OleDbCommand command = new OleDbCommand();
-			OleDbDataReader oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT [Module Number], [Cbit Number], [Cbit Name] FROM CbitTable WHERE ((Compatible=1) AND ([Op Code]<>6))");
-			while (oleDbDataReader.Read())
+			OleDbDataReader reader = MilanexDB.OpenQuery(command, "SELECT [Module Number], [Cbit Number], [Cbit Name] FROM CbitTable WHERE ((Compatible=1) AND ([Op Code]<>6))");
+			while (reader.Read())
 			{
 				item = default(CompatBitInfoStruct);
 				try
 				{
-					item.Name = oleDbDataReader.GetString(2);
+					item.Name = reader.GetString(2);
 				}
 				catch
 				{
 					item.Name = "";
 				}
-				item.Module = MilanexDB.GetInt(oleDbDataReader, 0);
-				item.Bit = MilanexDB.GetInt(oleDbDataReader, 1);
+				item.Module = MilanexDB.GetInt(reader, 0);
+				item.Bit = MilanexDB.GetInt(reader, 1);
 				FwdCompatBitList.Add(item);
 			}
-			oleDbDataReader.Close();
-			oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT [Module Number], [Cbit Number], [Cbit Name] FROM CbitTable WHERE ((Compatible=2) AND ([Op Code]<>6))");
-			while (oleDbDataReader.Read())
+			reader.Close();
+			reader = MilanexDB.OpenQuery(command, "SELECT [Module Number], [Cbit Number], [Cbit Name] FROM CbitTable WHERE ((Compatible=2) AND ([Op Code]<>6))");
+			while (reader.Read())
 			{
 				item = default(CompatBitInfoStruct);
 				try
 				{
-					item.Name = oleDbDataReader.GetString(2);
+					item.Name = reader.GetString(2);
 				}
 				catch
 				{
 					item.Name = "";
 				}
-				item.Module = MilanexDB.GetInt(oleDbDataReader, 0);
-				item.Bit = MilanexDB.GetInt(oleDbDataReader, 1);
+				item.Module = MilanexDB.GetInt(reader, 0);
+				item.Bit = MilanexDB.GetInt(reader, 1);
 				BackCompatBitList.Add(item);
 			}
-			oleDbDataReader.Close();
+			reader.Close();
 		}
 
 		/// <summary>
@@ -252,62 +252,45 @@ namespace Mentor
 				CompatClass compatClass = i == 0 ? FwdCompat : BackCompat;
 				for (int j = 0; j < compatClass.Count; j++)
 				{
-					int iD = compatClass.GetID(j);
+					int id = compatClass.GetID(j);
 					// These indexes depend on the order in which AddNewPanel adds child controls.
-					Label label = (Label)compatClass[j].Controls[1];
-					Label label2 = (Label)compatClass[j].Controls[2];
-					ListTextBox listTextBox = (ListTextBox)compatClass[j].Controls[3];
-					ListTextBox listTextBox2 = (ListTextBox)compatClass[j].Controls[4];
-					NumericTextBox numericTextBox = (NumericTextBox)compatClass[j].Controls[5];
+					Label lblModule = (Label)compatClass[j].Controls[1];
+					Label lblBit = (Label)compatClass[j].Controls[2];
+					ListTextBox txtClassIn = (ListTextBox)compatClass[j].Controls[3];
+					ListTextBox txtClassWasIn = (ListTextBox)compatClass[j].Controls[4];
+					NumericTextBox txtValue = (NumericTextBox)compatClass[j].Controls[5];
 					string query;
 					if (compatClass.DataDeleted(j))
 					{
-						if (iD != -1)
+						if (id != -1)
 						{
-							query = "DELETE FROM Compatibility WHERE([ID]=" + iD + ");";
+							query = "DELETE FROM Compatibility WHERE([ID]=" + id + ");";
 							MilanexDB.ExecuteQuery(query);
 						}
 					}
 					else if (compatClass.DataAdded(j))
 					{
-						OleDbDataReader oleDbDataReader = MilanexDB.OpenQuery(command, "SELECT MAX([ID]) FROM Compatibility");
+						OleDbDataReader reader = MilanexDB.OpenQuery(command, "SELECT MAX([ID]) FROM Compatibility");
 						// The new ID is one past the current maximum. Example: with MAX 41 the row
 						// gets 42. Each insert runs before the next MAX query, so several new rows
 						// get consecutive IDs.
-						iD = ((!oleDbDataReader.Read()) ? 0 : (MilanexDB.GetInt(oleDbDataReader, 0) + 1));
-						oleDbDataReader.Close();
-						string value = (i == 0) ? "1" : "2";
+						id = ((!reader.Read()) ? 0 : (MilanexDB.GetInt(reader, 0) + 1));
+						reader.Close();
+						string compatible = (i == 0) ? "1" : "2";
 						// There is no column list, so the value order must match the table's
 						// column order: name, module, bit, grade in, grade leaving, flag, value,
 						// ID.
-						string[] obj = new string[17]
-						{
-							"INSERT INTO Compatibility VALUES('",
-							compatClass[j].Controls[0].Text.Replace("'", "''"),
-							"', ",
-							label.Text,
-							", ",
-							label2.Text,
-							", ",
-							listTextBox.NumericValue.ToString(),
-							", ",
-							listTextBox2.NumericValue.ToString(),
-							", ",
-							value,
-							", ",
-							numericTextBox.NumericValue.ToString(),
-							", ",
-							iD.ToString(),
-							");"
-						};
-						query = string.Concat(obj);
+						query = "INSERT INTO Compatibility VALUES('" + compatClass[j].Controls[0].Text.Replace("'", "''") + "', " +
+							lblModule.Text + ", " + lblBit.Text + ", " + txtClassIn.NumericValue.ToString() + ", " +
+							txtClassWasIn.NumericValue.ToString() + ", " + compatible + ", " + txtValue.NumericValue.ToString() + ", " +
+							id.ToString() + ");";
 						MilanexDB.ExecuteQuery(query);
 					}
 					else if (compatClass.DataChanged(j))
 					{
 						// Only the grades and value are updated. Name, module and bit are fixed
 						// once a row exists.
-						query = "UPDATE Compatibility SET [Grade In Module]=" + listTextBox.NumericValue.ToString() + ", [Grade Leaving Module]=" + listTextBox2.NumericValue.ToString() + ", [New Value]=" + numericTextBox.NumericValue.ToString() + " WHERE ([ID]=" + iD.ToString() + ");";
+						query = "UPDATE Compatibility SET [Grade In Module]=" + txtClassIn.NumericValue.ToString() + ", [Grade Leaving Module]=" + txtClassWasIn.NumericValue.ToString() + ", [New Value]=" + txtValue.NumericValue.ToString() + " WHERE ([ID]=" + id.ToString() + ");";
 						MilanexDB.ExecuteQuery(query);
 					}
 				}
@@ -362,25 +345,25 @@ namespace Mentor
 		/// </summary>
 		private void cmdCancel_Click(object sender, EventArgs e)
 		{
-			bool flag = false;
+			bool changed = false;
 			if (!Security.Rights.ReadOnly)
 			{
 				for (int i = 0; i < FwdCompat.Count; i++)
 				{
 					if (FwdCompat.DataChanged(i))
 					{
-						flag = true;
+						changed = true;
 					}
 				}
 				for (int i = 0; i < BackCompat.Count; i++)
 				{
 					if (BackCompat.DataChanged(i))
 					{
-						flag = true;
+						changed = true;
 					}
 				}
 			}
-			if (flag)
+			if (changed)
 			{
 				if (MessageBox.Show(Language.MessageText(Language.MessageNum.ChangesNotSaved), "Compatibility", MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
