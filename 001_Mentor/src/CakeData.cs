@@ -359,9 +359,9 @@ namespace Mentor
 
             num = ((UInt32)XMLfile.GetInt("CBW\\Extended\\BatchNumber", 0)) & 0x00FFFFFF;
 
-            // The top byte holds the low 7 bits of Config.Constants[6] and the low 24 bits hold
+            // The top byte holds the low 7 bits of Config.Constants[MDADR] and the low 24 bits hold
             // the counter, e.g. constant 5 with counter 100 gives 0x05000064.
-            batchnum = (UInt32)(((Config.Constants[6] & 0x7F) << 24) | num);
+            batchnum = (UInt32)(((Config.Constants[Config.MDADR] & 0x7F) << 24) | num);
 
             BatchDatabase db = new BatchDatabase();
             db.Open();

@@ -1347,7 +1347,7 @@ namespace Mentor
         }
      
         // Index 7 (FLDSP) holds the display language and is cast directly to Language.Languages.
-        CurrentLanguage = (Language.Languages)Config.Constants[7];
+        CurrentLanguage = (Language.Languages)Config.Constants[(int)Config.ConstantValues.Language];
 
         // Alternate pulse flow counts as on when any one of PFPUR, APFZ1 or APFZ2 is nonzero. Save
         // recomputes the same flag.

@@ -80,7 +80,7 @@ namespace Mentor
                 lblStorCustomer.Left = lblStorFormula.Left;
                 lblStorWeight.Left = lblStorFormula.Left;
                 Module.SendValveAndDrainInfo();
-                if (Config.Constants[31] > 0)
+                if (Config.Constants[Config.MDVLV] > 0)
                 {
                     PulseFlowInfo.FillInPulseFlowInfo();
                     PulseFlowInfo.FillInModValveData();  
@@ -197,7 +197,7 @@ namespace Mentor
             }
 
             // Shown under the same condition that makes FillInPh read any meters.
-            if (Config.Constants[43] > 0) lblModPh.Visible = true;
+            if (Config.Constants[Config.PHMTR] > 0) lblModPh.Visible = true;
             else lblModPh.Visible = false;
 
             if (Config.hconfig.NumOfPostWash > 0)
@@ -216,15 +216,15 @@ namespace Mentor
             // The first remote display is placed from the module count the same way: 10 modules
             // give 1273.
             RemoteMachine[0].Left = (Config.hconfig.NumOfModules - 1) * 72 + 625;
-            // With no second tank, or when Constants[42] is 0, the labels switch on cumulatively.
+            // With no second tank, or when Constants[CNDCT] is 0, the labels switch on cumulatively.
             // A value of 1 or more shows the pulse-flow label, 2 or more adds the press label, and
             // 3 or more adds the fresh label.
-            if ((Config.SecondPFTank == 0) || (Config.Constants[42] == 0))
+            if ((Config.SecondPFTank == 0) || (Config.Constants[Config.CNDCT] == 0))
             {
                 lblFreshConductivity2.Visible = false;
                 lblFreshCondUnits2.Visible = false;
 
-                if (Config.Constants[42] < 3) 
+                if (Config.Constants[Config.CNDCT] < 3) 
                 {
                     lblFreshConductivity.Visible = false;
                     lblFreshCondUnits.Visible = false;
@@ -234,7 +234,7 @@ namespace Mentor
                     lblFreshConductivity.Visible = true;
                     lblFreshCondUnits.Visible = true;
                 }
-                if (Config.Constants[42] < 2)
+                if (Config.Constants[Config.CNDCT] < 2)
                 {
                     lblPressConductivity.Visible = false;
                     lblPressCondUnits.Visible = false;
@@ -245,7 +245,7 @@ namespace Mentor
                     lblPressCondUnits.Visible = true;
                 }
 
-                if (Config.Constants[42] < 1)
+                if (Config.Constants[Config.CNDCT] < 1)
                 {
                     lblPFConductivity.Visible = false;
                     lblPFCondUnits.Visible = false;
@@ -266,7 +266,7 @@ namespace Mentor
                 // A value above 1 shows one fresh-water conductivity label, the first or the
                 // second depending on SecondPFTank. Both display the same reading (see
                 // FillInConductivity).
-                if (Config.Constants[42] > 1)
+                if (Config.Constants[Config.CNDCT] > 1)
                 {
                     if (Config.SecondPFTank == 0)
                     {
@@ -445,7 +445,7 @@ namespace Mentor
 
             // The language is set and main-page text filled before DrawPageA, which relies on the
             // text being current.
-            Config.CurrentLanguage = (Language.Languages)Config.Constants[7];
+            Config.CurrentLanguage = (Language.Languages)Config.Constants[(int)Config.ConstantValues.Language];
             Language.FillInMainPageText();
 
             DrawPageA();                                     // Redraw everything on PageA
@@ -732,8 +732,8 @@ namespace Mentor
         private void FillInPh()              // Sets ph data on panels
         {
             int i, index;
-            int NumPhMtrs = Config.Constants[43];
-            // At most five pH meters are read, whatever Constants[43] holds.
+            int NumPhMtrs = Config.Constants[Config.PHMTR];
+            // At most five pH meters are read, whatever Constants[PHMTR] holds.
             if (NumPhMtrs > 5) NumPhMtrs = 5;
             int PhValue;
             bool FoundOutOfRange = false;

@@ -73,9 +73,9 @@ namespace Mentor
             }
 
             // Print Column Headers
-            if (Config.Constants[7] == 0)
+            if (Config.Constants[(int)Config.ConstantValues.Language] == 0)
             {
-                // When Config.Constants[7] is zero, fixed English headings are used. Otherwise
+                // When Config.Constants[ConstantValues.Language] is zero, fixed English headings are used. Otherwise
                 // translated headings are split over two rows at the same columns as the data.
                 PrintFunctions.PrintLine("Formula                            Dry   Ext        Single Cou  Formula", boldFont, LineNum++, e);
                 PrintFunctions.PrintLine("                                   code  Code  Dest  Cake  nts  Class", boldFont, LineNum++, e);

@@ -19,12 +19,12 @@ namespace Mentor
         public static extern int ClosePort();
 
         /// <summary>
-        /// The port number comes from Constants[35], and a value of 1 or less disables sending.
+        /// The port number comes from Constants[EFCOM], and a value of 1 or less disables sending.
         /// Values above 999 are sent as 999.
         /// </summary>
         public static void SendEfficiency(UInt16 Efficiency)
         {
-            if (Config.Constants[35] > 1)  // if port for remote efficiency display is 1 then we shouldn't be attempting to send data to it
+            if (Config.Constants[Config.EFCOM] > 1)  // if port for remote efficiency display is 1 then we shouldn't be attempting to send data to it
             {
                 if (Efficiency > 999)
                     Efficiency = 999;
@@ -33,7 +33,7 @@ namespace Mentor
                 // initialises. A failed send sets it back to 2, so the next call
                 // re-initialises the unit before sending.
                 if (CommStatus == 0)
-                    if (InitPort(Config.Constants[35]) == READWRITE_SUCCESS)
+                    if (InitPort(Config.Constants[Config.EFCOM]) == READWRITE_SUCCESS)
                         CommStatus = 2;
                 if (CommStatus == 2)
                     if (InitRemEff(ADDRESS) == 1)

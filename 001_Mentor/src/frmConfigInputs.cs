@@ -894,7 +894,7 @@ namespace Mentor
                 {
                     // Check to make sure it has not been used if the value has changed
                     if (this.InputUsed[txtBit.NumericValue]
-                        && ((int)txtBit.NumericValue != txtBit.OriginalValue))
+                        && (txtBit.NumericValue != txtBit.OriginalValue))
                     {
                         MessageBox.Show(Language.MessageText(Language.MessageNum.AlreadyUsed));
                         txtBit.Text = txtBit.OriginalValue.ToString();

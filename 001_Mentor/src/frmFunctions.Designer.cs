@@ -128,7 +128,7 @@ namespace Mentor
                 txtName.Left = 1; txtName.Tag = Count - 1; txtName.BackColor = Color.LightBlue;
                 txtName.Font = new Font(txtName.Font.FontFamily, fontsize, txtName.Font.Style); txtName.Text = "";
                 txtName.TextChanged += new System.EventHandler(this.Data_TextChanged);
-                if (Config.Constants[7] == 9)
+                if (Config.Constants[(int)Config.ConstantValues.Language] == 9)
                 {
                     txtName.DisableAlphaNumericPad = true;
                     txtName.ImeMode = ImeMode.On;

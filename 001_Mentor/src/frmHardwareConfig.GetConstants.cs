@@ -12,83 +12,83 @@ namespace Mentor
         /// </summary>
         private void GetConstants()
         {
-            Config.Constants[0] = (int)txtBFNET.NumericValue;
-            Config.Constants[1] = (int)txtMTADR.NumericValue;
-            Config.Constants[2] = 0;
+            Config.Constants[Config.BFNET] = txtBFNET.NumericValue;
+            Config.Constants[Config.MTADR] = txtMTADR.NumericValue;
+            Config.Constants[Config.FCPOS] = 0;
             // Sum of storage, modules and intermediate belt, less one. For example, 2 + 4 + 1 - 1
             // = 6, and it is -1 when all three are zero.
-            Config.Constants[3] = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + Config.IntermediateBelt - 1;
+            Config.Constants[Config.LCPOS] = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + Config.IntermediateBelt - 1;
             // Cool goes in the low byte and steam in the high byte, and only the low 8 bits of
             // each are kept. For example, cool 20 and steam 5 give 20 + 5*256 = 1300, while a cool
             // of 300 keeps only 44.
-            Config.Constants[5] = ((int)txtDCool.NumericValue & 0xFF) + (((int)txtDSteam.NumericValue & 0xFF) << 8);
-            Config.Constants[6] = (int)txtMDADR.NumericValue;
-            Config.Constants[8] = (int)txtEFORM.NumericValue;
-            Config.Constants[9] = (int)txtECUST.NumericValue;
-            Config.Constants[60] = (int)txtEUSR1.NumericValue;
-            Config.Constants[61] = (int)txtEUSR2.NumericValue;
-            Config.Constants[62] = (int)txtEUSR3.NumericValue;
-            Config.Constants[10] = (int)txtDTEMP.NumericValue;
-            Config.Constants[12] = (int)txtPURGE.NumericValue;
-            Config.Constants[13] = (int)txtPFORM.NumericValue;
-            Config.Constants[14] = (int)txtPCUST.NumericValue;
-            Config.Constants[16] = (int)txtINITA.NumericValue;
-            Config.Constants[19] = (int)txtINITX.NumericValue;
-            Config.Constants[20] = (int)txtINITI.NumericValue;
-            Config.Constants[21] = (int)txtINITJ.NumericValue;
-            Config.Constants[22] = (int)txtINITK.NumericValue;
-            Config.Constants[23] = (int)txtINITL.NumericValue;
-            Config.Constants[26] = (int)txtINITM.NumericValue;
-            Config.Constants[27] = (int)txtINITN.NumericValue;
-            Config.Constants[28] = (int)txtINITO.NumericValue;
-            Config.Constants[29] = (int)txtINITP.NumericValue;
-            Config.Constants[17] = (int)txtXMODE.NumericValue;
+            Config.Constants[Config.DReuse] = (txtDCool.NumericValue & 0xFF) + ((txtDSteam.NumericValue & 0xFF) << 8);
+            Config.Constants[Config.MDADR] = txtMDADR.NumericValue;
+            Config.Constants[Config.EFORM] = txtEFORM.NumericValue;
+            Config.Constants[Config.ECUST] = txtECUST.NumericValue;
+            Config.Constants[Config.EUSR1] = txtEUSR1.NumericValue;
+            Config.Constants[Config.EUSR2] = txtEUSR2.NumericValue;
+            Config.Constants[Config.EUSR3] = txtEUSR3.NumericValue;
+            Config.Constants[Config.DTEMP] = txtDTEMP.NumericValue;
+            Config.Constants[Config.PURGE] = txtPURGE.NumericValue;
+            Config.Constants[Config.PFORM] = txtPFORM.NumericValue;
+            Config.Constants[Config.PCUST] = txtPCUST.NumericValue;
+            Config.Constants[Config.INITA] = txtINITA.NumericValue;
+            Config.Constants[Config.INITX] = txtINITX.NumericValue;
+            Config.Constants[Config.INITI] = txtINITI.NumericValue;
+            Config.Constants[Config.INITJ] = txtINITJ.NumericValue;
+            Config.Constants[Config.INITK] = txtINITK.NumericValue;
+            Config.Constants[Config.INITL] = txtINITL.NumericValue;
+            Config.Constants[Config.INITM] = txtINITM.NumericValue;
+            Config.Constants[Config.INITN] = txtINITN.NumericValue;
+            Config.Constants[Config.INITO] = txtINITO.NumericValue;
+            Config.Constants[Config.BAKUP] = txtINITP.NumericValue;
+            Config.Constants[Config.XMODE] = txtXMODE.NumericValue;
             // Stored in tenths, with the cast truncating toward zero, so 2.57 becomes 25.
-            Config.Constants[18] = (int)(txtFRSTI.DecimalValue * 10.0);
-            Config.Constants[24] = (int)txtEFLEV.NumericValue;
-            Config.Constants[25] = (int)txtDLEVL.NumericValue;
-            Config.Constants[30] = (int)txtMXSTP.NumericValue;
+            Config.Constants[Config.FRSTI] = (int)(txtFRSTI.DecimalValue * 10.0);
+            Config.Constants[Config.EFLEV] = txtEFLEV.NumericValue;
+            Config.Constants[Config.DLEVL] = txtDLEVL.NumericValue;
+            Config.Constants[Config.MXSTP] = txtMXSTP.NumericValue;
             // The pump count comes from one of two boxes, depending on whether pulse flow is
-            // checked. The pump panels read Constants[31] to decide how many to show.
+            // checked. The pump panels read Constants[MDVLV] to decide how many to show.
             if (chkPulseFlow.Checked)
             {
-                Config.Constants[31] = (int)txtMDVLV.NumericValue;
+                Config.Constants[Config.MDVLV] = txtMDVLV.NumericValue;
             }
             else
             {
-                Config.Constants[31] = (int)txtMDVLV_2.NumericValue;
+                Config.Constants[Config.MDVLV] = txtMDVLV_2.NumericValue;
             }
-            Config.Constants[32] = (int)txtPWCPQ.NumericValue;
-            Config.Constants[33] = (int)txtSTCPQ.NumericValue;
-            Config.Constants[34] = (int)txtLDERR.NumericValue;
-            Config.Constants[35] = (int)txtEFCOM.NumericValue;
+            Config.Constants[Config.PWCPQ] = txtPWCPQ.NumericValue;
+            Config.Constants[Config.STCPQ] = txtSTCPQ.NumericValue;
+            Config.Constants[Config.LDERR] = txtLDERR.NumericValue;
+            Config.Constants[Config.EFCOM] = txtEFCOM.NumericValue;
 
-            Config.Constants[35] = (int)txtEFCOM.NumericValue;
-            Config.Constants[36] = (int)txtPFPCT.NumericValue;
-            Config.Constants[11] = (int)txtFLCPQ.NumericValue;
-            Config.Constants[37] = (int)txtDCOLD.NumericValue;
-            Config.Constants[38] = (int)txtPFIV1.NumericValue;
-            Config.Constants[39] = (int)txtPFIV2.NumericValue;
-            Config.Constants[40] = (int)txtPFIV3.NumericValue;
-            Config.Constants[41] = (int)txtBCDIO.NumericValue;
-            Config.Constants[42] = (int)txtCNDCT.NumericValue;
-            Config.Constants[43] = (int)txtPHMTR.NumericValue;
-            Config.Constants[44] = (int)txtPRSuS.NumericValue;
-            Config.Constants[46] = (int)txtPRSMN.NumericValue;
-            Config.Constants[45] = (int)txtPFTuS.NumericValue;
-            Config.Constants[47] = (int)txtHISTC.NumericValue;
-            Config.Constants[48] = (int)txtCFORM.NumericValue;
-            Config.Constants[49] = (int)txtNOLOW.NumericValue;
-            Config.Constants[50] = (int)txtPFPUR.NumericValue;
-            Config.Constants[51] = (int)txtAPFZ1.NumericValue;
-            Config.Constants[52] = (int)txtAPFZ2.NumericValue;
-            Config.Constants[53] = (int)txtINITZ.NumericValue;
-            Config.Constants[54] = (int)txtPFTMP.NumericValue;
-            Config.Constants[55] = (int)txtDTMP1.NumericValue;
-            Config.Constants[56] = (int)txtPWDTH.NumericValue;
-            Config.Constants[57] = (int)txtCMMOD.NumericValue;
-            Config.Constants[58] = (int)txtHINIT.NumericValue;
-            Config.Constants[59] = (int)txtMXTMP.NumericValue;
+            Config.Constants[Config.EFCOM] = txtEFCOM.NumericValue;
+            Config.Constants[Config.PFPCT] = txtPFPCT.NumericValue;
+            Config.Constants[Config.FLCPQ] = txtFLCPQ.NumericValue;
+            Config.Constants[Config.DCOLD] = txtDCOLD.NumericValue;
+            Config.Constants[Config.PFIV1] = txtPFIV1.NumericValue;
+            Config.Constants[Config.PFIV2] = txtPFIV2.NumericValue;
+            Config.Constants[Config.PFIV3] = txtPFIV3.NumericValue;
+            Config.Constants[Config.BCDIO] = txtBCDIO.NumericValue;
+            Config.Constants[Config.CNDCT] = txtCNDCT.NumericValue;
+            Config.Constants[Config.PHMTR] = txtPHMTR.NumericValue;
+            Config.Constants[Config.PRSuS] = txtPRSuS.NumericValue;
+            Config.Constants[Config.PRSMN] = txtPRSMN.NumericValue;
+            Config.Constants[Config.PFTuS] = txtPFTuS.NumericValue;
+            Config.Constants[Config.HISTC] = txtHISTC.NumericValue;
+            Config.Constants[Config.CFORM] = txtCFORM.NumericValue;
+            Config.Constants[Config.NOLOW] = txtNOLOW.NumericValue;
+            Config.Constants[Config.PFPUR] = txtPFPUR.NumericValue;
+            Config.Constants[Config.APFZ1] = txtAPFZ1.NumericValue;
+            Config.Constants[Config.APFZ2] = txtAPFZ2.NumericValue;
+            Config.Constants[Config.INITZ] = txtINITZ.NumericValue;
+            Config.Constants[Config.PFTMP] = txtPFTMP.NumericValue;
+            Config.Constants[Config.DTMP1] = txtDTMP1.NumericValue;
+            Config.Constants[Config.PWDTH] = txtPWDTH.NumericValue;
+            Config.Constants[Config.CMMOD] = txtCMMOD.NumericValue;
+            Config.Constants[Config.HINIT] = txtHINIT.NumericValue;
+            Config.Constants[Config.MXTMP] = txtMXTMP.NumericValue;
         }
 
         private void FillInPulseFlowPumpConfig()
@@ -122,10 +122,10 @@ namespace Mentor
                 PFPumpCfg[i].Left = 1;
                 PFPumpCfg[i].Top = 1;
 
-                // Panels from index Constants[31] onward are hidden and disabled. A value of 2
+                // Panels from index Constants[MDVLV] onward are hidden and disabled. A value of 2
                 // leaves pumps 1 and 2 showing, zero or less hides all four, and anything above 4
                 // shows all four.
-                if (i >= Config.Constants[31])
+                if (i >= Config.Constants[Config.MDVLV])
                 {
                     PFPumpCfg[i].Visible = false;
                     PFPumpCfg[i].Enabled = false;

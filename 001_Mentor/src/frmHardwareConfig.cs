@@ -196,7 +196,7 @@ namespace Mentor
             Int32 oldPulseRatio;
             Int32 oldChemRatio;
             Int32 oldSecondPFTank;
-            Int32 oldTimer14;
+            Int32 oldPFTMP;
             
             oldPulseFlow = Config.PulseFlow;
             oldPumpStatBd = Config.PumpStatBd;
@@ -204,9 +204,8 @@ namespace Mentor
             oldPulseRatio = Config.PulseRatio;
             oldChemRatio = Config.ChemRatio;
             oldSecondPFTank = Config.SecondPFTank;
-            // Constants[54] is captured here under the name oldTimer14. A change to that constant
-            // alone is enough to resend formula and dynamic cbit data.
-            oldTimer14 = Config.Constants[54];
+            // A change to Constants[PFTMP] alone is enough to resend formula and dynamic cbit data.
+            oldPFTMP = Config.Constants[Config.PFTMP];
             
             // The count boxes must each hold a value from 0 to 255. If any does not, the save
             // stops here, before anything in Config is changed, and the form stays open.
@@ -349,17 +348,17 @@ namespace Mentor
             // stored.
             Config.SendConfig(H400Flg);
 
-            if ((Config.PulseRatio != oldPulseRatio) || (Config.ChemRatio != oldChemRatio) || (Config.Constants[54] != oldTimer14))
+            if ((Config.PulseRatio != oldPulseRatio) || (Config.ChemRatio != oldChemRatio) || (Config.Constants[Config.PFTMP] != oldPFTMP))
             {
                 cbit_changed = true;
             }
 
             // now see if any pump info changed
             changed = false;
-            // Constants[31] was just read back from the pump count box by GetConstants, and it
+            // Constants[MDVLV] was just read back from the pump count box by GetConstants, and it
             // must not exceed the number of entries in PFPumpCfg. Only pumps within that count are
             // checked, so an edited pump beyond it is not saved.
-            for (n = 0; n < Config.Constants[31]; n++)
+            for (n = 0; n < Config.Constants[Config.MDVLV]; n++)
             {
                 if (this.PFPumpCfg[n].DataChanged)
                 {
@@ -642,165 +641,165 @@ namespace Mentor
             // Timers are kept in tenths and shown divided by 10.0, so 25 shows as 2.5. Integer
             // division would lose the fraction. Timer 14 is shown and stored as a whole number
             // with no scaling.
-            this.txtTimer0.Text = (Config.Timers[0] / 10.0).ToString();
-            this.txtTimer1.Text = (Config.Timers[1] / 10.0).ToString();
-            this.txtTimer2.Text = (Config.Timers[2] / 10.0).ToString();
-            this.txtTimer3.Text = (Config.Timers[3] / 10.0).ToString();
-            this.txtTimer4.Text = (Config.Timers[4] / 10.0).ToString();
-            this.txtTimer5.Text = (Config.Timers[5] / 10.0).ToString();
-            this.txtTimer6.Text = (Config.Timers[6] / 10.0).ToString();
-            this.txtTimer7.Text = (Config.Timers[7] / 10.0).ToString();
-            this.txtTimer8.Text = (Config.Timers[8] / 10.0).ToString();
+            this.txtTimer0.Text = (Config.Timers[Config.TDCSF] / 10.0).ToString();
+            this.txtTimer1.Text = (Config.Timers[Config.CCTDC] / 10.0).ToString();
+            this.txtTimer2.Text = (Config.Timers[Config.DWELL] / 10.0).ToString();
+            this.txtTimer3.Text = (Config.Timers[Config.HALFM] / 10.0).ToString();
+            this.txtTimer4.Text = (Config.Timers[Config.CWCCW] / 10.0).ToString();
+            this.txtTimer5.Text = (Config.Timers[Config.BRAKE] / 10.0).ToString();
+            this.txtTimer6.Text = (Config.Timers[Config.PAUSE] / 10.0).ToString();
+            this.txtTimer7.Text = (Config.Timers[Config.START] / 10.0).ToString();
+            this.txtTimer8.Text = (Config.Timers[Config.CRST1] / 10.0).ToString();
             // txtTimer8_2 is a second view of timer 8. The two LostFocus handlers copy in each
             // direction, and GetTimers reads only txtTimer8.
             this.txtTimer8_2.Text = this.txtTimer8.Text;
-            this.txtTimer9.Text = (Config.Timers[9] / 10.0).ToString();
-            this.txtTimer10.Text = (Config.Timers[10] / 10.0).ToString();
-            this.txtTimer11.Text = (Config.Timers[11] / 10.0).ToString();
-            this.txtTimer12.Text = (Config.Timers[12] / 10.0).ToString();
-            this.txtTimer13.Text = (Config.Timers[13] / 10.0).ToString();
-            this.txtTimer14.Text = Config.Timers[14].ToString();
-            this.txtTimer15.Text = (Config.Timers[15] / 10.0).ToString();
-            this.txtTimer16.Text = (Config.Timers[16] / 10.0).ToString();
-            this.txtTimer17.Text = (Config.Timers[17] / 10.0).ToString();
-            this.txtTimer18.Text = (Config.Timers[18] / 10.0).ToString();
-            this.txtTimer19.Text = (Config.Timers[19] / 10.0).ToString();
-            this.txtTimer20.Text = (Config.Timers[20] / 10.0).ToString();
-            this.txtTimer21.Text = (Config.Timers[21] / 10.0).ToString();
-            this.txtTimer22.Text = (Config.Timers[22] / 10.0).ToString();
-            this.txtTimer23.Text = (Config.Timers[23] / 10.0).ToString();
-            this.txtTimer24.Text = (Config.Timers[24] / 10.0).ToString();
-            this.txtTimer25.Text = (Config.Timers[25] / 10.0).ToString();
-            this.txtTimer26.Text = (Config.Timers[26] / 10.0).ToString();
-            this.txtTimer27.Text = (Config.Timers[27] / 10.0).ToString();
-            this.txtTimer28.Text = (Config.Timers[28] / 10.0).ToString();
-            this.txtTimer29.Text = (Config.Timers[29] / 10.0).ToString();
-            this.txtTimer30.Text = (Config.Timers[30] / 10.0).ToString();
-            this.txtTimer31.Text = (Config.Timers[31] / 10.0).ToString();
-            this.txtTimer32.Text = (Config.Timers[32] / 10.0).ToString();
+            this.txtTimer9.Text = (Config.Timers[Config.CRST2] / 10.0).ToString();
+            this.txtTimer10.Text = (Config.Timers[Config.ABSIG] / 10.0).ToString();
+            this.txtTimer11.Text = (Config.Timers[Config.LCSIG] / 10.0).ToString();
+            this.txtTimer12.Text = (Config.Timers[Config.CALWT] / 10.0).ToString();
+            this.txtTimer13.Text = (Config.Timers[Config.MXHLD] / 10.0).ToString();
+            this.txtTimer14.Text = Config.Timers[Config.NCPOS].ToString();
+            this.txtTimer15.Text = (Config.Timers[Config.COAST] / 10.0).ToString();
+            this.txtTimer16.Text = (Config.Timers[Config.LEVDB] / 10.0).ToString();
+            this.txtTimer17.Text = (Config.Timers[Config.PFHLD] / 10.0).ToString();
+            this.txtTimer18.Text = (Config.Timers[Config.PFLDB] / 10.0).ToString();
+            this.txtTimer19.Text = (Config.Timers[Config.PFEHI] / 10.0).ToString();
+            this.txtTimer20.Text = (Config.Timers[Config.PFLLD] / 10.0).ToString();
+            this.txtTimer21.Text = (Config.Timers[Config.HLDT1] / 10.0).ToString();
+            this.txtTimer22.Text = (Config.Timers[Config.HLDT2] / 10.0).ToString();
+            this.txtTimer23.Text = (Config.Timers[Config.HLDT3] / 10.0).ToString();
+            this.txtTimer24.Text = (Config.Timers[Config.HLDT4] / 10.0).ToString();
+            this.txtTimer25.Text = (Config.Timers[Config.FWMAX] / 10.0).ToString();
+            this.txtTimer26.Text = (Config.Timers[Config.PRCDB] / 10.0).ToString();
+            this.txtTimer27.Text = (Config.Timers[Config.TKCDB] / 10.0).ToString();
+            this.txtTimer28.Text = (Config.Timers[Config.PRLDB] / 10.0).ToString();
+            this.txtTimer29.Text = (Config.Timers[Config.BLTCL] / 10.0).ToString();
+            this.txtTimer30.Text = (Config.Timers[Config.FFDL1] / 10.0).ToString();
+            this.txtTimer31.Text = (Config.Timers[Config.BLSIG] / 10.0).ToString();
+            this.txtTimer32.Text = (Config.Timers[Config.DRLEV] / 10.0).ToString();
         }
 
         private void GetTimers()
         {
             // The int cast truncates toward zero, so 2.57 is stored as 25, while 2.5 round-trips
             // exactly.
-            Config.Timers[0] = (int)(this.txtTimer0.DecimalValue * 10);
-            Config.Timers[1] = (int)(this.txtTimer1.DecimalValue * 10);
-            Config.Timers[2] = (int)(this.txtTimer2.DecimalValue * 10);
-            Config.Timers[3] = (int)(this.txtTimer3.DecimalValue * 10);
-            Config.Timers[4] = (int)(this.txtTimer4.DecimalValue * 10);
-            Config.Timers[5] = (int)(this.txtTimer5.DecimalValue * 10);
-            Config.Timers[6] = (int)(this.txtTimer6.DecimalValue * 10);
-            Config.Timers[7] = (int)(this.txtTimer7.DecimalValue * 10);
-            Config.Timers[8] = (int)(this.txtTimer8.DecimalValue * 10);
-            Config.Timers[9] = (int)(this.txtTimer9.DecimalValue * 10);
-            Config.Timers[10] = (int)(this.txtTimer10.DecimalValue * 10);
-            Config.Timers[11] = (int)(this.txtTimer11.DecimalValue * 10);
-            Config.Timers[12] = (int)(this.txtTimer12.DecimalValue * 10);
-            Config.Timers[13] = (int)(this.txtTimer13.DecimalValue * 10);
-            Config.Timers[14] = this.txtTimer14.NumericValue;
-            Config.Timers[15] = (int)(this.txtTimer15.DecimalValue * 10);
-            Config.Timers[16] = (int)(this.txtTimer16.DecimalValue * 10);
-            Config.Timers[17] = (int)(this.txtTimer17.DecimalValue * 10);
-            Config.Timers[18] = (int)(this.txtTimer18.DecimalValue * 10);
-            Config.Timers[19] = (int)(this.txtTimer19.DecimalValue * 10);
-            Config.Timers[20] = (int)(this.txtTimer20.DecimalValue * 10);
-            Config.Timers[21] = (int)(this.txtTimer21.DecimalValue * 10);
-            Config.Timers[22] = (int)(this.txtTimer22.DecimalValue * 10);
-            Config.Timers[23] = (int)(this.txtTimer23.DecimalValue * 10);
-            Config.Timers[24] = (int)(this.txtTimer24.DecimalValue * 10);
-            Config.Timers[25] = (int)(this.txtTimer25.DecimalValue * 10);
-            Config.Timers[26] = (int)(this.txtTimer26.DecimalValue * 10);
-            Config.Timers[27] = (int)(this.txtTimer27.DecimalValue * 10);
-            Config.Timers[28] = (int)(this.txtTimer28.DecimalValue * 10);
-            Config.Timers[29] = (int)(this.txtTimer29.DecimalValue * 10);
-            Config.Timers[30] = (int)(this.txtTimer30.DecimalValue * 10);
-            Config.Timers[31] = (int)(this.txtTimer31.DecimalValue * 10);
-            Config.Timers[32] = (int)(this.txtTimer32.DecimalValue * 10);
+            Config.Timers[Config.TDCSF] = (int)(this.txtTimer0.DecimalValue * 10);
+            Config.Timers[Config.CCTDC] = (int)(this.txtTimer1.DecimalValue * 10);
+            Config.Timers[Config.DWELL] = (int)(this.txtTimer2.DecimalValue * 10);
+            Config.Timers[Config.HALFM] = (int)(this.txtTimer3.DecimalValue * 10);
+            Config.Timers[Config.CWCCW] = (int)(this.txtTimer4.DecimalValue * 10);
+            Config.Timers[Config.BRAKE] = (int)(this.txtTimer5.DecimalValue * 10);
+            Config.Timers[Config.PAUSE] = (int)(this.txtTimer6.DecimalValue * 10);
+            Config.Timers[Config.START] = (int)(this.txtTimer7.DecimalValue * 10);
+            Config.Timers[Config.CRST1] = (int)(this.txtTimer8.DecimalValue * 10);
+            Config.Timers[Config.CRST2] = (int)(this.txtTimer9.DecimalValue * 10);
+            Config.Timers[Config.ABSIG] = (int)(this.txtTimer10.DecimalValue * 10);
+            Config.Timers[Config.LCSIG] = (int)(this.txtTimer11.DecimalValue * 10);
+            Config.Timers[Config.CALWT] = (int)(this.txtTimer12.DecimalValue * 10);
+            Config.Timers[Config.MXHLD] = (int)(this.txtTimer13.DecimalValue * 10);
+            Config.Timers[Config.NCPOS] = this.txtTimer14.NumericValue;
+            Config.Timers[Config.COAST] = (int)(this.txtTimer15.DecimalValue * 10);
+            Config.Timers[Config.LEVDB] = (int)(this.txtTimer16.DecimalValue * 10);
+            Config.Timers[Config.PFHLD] = (int)(this.txtTimer17.DecimalValue * 10);
+            Config.Timers[Config.PFLDB] = (int)(this.txtTimer18.DecimalValue * 10);
+            Config.Timers[Config.PFEHI] = (int)(this.txtTimer19.DecimalValue * 10);
+            Config.Timers[Config.PFLLD] = (int)(this.txtTimer20.DecimalValue * 10);
+            Config.Timers[Config.HLDT1] = (int)(this.txtTimer21.DecimalValue * 10);
+            Config.Timers[Config.HLDT2] = (int)(this.txtTimer22.DecimalValue * 10);
+            Config.Timers[Config.HLDT3] = (int)(this.txtTimer23.DecimalValue * 10);
+            Config.Timers[Config.HLDT4] = (int)(this.txtTimer24.DecimalValue * 10);
+            Config.Timers[Config.FWMAX] = (int)(this.txtTimer25.DecimalValue * 10);
+            Config.Timers[Config.PRCDB] = (int)(this.txtTimer26.DecimalValue * 10);
+            Config.Timers[Config.TKCDB] = (int)(this.txtTimer27.DecimalValue * 10);
+            Config.Timers[Config.PRLDB] = (int)(this.txtTimer28.DecimalValue * 10);
+            Config.Timers[Config.BLTCL] = (int)(this.txtTimer29.DecimalValue * 10);
+            Config.Timers[Config.FFDL1] = (int)(this.txtTimer30.DecimalValue * 10);
+            Config.Timers[Config.BLSIG] = (int)(this.txtTimer31.DecimalValue * 10);
+            Config.Timers[Config.DRLEV] = (int)(this.txtTimer32.DecimalValue * 10);
         }
 
         private void FillInConstants()
         {
             // The first position is always reset to 0 before it is shown.
-            Config.Constants[2] = 0;
+            Config.Constants[Config.FCPOS] = 0;
             // The last position spans storage, modules and the intermediate belt flag. With 2
             // storage, 10 modules and a belt, this gives 2 + 10 + 1 - 1 = 12.
-            Config.Constants[3] = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + Config.IntermediateBelt - 1;
+            Config.Constants[Config.LCPOS] = Config.hconfig.NumOfStorage + Config.hconfig.NumOfModules + Config.IntermediateBelt - 1;
 
-            this.txtBFNET.Text = Config.Constants[0].ToString();
-            this.txtMTADR.Text = Config.Constants[1].ToString();
-            this.txtFCPOS.Text = Config.Constants[2].ToString();
-            this.txtLCPOS.Text = Config.Constants[3].ToString();
+            this.txtBFNET.Text = Config.Constants[Config.BFNET].ToString();
+            this.txtMTADR.Text = Config.Constants[Config.MTADR].ToString();
+            this.txtFCPOS.Text = Config.Constants[Config.FCPOS].ToString();
+            this.txtLCPOS.Text = Config.Constants[Config.LCPOS].ToString();
 
-            // Constants[5] packs two byte values: the low byte is shown as DCool and the high byte
+            // Constants[DReuse] packs two byte values: the low byte is shown as DCool and the high byte
             // as DSteam. 0x1E0A shows DCool 10 and DSteam 30.
-            Int32 temp = Config.Constants[5] & 0x00ff;
+            Int32 temp = Config.Constants[Config.DReuse] & 0x00ff;
             this.txtDCool.Text = temp.ToString();
 
-            temp = (Config.Constants[5] >> 8) & 0x00ff;
+            temp = (Config.Constants[Config.DReuse] >> 8) & 0x00ff;
             this.txtDSteam.Text = temp.ToString();
 
-            this.txtMDADR.Text = Config.Constants[6].ToString();
-            this.txtEFORM.Text = Config.Constants[8].ToString();
-            this.txtECUST.Text = Config.Constants[9].ToString();
-            this.txtEUSR1.Text = Config.Constants[60].ToString();
-            this.txtEUSR2.Text = Config.Constants[61].ToString();
-            this.txtEUSR3.Text = Config.Constants[62].ToString();
-            this.txtDTEMP.Text = Config.Constants[10].ToString();
-            this.txtPURGE.Text = Config.Constants[12].ToString();
-            this.txtPFORM.Text = Config.Constants[13].ToString();
-            this.txtPCUST.Text = Config.Constants[14].ToString();
-            this.txtINITA.Text = Config.Constants[16].ToString();
-            this.txtINITX.Text = Config.Constants[19].ToString();
-            this.txtINITI.Text = Config.Constants[20].ToString();
-            this.txtINITJ.Text = Config.Constants[21].ToString();
-            this.txtINITK.Text = Config.Constants[22].ToString();
-            this.txtINITL.Text = Config.Constants[23].ToString();
-            this.txtINITM.Text = Config.Constants[26].ToString();
-            this.txtINITN.Text = Config.Constants[27].ToString();
-            this.txtINITO.Text = Config.Constants[28].ToString();
-            this.txtINITP.Text = Config.Constants[29].ToString();
-            this.txtXMODE.Text = Config.Constants[17].ToString();
-            // Constants[18] is kept in tenths, so 25 shows as 2.5.
-            this.txtFRSTI.Text = (Config.Constants[18] / 10.0).ToString();
-            this.txtEFLEV.Text = Config.Constants[24].ToString();
-            this.txtDLEVL.Text = Config.Constants[25].ToString();
-            this.txtMXSTP.Text = Config.Constants[30].ToString();
-            this.txtMDVLV.Text = Config.Constants[31].ToString();
+            this.txtMDADR.Text = Config.Constants[Config.MDADR].ToString();
+            this.txtEFORM.Text = Config.Constants[Config.EFORM].ToString();
+            this.txtECUST.Text = Config.Constants[Config.ECUST].ToString();
+            this.txtEUSR1.Text = Config.Constants[Config.EUSR1].ToString();
+            this.txtEUSR2.Text = Config.Constants[Config.EUSR2].ToString();
+            this.txtEUSR3.Text = Config.Constants[Config.EUSR3].ToString();
+            this.txtDTEMP.Text = Config.Constants[Config.DTEMP].ToString();
+            this.txtPURGE.Text = Config.Constants[Config.PURGE].ToString();
+            this.txtPFORM.Text = Config.Constants[Config.PFORM].ToString();
+            this.txtPCUST.Text = Config.Constants[Config.PCUST].ToString();
+            this.txtINITA.Text = Config.Constants[Config.INITA].ToString();
+            this.txtINITX.Text = Config.Constants[Config.INITX].ToString();
+            this.txtINITI.Text = Config.Constants[Config.INITI].ToString();
+            this.txtINITJ.Text = Config.Constants[Config.INITJ].ToString();
+            this.txtINITK.Text = Config.Constants[Config.INITK].ToString();
+            this.txtINITL.Text = Config.Constants[Config.INITL].ToString();
+            this.txtINITM.Text = Config.Constants[Config.INITM].ToString();
+            this.txtINITN.Text = Config.Constants[Config.INITN].ToString();
+            this.txtINITO.Text = Config.Constants[Config.INITO].ToString();
+            this.txtINITP.Text = Config.Constants[Config.BAKUP].ToString();
+            this.txtXMODE.Text = Config.Constants[Config.XMODE].ToString();
+            // Constants[FRSTI] is kept in tenths, so 25 shows as 2.5.
+            this.txtFRSTI.Text = (Config.Constants[Config.FRSTI] / 10.0).ToString();
+            this.txtEFLEV.Text = Config.Constants[Config.EFLEV].ToString();
+            this.txtDLEVL.Text = Config.Constants[Config.DLEVL].ToString();
+            this.txtMXSTP.Text = Config.Constants[Config.MXSTP].ToString();
+            this.txtMDVLV.Text = Config.Constants[Config.MDVLV].ToString();
             // txtMDVLV_2 mirrors the pump count for when pulse flow is off. NumOfPFPumps is set
             // here so that txtMDVLV_LostFocus only redraws pump panels when the count really
             // changes. This method does not itself change the panels' visibility.
             this.txtMDVLV_2.Text = this.txtMDVLV.Text;
-            this.NumOfPFPumps = Config.Constants[31];
-            this.txtPWCPQ.Text = Config.Constants[32].ToString();
-            this.txtSTCPQ.Text = Config.Constants[33].ToString();
-            this.txtLDERR.Text = Config.Constants[34].ToString();
-            this.txtEFCOM.Text = Config.Constants[35].ToString();
-            this.txtPFPCT.Text = Config.Constants[36].ToString();
-            this.txtFLCPQ.Text = Config.Constants[11].ToString();
-            this.txtDCOLD.Text = Config.Constants[37].ToString();
-            this.txtPFIV1.Text = Config.Constants[38].ToString();
-            this.txtPFIV2.Text = Config.Constants[39].ToString();
-            this.txtPFIV3.Text = Config.Constants[40].ToString();
-            this.txtBCDIO.Text = Config.Constants[41].ToString();
-            this.txtCNDCT.Text = Config.Constants[42].ToString();
-            this.txtPHMTR.Text = Config.Constants[43].ToString();
-            this.txtPRSuS.Text = Config.Constants[44].ToString();
-            this.txtPRSMN.Text = Config.Constants[46].ToString();
-            this.txtPFTuS.Text = Config.Constants[45].ToString();
-            this.txtHISTC.Text = Config.Constants[47].ToString();
-            this.txtCFORM.Text = Config.Constants[48].ToString();
-            this.txtNOLOW.Text = Config.Constants[49].ToString();
-            this.txtPFPUR.Text = Config.Constants[50].ToString();
-            this.txtAPFZ1.Text = Config.Constants[51].ToString();
-            this.txtAPFZ2.Text = Config.Constants[52].ToString();
-            this.txtINITZ.Text = Config.Constants[53].ToString();
-            this.txtPFTMP.Text = Config.Constants[54].ToString();
-            this.txtDTMP1.Text = Config.Constants[55].ToString();
-            this.txtPWDTH.Text = Config.Constants[56].ToString();        
-            this.txtCMMOD.Text = Config.Constants[57].ToString(); 
-            this.txtHINIT.Text = Config.Constants[58].ToString();
-            this.txtMXTMP.Text = Config.Constants[59].ToString();
+            this.NumOfPFPumps = Config.Constants[Config.MDVLV];
+            this.txtPWCPQ.Text = Config.Constants[Config.PWCPQ].ToString();
+            this.txtSTCPQ.Text = Config.Constants[Config.STCPQ].ToString();
+            this.txtLDERR.Text = Config.Constants[Config.LDERR].ToString();
+            this.txtEFCOM.Text = Config.Constants[Config.EFCOM].ToString();
+            this.txtPFPCT.Text = Config.Constants[Config.PFPCT].ToString();
+            this.txtFLCPQ.Text = Config.Constants[Config.FLCPQ].ToString();
+            this.txtDCOLD.Text = Config.Constants[Config.DCOLD].ToString();
+            this.txtPFIV1.Text = Config.Constants[Config.PFIV1].ToString();
+            this.txtPFIV2.Text = Config.Constants[Config.PFIV2].ToString();
+            this.txtPFIV3.Text = Config.Constants[Config.PFIV3].ToString();
+            this.txtBCDIO.Text = Config.Constants[Config.BCDIO].ToString();
+            this.txtCNDCT.Text = Config.Constants[Config.CNDCT].ToString();
+            this.txtPHMTR.Text = Config.Constants[Config.PHMTR].ToString();
+            this.txtPRSuS.Text = Config.Constants[Config.PRSuS].ToString();
+            this.txtPRSMN.Text = Config.Constants[Config.PRSMN].ToString();
+            this.txtPFTuS.Text = Config.Constants[Config.PFTuS].ToString();
+            this.txtHISTC.Text = Config.Constants[Config.HISTC].ToString();
+            this.txtCFORM.Text = Config.Constants[Config.CFORM].ToString();
+            this.txtNOLOW.Text = Config.Constants[Config.NOLOW].ToString();
+            this.txtPFPUR.Text = Config.Constants[Config.PFPUR].ToString();
+            this.txtAPFZ1.Text = Config.Constants[Config.APFZ1].ToString();
+            this.txtAPFZ2.Text = Config.Constants[Config.APFZ2].ToString();
+            this.txtINITZ.Text = Config.Constants[Config.INITZ].ToString();
+            this.txtPFTMP.Text = Config.Constants[Config.PFTMP].ToString();
+            this.txtDTMP1.Text = Config.Constants[Config.DTMP1].ToString();
+            this.txtPWDTH.Text = Config.Constants[Config.PWDTH].ToString();        
+            this.txtCMMOD.Text = Config.Constants[Config.CMMOD].ToString(); 
+            this.txtHINIT.Text = Config.Constants[Config.HINIT].ToString();
+            this.txtMXTMP.Text = Config.Constants[Config.MXTMP].ToString();
         }
     }
 }

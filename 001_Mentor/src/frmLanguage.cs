@@ -8,7 +8,7 @@ namespace Mentor
         {
         /// <summary>
         /// One check box per language; the array index is the language number stored in
-        /// Config.Constants[7].
+        /// Config.Constants[ConstantValues.Language].
         /// </summary>
         MyCheckBox[] chkLang;
 
@@ -32,7 +32,7 @@ namespace Mentor
                 {
                 // If more than one box were checked, the last checked index would be stored.
                 for (int i = 0; i < 12; i++)
-                    if (chkLang[i].Checked) Config.Constants[7] = i;
+                    if (chkLang[i].Checked) Config.Constants[(int)Config.ConstantValues.Language] = i;
                 Config.Save();
                 }
 
@@ -56,7 +56,7 @@ namespace Mentor
                 chkLang[i].Tag = i;
 
                 // Preselect the language that is currently stored.
-                if (i == Config.Constants[7]) chkLang[i].Checked = true;
+                if (i == Config.Constants[(int)Config.ConstantValues.Language]) chkLang[i].Checked = true;
                 else chkLang[i].Checked = false;
 
                 chkLang[i].CheckedChanged +=new MyCheckBox.CheckChangedEventHandler(chkLang_CheckedChanged);

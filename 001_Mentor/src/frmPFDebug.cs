@@ -72,7 +72,7 @@ namespace Mentor
             // index from FindModValve, and by pump index during the flow test.
             percent = new double[10];
 
-            NumOfPumps = Config.Constants[31];
+            NumOfPumps = Config.Constants[Config.MDVLV];
             // There are only four data panels and four debug records, so any larger configured
             // count is clipped to MaxPumps.
             if (NumOfPumps > MaxPumps)
@@ -199,7 +199,7 @@ namespace Mentor
             lblOut7.Text = outText[7];
 
             // Hide the flush panel if there is no counts per flush
-            if (Config.Constants[11] == 0)
+            if (Config.Constants[Config.FLCPQ] == 0)
                 pnlFlush.Visible = false;
 
             // Hide the flow test panel until manual pulse flow is on
@@ -465,8 +465,8 @@ namespace Mentor
             // Update the Flush Counts and Flush Amount display
             lbltxtFlushCounts.Text = CBWData.data.FlushCounts.ToString();
             // Integer division truncates, so 450 flush counts at 100 counts per unit show as 4.
-            if (Config.Constants[11] != 0)      // Guard agains division by zero
-                lbltxtAFlushAmount.Text = (CBWData.data.FlushCounts / Config.Constants[11]).ToString();
+            if (Config.Constants[Config.FLCPQ] != 0)      // Guard agains division by zero
+                lbltxtAFlushAmount.Text = (CBWData.data.FlushCounts / Config.Constants[Config.FLCPQ]).ToString();
             else
                 lbltxtAFlushAmount.Text = "0";
             lbltxtDFlushAmount.Text = Cbits.SaveDesiredFlushAmount.ToString();

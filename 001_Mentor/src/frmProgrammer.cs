@@ -245,7 +245,7 @@ namespace Mentor
                     MilanexDB.CloseDB();
                     Language.FillInMenus(); 
                     
-                    if (Config.Constants[31] > 0) //if old pulse flow CBW
+                    if (Config.Constants[Config.MDVLV] > 0) //if old pulse flow CBW
                     {
                         PulseFlowInfo.FillInPulseFlowInfo();
                         PulseFlowInfo.FillInModValveData();
@@ -344,13 +344,13 @@ namespace Mentor
                     mnuConfig.SubMenuEnabled[i] = false;
             }
             // Modules & Valves is disabled unless the washer uses pulse flow in either form.
-            if (Config.PulseFlow == 0 && Config.Constants[31] == 0) 
+            if (Config.PulseFlow == 0 && Config.Constants[Config.MDVLV] == 0) 
                 mnuConfig.SubMenuEnabled[5] = false;
             for (int i = 0; i < 11; i++)
                 if (!Security.Rights.ConfigEdit && i != 2 && i != 3)
                     mnuConfig.SubMenuEnabled[i] = false;
 
-            if(Config.Constants[43] == 0) //not driving waterflow over USB
+            if(Config.Constants[Config.PHMTR] == 0) //not driving waterflow over USB
                 mnuConfig.SubMenuVisible[4] = false;
 
             if(!Config.G1CBW)
@@ -469,9 +469,9 @@ namespace Mentor
                 case 0: //Language
                     frmLanguage f = new frmLanguage();
                     f.ShowDialog();
-                    // The current language is reread from Constants[7] after the dialog closes,
+                    // The current language is reread from Constants[ConstantValues.Language] after the dialog closes,
                     // then page and menu texts are rebuilt so a change shows at once.
-                    Config.CurrentLanguage = (Language.Languages)Config.Constants[7];
+                    Config.CurrentLanguage = (Language.Languages)Config.Constants[(int)Config.ConstantValues.Language];
                     Language.FillInMainPageText();
                     FillInMenus();
                     break;
