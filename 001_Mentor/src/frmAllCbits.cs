@@ -47,7 +47,7 @@ namespace Mentor
             Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
             Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);
             Language.TranslateControls(pnlHeader);
-            Text = Language.ProgramMenu[3];
+            Text = Language.ProgramMenu[(int)Language.ProgramMenuItems.All];
 
             // Read-only users can still view values, but the save button is disabled. Cancel then
             // closes without asking.

@@ -174,7 +174,7 @@ namespace Mentor
             Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
             Language.TranslateButton(cmdNew, Language.CommandButtons.New);
             Language.TranslateButton(cmdDelete, Language.CommandButtons.Delete);
-            Text = Language.ProgramMenu[7];
+            Text = Language.ProgramMenu[(int)Language.ProgramMenuItems.AutoEmpty];
 
             this.ResumeLayout();
 

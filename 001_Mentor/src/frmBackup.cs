@@ -29,7 +29,7 @@ namespace Mentor
       Language.TranslateButton(cmdCancel,Language.CommandButtons.Cancel);
       Language.TranslateButton(cmdBackup,Language.CommandButtons.Backup);
       lblBackup.Text=Language.TranslateString(null,"Select destination drive");
-      this.Text=Language.FileMenu[5];
+      this.Text=Language.FileMenu[(int)Language.FileMenuItems.Backup];
     }
 
     private void FillInDriveList()

@@ -166,7 +166,7 @@ namespace Mentor
 
             Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);
             Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
-            this.Text = Language.ProgramMenu[5];
+            this.Text = Language.ProgramMenu[(int)Language.ProgramMenuItems.ChemFlowRate];
 
             this.ResumeLayout();
             // Read-only users can view values but not save them.

@@ -320,7 +320,7 @@ namespace Mentor
 			Language.TranslateButton(cmdDelete, Language.CommandButtons.Delete);
 			tabFwd.Text = Language.TranslateString(null, tabFwd.Text);
 			tabBack.Text = Language.TranslateString(null, tabBack.Text);
-			Text = Language.ProgramMenu[8];
+			Text = Language.ProgramMenu[(int)Language.ProgramMenuItems.Compat];
 			ResumeLayout();
 			tabCompat.SelectedIndex = 0;
 			// Read-only users keep only Cancel, so nothing can be saved, added or deleted.

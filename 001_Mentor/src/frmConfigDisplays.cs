@@ -423,7 +423,7 @@ namespace Mentor
             Cursor.Current = Cursors.WaitCursor;
 
             //Translate Main Form Title
-            Text = Language.ConfigMenu[6];
+            Text = Language.ConfigMenu[(int)Language.ConfigMenuItems.RemoteDisp];
 
             txtRemotePC.Text = RemoteMildata.RemotePCName;
             txtPort.Text = RemoteMildata.RemotePort.ToString();

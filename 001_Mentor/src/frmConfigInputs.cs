@@ -470,7 +470,7 @@ namespace Mentor
             Language.TranslateButton(this.cmdCancel, Language.CommandButtons.Cancel);
             Language.TranslateButton(this.cmdDelete, Language.CommandButtons.Delete);
             Language.TranslateButton(this.cmdExit, Language.CommandButtons.SaveAndExit);
-            this.Text = Language.ConfigMenu[3];
+            this.Text = Language.ConfigMenu[(int)Language.ConfigMenuItems.Inputs];
             // Read-only users can look but cannot add, delete or save. Cancel stays enabled so
             // they can leave.
             if (Security.Rights.ReadOnly)

@@ -33,7 +33,7 @@ namespace Mentor
       Language.TranslateButton(cmdDone,Language.CommandButtons.Done);
       Language.TranslateButton(cmdCopy,Language.CommandButtons.Copy);
       lblCopyFrom.Text=Language.TranslateString(null,lblCopyFrom.Text);
-      this.Text=Language.FileMenu[8];
+      this.Text=Language.FileMenu[(int)Language.FileMenuItems.Copy];
     }
 
     /// <summary>

@@ -45,7 +45,7 @@ namespace Mentor
             this.dataTableEditor1.OleDatabaseConnection = this.MilanexDB.DBConn;
             this.dataTableEditor1.Fill();
             Language.TranslateButton(this.cmdDone, Language.CommandButtons.Done);
-            this.Text = Language.FileMenu[2];
+            this.Text = Language.FileMenu[(int)Language.FileMenuItems.OperatorNames];
         }
 
         /// <summary>

@@ -171,7 +171,7 @@ namespace Mentor
 
             Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);
             Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
-            Text = Language.IOMenu[5];
+            Text = Language.IOMenu[(int)Language.IOMenuItems.FlowMeters];
 
             // Without a logon, saving is blocked here and the counts-per-unit boxes are disabled
             // in AddNewPanel.

@@ -541,7 +541,7 @@ namespace Mentor
             Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
             Language.TranslateButton(cmdPrint, Language.CommandButtons.Print);
             cmdUnused.Text = Language.TranslateString(null, cmdUnused.Text);
-            Text = Language.ConfigMenu[2];
+            Text = Language.ConfigMenu[(int)Language.ConfigMenuItems.Functions];
 
             // get a new sequence of function numbers
             OleDbDataReader dbReader = MilanexDB.OpenQuery(dbCommand, "SELECT MAX([Function Number]) FROM Functions");

@@ -168,7 +168,7 @@ namespace Mentor
       Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);
       Language.TranslateButton(cmdDelete, Language.CommandButtons.Delete);
       Language.TranslateButton(cmdExit, Language.CommandButtons.SaveAndExit);
-      this.Text = Language.ConfigMenu[3];
+      this.Text = Language.ConfigMenu[(int)Language.ConfigMenuItems.Inputs];
       Cursor.Current = Cursors.Default;
     }
 

@@ -203,7 +203,7 @@ namespace Mentor {
             // The map must exist before DrawOutputs fills it.
             CbitMap = new int[20];
 
-            this.Text = Language.IOMenu[7];
+            this.Text = Language.IOMenu[(int)Language.IOMenuItems.ManualInject];
             Language.TranslateButton( cmdDone, Language.CommandButtons.Done );
 
             var oleDbConnection1 = Language.OpenLanguageDB();

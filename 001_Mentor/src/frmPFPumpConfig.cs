@@ -399,7 +399,7 @@ namespace Mentor
             //translate the rest of the controls of this form
             Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);
             Language.TranslateButton(cmdDone, Language.CommandButtons.SaveAndExit);
-            this.Text = Language.ConfigMenu[5];
+            this.Text = Language.ConfigMenu[(int)Language.ConfigMenuItems.ModValves];
         }
 
         /// <summary>

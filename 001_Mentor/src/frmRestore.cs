@@ -30,7 +30,7 @@ namespace Mentor
       Language.TranslateButton(cmdCancel,Language.CommandButtons.Cancel);
       Language.TranslateButton(cmdRestore,Language.CommandButtons.Restore);
       lblRestore.Text=Language.TranslateString(null,"Select source drive");
-      this.Text=Language.FileMenu[6];
+      this.Text=Language.FileMenu[(int)Language.FileMenuItems.Restore];
     }
 
     private void FillInDriveList()

@@ -53,7 +53,7 @@ namespace Mentor
 
         private void frmStdIO_Load(object sender, System.EventArgs e)
         {
-            this.Text = Language.IOMenu[0];
+            this.Text = Language.IOMenu[(int)Language.IOMenuItems.StdIO];
 
 
             // Three input boards of 16 make 48, three output boards of 8 make 24, plus 12 direct

@@ -33,7 +33,7 @@ namespace Mentor
       Language.TranslateButton(cmdCancel,Language.CommandButtons.Cancel);
       cmdUpdate.Text=Language.TranslateString(null,cmdUpdate.Text);
       lblBackup.Text=Language.TranslateString(null,"Select source drive");
-      this.Text=Language.FileMenu[7];
+      this.Text=Language.FileMenu[(int)Language.FileMenuItems.Update];
     }
 
     private void FillInDriveList()

@@ -94,7 +94,7 @@ namespace Mentor
 			Language.TranslateButton(cmdDone, Language.CommandButtons.Done);
 			cmdChangePassword.Text = Language.TranslateString(null, cmdChangePassword.Text);
 			cmdUpdate.Text = Language.TranslateString(null, cmdUpdate.Text);
-			this.Text = Language.FileMenu[4];
+			this.Text = Language.FileMenu[(int)Language.FileMenuItems.Users];
 		}
 		private void chkBox_CheckedChanged(object sender, System.EventArgs e)
 		{
