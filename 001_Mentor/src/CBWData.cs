@@ -200,7 +200,7 @@ namespace Mentor
         {
             bool ret = true;
             // Warning 14 alone means power off. The simulator writes 0xFF, so power reads as on.
-            if (data.Warning == 14) ret = false;
+            if (data.Warning == (int)CBWWarning.TunnelPowerOff) ret = false;
             return ret;
         }
 

@@ -330,7 +330,7 @@ namespace Mentor
         public static bool SendCakeData()
         {
             int i;
-            PostWashDataStruct[] pwd = new PostWashDataStruct[48];
+            PostWashDataStruct[] pwd = new PostWashDataStruct[NUM_POSITIONS];
 
             // Cake is sent before any post-wash lookups are made.
             ProcComm.FixMildataInfo(Cake);

@@ -236,7 +236,7 @@ namespace Mentor
     /// The length has to stay equal to NUMBER_OF_TIMERS. Read, Save and the table loops index up to
     /// that count.
     /// </summary>
-    public static int[] Timers = new int[40];
+    public static int[] Timers = new int[NUMBER_OF_TIMERS];
     public static int[] Constants = new int[NUMBER_OF_CONSTANTS];
 
     public static string InstallDir = "C:\\Program Files\\Callelin\\CBW";
@@ -289,7 +289,7 @@ namespace Mentor
 
     static Config()
     {
-        for (int i = 0; i < 40; i++)
+        for (int i = 0; i < NUMBER_OF_TIMERS; i++)
             Timers[i] = 0;
         for (int i = 0; i < NUMBER_OF_CONSTANTS; i++)
             Constants[i] = 0;

@@ -219,7 +219,7 @@ namespace Mentor
                         Data.Top = 2;
                         // Centres the 25-pixel box in its column. For a 50-pixel column at pos 1,
                         // Left = 1 + (50 - 25) / 2 = 13.
-                        Data.Left = pos + (Width - 25) / 2;
+                        Data.Left = pos + (Width - CheckBoxWidth) / 2;
                         Data.Tag = Count - 1;
                         Data.NoText = true;
 

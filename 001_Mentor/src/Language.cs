@@ -1334,7 +1334,7 @@ namespace Mentor
             // Code 2 reports the switch last seen for this state from StateLastSwitchMap. For
             // example, ErrorData 0x0C00 gives "12 CW DIRECTION LOOKING FOR CCW LIMIT LAST SAW CW
             // LIMIT".
-            if (ErrorCode == 2)
+            if (ErrorCode == (int)CBWError.DriveSys)
             {
                 NoText = ModuleNumber.ToString("D2") + " " + DirectionText[StateDirectionMap[ModuleNumber]] +
                     " DIRECTION LOOKING FOR " + LastType + " LAST SAW " + LimitSwitchText[StateLastSwitchMap[ModuleNumber]];

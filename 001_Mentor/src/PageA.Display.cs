@@ -188,7 +188,7 @@ namespace Mentor
             }
             bool StartExtraCameraForm = false;
             // Six extra-camera slots are checked. The form is shown if any one is enabled.
-            for (int count = 0; count < 6; count++)
+            for (int count = 0; count < Config.NUMBER_OF_EXTRA_CAMERAS; count++)
                 if (Config.ExtraCameraEnabled[count]) StartExtraCameraForm = true;
             if (StartExtraCameraForm)
             {
@@ -409,7 +409,7 @@ namespace Mentor
         public void DrawMildataDisplays()
         {
             RemoteMachine = new RemoteMachineClass(this, pnlRemoteDisplays);
-            for (int i = 1; i < 8; i++)  // Add possibility for 8 remote displays
+            for (int i = 1; i < RemoteMildata.NUMBER_OF_DISPLAYS; i++)  // Add possibility for 8 remote displays
                 RemoteMachine.AddNewPanel();                 // Add remote displays
         }
         public void ReDrawPageA()        // Redraws PageA.  Generally called when the user returns to PageA from Configuration or when the config is changed.
@@ -734,7 +734,7 @@ namespace Mentor
             int i, index;
             int NumPhMtrs = Config.Constants[Config.PHMTR];
             // At most five pH meters are read, whatever Constants[PHMTR] holds.
-            if (NumPhMtrs > 5) NumPhMtrs = 5;
+            if (NumPhMtrs > PhMeter.MAX_NUMBER_OF_PH_METERS) NumPhMtrs = PhMeter.MAX_NUMBER_OF_PH_METERS;
             int PhValue;
             bool FoundOutOfRange = false;
             for (i = 0; i < NumPhMtrs; i++)

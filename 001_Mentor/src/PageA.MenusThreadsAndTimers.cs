@@ -518,7 +518,7 @@ namespace Mentor
                         }
                         if (Config.DFChemPass != 0)
                         {
-                            for (int i = 0; i < 18; i++)
+                            for (int i = 0; i < InitCode.NUM_OF_INIT_CODES; i++)
                             {
                                 // Each satisfied init code is acknowledged right after its data is
                                 // sent, so each code is sent only once until it is cleared
@@ -998,7 +998,7 @@ namespace Mentor
             while (KeepTalking)
             {
                 if (!RemoteMildata.Connected) RemoteMildata.ConnectToMildata();
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < RemoteMildata.NUMBER_OF_DISPLAYS; i++)
                 {
                     // A negative machine number marks an unused slot.
                     if (RemoteMildata.MachineNumber[i] >= 0)
@@ -1016,7 +1016,7 @@ namespace Mentor
 
         private void RemoteMildataTimer_Tick(object sender, EventArgs e)
         {
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < RemoteMildata.NUMBER_OF_DISPLAYS; i++)
             {
                 if (RemoteMildata.MachineNumber[i] >= 0)
                 {

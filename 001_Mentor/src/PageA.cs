@@ -599,16 +599,16 @@ namespace Mentor
             // below, an unlisted type gets no image.
             switch (RemoteMildata.MachineType[0])
             {
-                case 2:
+                case RemoteMildata.TYPE_DRYER:
                     this.pnlPostWash.BackgroundImage = Mentor.Properties.Resources.Dryer;
                     break;
-                case 1:
+                case RemoteMildata.TYPE_SHUTTLE:
                     this.pnlPostWash.BackgroundImage = Mentor.Properties.Resources.Shuttle;
                     break;
-                case 4:
+                case RemoteMildata.TYPE_EXTRACTOR:
                     this.pnlPostWash.BackgroundImage = Mentor.Properties.Resources.Extractor;
                     break;
-                case 5:
+                case RemoteMildata.TYPE_COBUC:
                     this.pnlPostWash.BackgroundImage = Mentor.Properties.Resources.Cobuc;
                     // The offsets are relative to the current position, so each call with type 5
                     // moves the picture again.
@@ -620,7 +620,7 @@ namespace Mentor
                     break;
             }
             int iLastMachine = -1;
-            for (int i = 1; i < 8; i++)
+            for (int i = 1; i < RemoteMildata.NUMBER_OF_DISPLAYS; i++)
             {
                 if (RemoteMildata.MachineNumber[i] == -1)
                     this.RemoteMachine[i - 1].Visible = false;
@@ -633,19 +633,19 @@ namespace Mentor
                     this.RemoteMachine[i - 1].Controls[0].Text = RemoteMildata.MachineName[i];
                     switch (RemoteMildata.MachineType[i])
                     {
-                        case 2:
+                        case RemoteMildata.TYPE_DRYER:
                             this.RemoteMachine[i - 1].BackgroundImage = Mentor.Properties.Resources.Dryer;
                             break;
-                        case 1:
+                        case RemoteMildata.TYPE_SHUTTLE:
                             this.RemoteMachine[i - 1].BackgroundImage = Mentor.Properties.Resources.Shuttle;
                             break;
-                        case 3:
+                        case RemoteMildata.TYPE_PRESS:
                             this.RemoteMachine[i - 1].BackgroundImage = Mentor.Properties.Resources.Press;
                             break;
-                        case 4:
+                        case RemoteMildata.TYPE_EXTRACTOR:
                             this.RemoteMachine[i - 1].BackgroundImage = Mentor.Properties.Resources.Extractor;
                             break;
-                        case 5:
+                        case RemoteMildata.TYPE_COBUC:
                             this.RemoteMachine[i - 1].BackgroundImage = Mentor.Properties.Resources.Cobuc;
                             break;
                         default:

@@ -15,15 +15,15 @@ namespace Mentor
         public static int ThirdPulseFlowPump = 0;
         public static int FourthPulseFlowPump = 0;
 
-        public static int[] StartMod = new int[4];
-        public static int[] EndMod = new int[4];
-        public static int[] ValveCbit = new int[4];
-        public static bool[] PumpedFlow = new bool[4];
-        public static bool[] AltFlow = new bool[4];
-        public static int[] CountOffset = new int[4];
-        public static int[] FlowPercent = new int[4];
-        public static int[] ControllingPump = new int[4];
-        public static int[] FunctionNumber = new int[4];
+        public static int[] StartMod = new int[MAX_PULSE_FLOW_PUMPS];
+        public static int[] EndMod = new int[MAX_PULSE_FLOW_PUMPS];
+        public static int[] ValveCbit = new int[MAX_PULSE_FLOW_PUMPS];
+        public static bool[] PumpedFlow = new bool[MAX_PULSE_FLOW_PUMPS];
+        public static bool[] AltFlow = new bool[MAX_PULSE_FLOW_PUMPS];
+        public static int[] CountOffset = new int[MAX_PULSE_FLOW_PUMPS];
+        public static int[] FlowPercent = new int[MAX_PULSE_FLOW_PUMPS];
+        public static int[] ControllingPump = new int[MAX_PULSE_FLOW_PUMPS];
+        public static int[] FunctionNumber = new int[MAX_PULSE_FLOW_PUMPS];
 
         public static ModValveDataStruct[] ModValveData = new ModValveDataStruct[10];
 
@@ -163,7 +163,7 @@ namespace Mentor
         {
             int i, j;
             OleDbCommand dbCommand = new OleDbCommand();
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < MAX_PULSE_FLOW_PUMPS; i++)
                 ValveCbit[i] = -1;
             OleDbDataReader dbReader;
             string queryString;
@@ -186,7 +186,7 @@ namespace Mentor
                 // Each pump covers the modules after the previous pump's end module. With end
                 // modules 4, 8 and 12, StartMod is 1, 5 and 9.
                 StartMod[0] = 1;
-                while (dbReader.Read() && i < 4)
+                while (dbReader.Read() && i < MAX_PULSE_FLOW_PUMPS)
                 {
                     EndMod[i] = dbMilanex.GetInt(dbReader, 0);
                     ValveCbit[i] = dbMilanex.GetInt(dbReader, 1);

@@ -124,19 +124,19 @@ namespace Mentor
             string name = "";
             switch (FlowToNum)
             {
-                case 0:
+                case FlowToSewer:
                     name = "Sewer";
                     break;
-                case 1:
+                case FlowToPrevMod:
                     name = "Previous Module";
                     break;
-                case 4:
+                case FlowToNextMod:
                     name = "Next Module";
                     break;
-                case 2:
+                case FlowToSplitter1:
                     name = "Flow Splitter 1";
                     break;
-                case 3:
+                case FlowToSplitter2:
                     name = "Flow Splitter 2";
                     break;
             }

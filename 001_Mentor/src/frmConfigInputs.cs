@@ -820,7 +820,7 @@ namespace Mentor
                 ListTextBox txtOp = new ListTextBox();
                 aPanel.Controls.Add(txtOp);
                 // The op code box offers 11 choices, from Inputs.OpCodeDescriptions.
-                txtOp.NumberOfItems = 11;
+                txtOp.NumberOfItems = Inputs.NUM_OF_OP_CODES;
                 txtOp.List = Inputs.OpCodeDescriptions;
                 txtOp.DisplayedText = Inputs.Codes;
                 txtOp.ReturnedValues = Inputs.CodeValueMap;

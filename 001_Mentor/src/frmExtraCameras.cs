@@ -20,8 +20,8 @@ namespace Mentor
         /// </summary>
         private void FillInArrays()
         {
-            pnlCamera = new Panel[6];
-            Camera = new AxAXISMEDIACONTROLLib.AxAxisMediaControl[6];
+            pnlCamera = new Panel[Config.NUMBER_OF_EXTRA_CAMERAS];
+            Camera = new AxAXISMEDIACONTROLLib.AxAxisMediaControl[Config.NUMBER_OF_EXTRA_CAMERAS];
 
             pnlCamera[0] = this.pnlCamera1; Camera[0] = this.Camera1;
             pnlCamera[1] = this.pnlCamera2; Camera[1] = this.Camera2;
@@ -36,7 +36,7 @@ namespace Mentor
         {
             FillInArrays();
 
-             for (int i = 0; i < 6; i++)
+             for (int i = 0; i < Config.NUMBER_OF_EXTRA_CAMERAS; i++)
             {
                 // A disabled slot is stopped, has its URL cleared and its panel hidden.
                 if (!Config.ExtraCameraEnabled[i])
@@ -73,7 +73,7 @@ namespace Mentor
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < Config.NUMBER_OF_EXTRA_CAMERAS; i++)
             {
                 if (Config.ExtraCameraEnabled[i])
                 {

@@ -31,7 +31,7 @@ namespace Mentor
             if (!Security.Rights.ReadOnly)
                 {
                 // If more than one box were checked, the last checked index would be stored.
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < Language.NUM_OF_LANGUAGES; i++)
                     if (chkLang[i].Checked) Config.Constants[(int)Config.ConstantValues.Language] = i;
                 Config.Save();
                 }
@@ -41,12 +41,12 @@ namespace Mentor
 
         private void CreateCheckBoxes()
             {
-            string[] languages = new string[12];
+            string[] languages = new string[Language.NUM_OF_LANGUAGES];
 
             Language.GetLanguageText(languages);
 
-            chkLang = new MyCheckBox[12];
-            for (int i = 0; i < 12; i++)
+            chkLang = new MyCheckBox[Language.NUM_OF_LANGUAGES];
+            for (int i = 0; i < Language.NUM_OF_LANGUAGES; i++)
                 {
                 chkLang[i] = new MyCheckBox();
                 pnlLang.Controls.Add(chkLang[i]); 
@@ -72,7 +72,7 @@ namespace Mentor
             // language stays selected.
             if (chk.Checked)
                 {
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < Language.NUM_OF_LANGUAGES; i++)
                     {
                     if (i != id) chkLang[i].Checked = false;
                     }

@@ -67,7 +67,7 @@ namespace Mentor
         private void PFDebugForm_Load(object sender, EventArgs e)
         {
             // Initialize global variables 
-            picOut = new PictureBox[8];
+            picOut = new PictureBox[MaxOutputs];
             // Holds the percents passed to SetModvalvePosition. Entries are written at the valve
             // index from FindModValve, and by pump index during the flow test.
             percent = new double[10];

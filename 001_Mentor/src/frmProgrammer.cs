@@ -114,8 +114,8 @@ namespace Mentor
             HideAll();
             DBIsOpen = false;
             lblVersionNumber.Text = ThisVersion;
-            RecentDB = new ToolStripMenuItem[5];
-            RecentDBName = new string[5];
+            RecentDB = new ToolStripMenuItem[MAX_RECENT_ITEMS];
+            RecentDBName = new string[MAX_RECENT_ITEMS];
             TopMost = false;
             mnuFile.MenuSelect += new EventHandler(mnuFile_MenuSelect);
             mnuConfig.MenuSelect += new EventHandler(mnuConfig_MenuSelect);

@@ -29,7 +29,7 @@ namespace WebCtrl
                 // steps still run.
                 try
                 {
-                    Directory.CreateDirectory(@"C:\inetpub\wwwroot\MentorServer\Resources");
+                    Directory.CreateDirectory(destFolder);
                     string[] files = Directory.GetFiles(srcFolder, "*.*");
 
                     foreach (string s in files)
