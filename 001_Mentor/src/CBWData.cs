@@ -135,7 +135,7 @@ namespace Mentor
         }
 
         /// <summary>
-        /// mod is zero-based. Returns 0 when Constants[PHMTR] is not positive or no meter is assigned
+        /// mod is zero-based. Returns 0 when Constants[cPhMeters] is not positive or no meter is assigned
         /// to the module. If several meters name the same module, the highest index wins.
         /// </summary>
         public static int GetModulePh(int mod)
@@ -143,10 +143,10 @@ namespace Mentor
             int nn, i;
             int ph = 0;
 
-            if (Config.Constants[Config.PHMTR] > 0)
+            if (Config.Constants[(int)Config.Constant.cPhMeters] > 0)
             {
                 //Get desired number of ph meters, display range is 1-5
-                nn = Config.Constants[Config.PHMTR];
+                nn = Config.Constants[(int)Config.Constant.cPhMeters];
                 if (nn > PhMeter.MAX_NUMBER_OF_PH_METERS) nn = PhMeter.MAX_NUMBER_OF_PH_METERS;
 
                 for (i = 0; i < nn; i++)

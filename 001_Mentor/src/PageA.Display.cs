@@ -80,7 +80,7 @@ namespace Mentor
                 lblStorCustomer.Left = lblStorFormula.Left;
                 lblStorWeight.Left = lblStorFormula.Left;
                 Module.SendValveAndDrainInfo();
-                if (Config.Constants[Config.MDVLV] > 0)
+                if (Config.Constants[(int)ConstList.NumPulseFlow] > 0)
                 {
                     PulseFlowInfo.FillInPulseFlowInfo();
                     PulseFlowInfo.FillInModValveData();  
@@ -197,7 +197,7 @@ namespace Mentor
             }
 
             // Shown under the same condition that makes FillInPh read any meters.
-            if (Config.Constants[Config.PHMTR] > 0) lblModPh.Visible = true;
+            if (Config.Constants[(int)Config.Constant.cPhMeters] > 0) lblModPh.Visible = true;
             else lblModPh.Visible = false;
 
             if (Config.hconfig.NumOfPostWash > 0)
@@ -732,8 +732,8 @@ namespace Mentor
         private void FillInPh()              // Sets ph data on panels
         {
             int i, index;
-            int NumPhMtrs = Config.Constants[Config.PHMTR];
-            // At most five pH meters are read, whatever Constants[PHMTR] holds.
+            int NumPhMtrs = Config.Constants[(int)Config.Constant.cPhMeters];
+            // At most five pH meters are read, whatever Constants[cPhMeters] holds.
             if (NumPhMtrs > PhMeter.MAX_NUMBER_OF_PH_METERS) NumPhMtrs = PhMeter.MAX_NUMBER_OF_PH_METERS;
             int PhValue;
             bool FoundOutOfRange = false;

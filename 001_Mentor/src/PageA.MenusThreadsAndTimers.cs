@@ -61,7 +61,7 @@ namespace Mentor
             }
             // Item 5 opens either the pulse flow or the modulating valve setup, so it is disabled
             // when neither is configured.
-            if (Config.PulseFlow == 0 && Config.Constants[Config.MDVLV] == 0) mnuConfig.SubMenuEnabled[5] = false;
+            if (Config.PulseFlow == 0 && Config.Constants[(int)ConstList.NumPulseFlow] == 0) mnuConfig.SubMenuEnabled[5] = false;
             // This must come after the loop, which may have disabled items 2 and 3 for users
             // without config rights.
             if (Security.Rights.FunctionEdit)
@@ -69,7 +69,7 @@ namespace Mentor
                 mnuConfig.SubMenuEnabled[2] = true;
                 mnuConfig.SubMenuEnabled[3] = true;
             }
-            if (Config.Constants[Config.PHMTR] == 0) mnuConfig.SubMenuVisible[4] = false;
+            if (Config.Constants[(int)Config.Constant.cPhMeters] == 0) mnuConfig.SubMenuVisible[4] = false;
             if (!Config.G1CBW) mnuConfig.SubMenuVisible[8] = false;
             if (Config.DFChemPass == 0) mnuConfig.SubMenuVisible[9] = false;
             mnuConfig.RefreshMenu();
@@ -117,7 +117,7 @@ namespace Mentor
                 mnuHelp.SubMenuEnabled[i] = true;
                 mnuHelp.SubMenuVisible[i] = true;
             }
-            if (Config.Constants[Config.PHMTR] == 0) mnuHelp.SubMenuVisible[2] = false;
+            if (Config.Constants[(int)Config.Constant.cPhMeters] == 0) mnuHelp.SubMenuVisible[2] = false;
             if (Config.Constants[Config.CNDCT] == 0) mnuHelp.SubMenuVisible[3] = false;
             if (!File.Exists(Config.InstallDir + "\\flow.pdf")) mnuHelp.SubMenuVisible[4] = false;
             if (!File.Exists(Config.InstallDir + "\\layout.pdf")) mnuHelp.SubMenuVisible[5] = false;
@@ -954,7 +954,7 @@ namespace Mentor
                 }
                 if (CBWData.PowerIsOn())
                 {
-                    // Constants[CNDCT] also hides the conductivity help item, and Constants[PHMTR] hides
+                    // Constants[CNDCT] also hides the conductivity help item, and Constants[cPhMeters] hides
                     // the pH meter menu and the pH help item.
                     if (Config.Constants[Config.CNDCT] > 0)
                     {
@@ -962,7 +962,7 @@ namespace Mentor
                         CondDB.AddRecord(DateTime.Now, CBWData.GetConductivity(0), CBWData.GetConductivity(1), CBWData.GetConductivity(2));
                         CondDB.Close();
                     }
-                    if (Config.Constants[Config.PHMTR] > 0)
+                    if (Config.Constants[(int)Config.Constant.cPhMeters] > 0)
                     {
                         PhDB.Open();
                         PhDB.AddRecord(DateTime.Now, CBWData.GetPh(0), CBWData.GetPh(1), CBWData.GetPh(2), CBWData.GetPh(3), CBWData.GetPh(4));

@@ -292,7 +292,7 @@ namespace Mentor
             CakeData.ReadCakeData();
             // Pulse-flow and modulating valve tables are loaded only when this constant is above
             // zero. Otherwise both loads are skipped.
-            if (Config.Constants[Config.MDVLV] > 0)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] > 0)
             {
                 PulseFlowInfo.FillInPulseFlowInfo();
                 PulseFlowInfo.FillInModValveData();

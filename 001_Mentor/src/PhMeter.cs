@@ -140,9 +140,9 @@ namespace Mentor
             bool ret = false;
             int i;
 
-            // Only the first Constants[PHMTR] meters count. A count of zero or less leaves the method
+            // Only the first Constants[cPhMeters] meters count. A count of zero or less leaves the method
             // returning false.
-            int nn = Config.Constants[Config.PHMTR];
+            int nn = Config.Constants[(int)Config.Constant.cPhMeters];
             if (nn > PhMeter.MAX_NUMBER_OF_PH_METERS) nn = PhMeter.MAX_NUMBER_OF_PH_METERS;
 
             for(i = 0; i < nn; i++)

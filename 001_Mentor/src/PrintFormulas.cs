@@ -108,9 +108,9 @@ namespace Mentor
             // PF Flow
             if (Config.PulseFlow != 0)
             {
-                // One heading per pulse-flow pump, Config.Constants[MDVLV] of them. The query selects
+                // One heading per pulse-flow pump, Config.Constants[NumPulseFlow] of them. The query selects
                 // three count and amount pairs.
-                for (b = 0; b < Config.Constants[Config.MDVLV]; b++)
+                for (b = 0; b < Config.Constants[(int)ConstList.NumPulseFlow]; b++)
                     FormName = FormName + "      PF Pump " + (b + 1).ToString();
             }
             PrintFunctions.PrintLine(FormName, regularFont, LineCount++, e);
@@ -125,7 +125,7 @@ namespace Mentor
                 FormName += "     ";
                 // Pump b's counts are at column 15 + 2b and its amount at 16 + 2b, so pump 1 uses
                 // 15 and 16, and pump 3 uses 19 and 20.
-                for (b = 0; b < Config.Constants[Config.MDVLV]; b++)
+                for (b = 0; b < Config.Constants[(int)ConstList.NumPulseFlow]; b++)
                     FormName = FormName + "Counts: " + MilanexDB.GetInt(rdr, (b * 2) + 15).ToString("D2") + "     ";
             }
 
@@ -139,7 +139,7 @@ namespace Mentor
             if (Config.PulseFlow != 0)
             {
                 FormName += "  ";
-                for (b = 0; b < Config.Constants[Config.MDVLV]; b++)
+                for (b = 0; b < Config.Constants[(int)ConstList.NumPulseFlow]; b++)
                     FormName = FormName + "Amount: " + MilanexDB.GetDouble(rdr, (b * 2) + 16).ToString("000") + "    ";
             }
 

@@ -133,7 +133,7 @@ namespace Mentor
             for (i = 0; i < 10; i++)
                 ModValveData[i].Cbit = -1;
 
-            if (Config.Constants[Config.MDVLV] > 0)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] > 0)
             {
                 queryString = "SELECT [Module Number], [Cbit Number], [Function Number], [Op Code] FROM CbitTable WHERE (([Op Code] = 8) OR ([Op Code] = 120)) ORDER BY [Cbit Number];";
                 dbReader = dbMilanex.OpenQuery(dbCommand, queryString);
@@ -175,7 +175,7 @@ namespace Mentor
             ThirdPulseFlowPump = -1;
             FourthPulseFlowPump = -1;
 
-            if (Config.Constants[Config.MDVLV] > 0)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] > 0)
             {
                 clsMilanexDB dbMilanex = new clsMilanexDB();
                 dbMilanex.OpenDB();
@@ -233,14 +233,14 @@ namespace Mentor
                 {
                     GetPulseFlowConfig();
                     // Find the controlling pump for each pumped flow pump
-                    for (i = 0; i < Config.Constants[Config.MDVLV]; i++)
+                    for (i = 0; i < Config.Constants[(int)ConstList.NumPulseFlow]; i++)
                     {
                         if (PumpedFlow[i] == true)
                         {
                             // The last other pump ending at the last two modules becomes the
                             // controller. If none matches, ControllingPump keeps its earlier
                             // value.
-                            for (j = 0; j < Config.Constants[Config.MDVLV]; j++)
+                            for (j = 0; j < Config.Constants[(int)ConstList.NumPulseFlow]; j++)
                             {
                                 if (i != j && (EndMod[j] == Config.hconfig.NumOfModules || EndMod[j] == Config.hconfig.NumOfModules - 1))
                                     ControllingPump[i] = j;
@@ -304,9 +304,9 @@ namespace Mentor
 
             index = -1;
 
-            // Config.Constants[MDVLV] above 10 would index past the ten-entry array. The last match
+            // Config.Constants[NumPulseFlow] above 10 would index past the ten-entry array. The last match
             // wins, and -1 means no match.
-            for (i = 0; i < Config.Constants[Config.MDVLV]; i++)
+            for (i = 0; i < Config.Constants[(int)ConstList.NumPulseFlow]; i++)
                 if (ModValveData[i].Cbit == CbitNum)
                     index = i;
 

@@ -26,7 +26,7 @@ namespace Mentor
 
         private void frmGraphRange_Load(object sender, EventArgs e)
         {
-            int NumPhMtrs = Config.Constants[Config.PHMTR];
+            int NumPhMtrs = Config.Constants[(int)Config.Constant.cPhMeters];
             // At most five pH meters are logged.
             if (NumPhMtrs > 5) NumPhMtrs = 5;
 

@@ -73,9 +73,9 @@ namespace Mentor
         /******************************************************************************************************/
         private void SaveData()
         {
-            // Config.Constants[MDVLV] is the valve count and must stay at or below 10, the length of
+            // Config.Constants[NumPulseFlow] is the valve count and must stay at or below 10, the length of
             // the control arrays; a larger value indexes past them.
-            for (int n = 0; n < Config.Constants[Config.MDVLV]; ++n)
+            for (int n = 0; n < Config.Constants[(int)ConstList.NumPulseFlow]; ++n)
             {
                 // Every shown valve is written, including those without a flow meter whose box is
                 // hidden; those keep the value read at load, so their stored count is sent back
@@ -102,52 +102,52 @@ namespace Mentor
         {
             // Each check stands alone, so a count of 0 hides all ten groups and a count of 10 or
             // more hides none.
-            if (Config.Constants[Config.MDVLV] < 10)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 10)
             {
                 grpValve10.Enabled = false;
                 grpValve10.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 9)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 9)
             {
                 grpValve9.Enabled = false;
                 grpValve9.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 8)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 8)
             {
                 grpValve8.Enabled = false;
                 grpValve8.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 7)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 7)
             {
                 grpValve7.Enabled = false;
                 grpValve7.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 6)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 6)
             {
                 grpValve6.Enabled = false;
                 grpValve6.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 5)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 5)
             {
                 grpValve5.Enabled = false;
                 grpValve5.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 4)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 4)
             {
                 grpValve4.Enabled = false;
                 grpValve4.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 3)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 3)
             {
                 grpValve3.Enabled = false;
                 grpValve3.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 2)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 2)
             {
                 grpValve2.Enabled = false;
                 grpValve2.Visible = false;
             }
-            if (Config.Constants[Config.MDVLV] < 1)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 1)
             {
                 grpValve1.Enabled = false;
                 grpValve1.Visible = false;
@@ -162,7 +162,7 @@ namespace Mentor
 
             DisableGroups();
 
-            for (int n = 0; n < Config.Constants[Config.MDVLV]; ++n)
+            for (int n = 0; n < Config.Constants[(int)ConstList.NumPulseFlow]; ++n)
             {
                 lblCbitNum[n].Text = PulseFlowInfo.ModValveData[n].Cbit.ToString();
                 lblModNum[n].Text = PulseFlowInfo.ModValveData[n].Module.ToString();
@@ -182,7 +182,7 @@ namespace Mentor
 
             // With fewer than six valves only the left column (groups at x = 12, 266 wide, ending
             // at 278) is in use; 294 cuts off the right column, which starts at x = 293.
-            if (Config.Constants[Config.MDVLV] < 6)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 6)
                 Width = 294;
 
             Language.TranslateButton(cmdCancel, Language.CommandButtons.Cancel);

@@ -6,7 +6,7 @@ namespace Mentor
 {
     /// <summary>
     /// Modulating valve debug: the board's PulseFlowInfo.ModValveData for each configured valve
-    /// (Config.Constants[MDVLV], ten at most), read again every tick as frmPFDebug does.
+    /// (Config.Constants[NumPulseFlow], ten at most), read again every tick as frmPFDebug does.
     /// </summary>
     public class frmModVlvDebug : Form
     {
@@ -28,7 +28,7 @@ namespace Mentor
                 c.Text = Language.TranslateString(null, c.Text);
             Language.TranslateButton(cmdDone, Language.CommandButtons.Done);
 
-            NumOfValves = Config.Constants[Config.MDVLV];
+            NumOfValves = Config.Constants[(int)ConstList.NumPulseFlow];
             if (NumOfValves > PulseFlowInfo.ModValveData.Length)
                 NumOfValves = PulseFlowInfo.ModValveData.Length;
             for (int i = 0; i < NumOfValves; i++)

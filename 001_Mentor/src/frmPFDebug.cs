@@ -72,7 +72,7 @@ namespace Mentor
             // index from FindModValve, and by pump index during the flow test.
             percent = new double[10];
 
-            NumOfPumps = Config.Constants[Config.MDVLV];
+            NumOfPumps = Config.Constants[(int)ConstList.NumPulseFlow];
             // There are only four data panels and four debug records, so any larger configured
             // count is clipped to MaxPumps.
             if (NumOfPumps > MaxPumps)

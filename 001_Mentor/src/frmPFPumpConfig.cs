@@ -7,7 +7,7 @@ namespace Mentor
 {
     /// <summary>
     /// Dialog for up to four pulse-flow pumps. Pump x (zero-based) uses element x of each control
-    /// array below and the Tag string "x" on its radio buttons. The loops use Config.Constants[MDVLV]
+    /// array below and the Tag string "x" on its radio buttons. The loops use Config.Constants[NumPulseFlow]
     /// as the pump count, and it must not exceed 4 because the arrays hold four entries.
     /// </summary>
     public class frmPFPumpConfig : Form
@@ -202,7 +202,7 @@ namespace Mentor
         private void SaveData()
         {
             //cycle through all the pumps
-            for (int x = 0; x < Config.Constants[Config.MDVLV]; x++)
+            for (int x = 0; x < Config.Constants[(int)ConstList.NumPulseFlow]; x++)
             {
                 //if the radiobutton is selected for pumping the pump configuration differently
                 if (radioPumped[x].Checked == true)
@@ -292,7 +292,7 @@ namespace Mentor
             grpPump4.Text = pump + "4";
             //Enable and display the boxes for the pumps specified in the constants setting
             //pump number 4 config box
-            if (Config.Constants[Config.MDVLV] < 4)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 4)
             {
                 // Hidden pumps are also disabled and are not translated. The fill loop never
                 // touches them.
@@ -303,7 +303,7 @@ namespace Mentor
                 //translate the controls in the groupbox
                 Language.TranslateControls(grpPump4);
             //pump number 3 config box
-            if (Config.Constants[Config.MDVLV] < 3)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 3)
             {
                 grpPump3.Enabled = false;
                 grpPump3.Visible = false;
@@ -312,7 +312,7 @@ namespace Mentor
                 //translate the controls in the groupbox
                 Language.TranslateControls(grpPump3);
             //pump number 2 config box
-            if (Config.Constants[Config.MDVLV] < 2)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 2)
             {
                 grpPump2.Enabled = false;
                 grpPump2.Visible = false;
@@ -321,7 +321,7 @@ namespace Mentor
                 //translate the controls in the groupbox
                 Language.TranslateControls(grpPump2);
             //pump number 1 config box           
-            if (Config.Constants[Config.MDVLV] < 1)
+            if (Config.Constants[(int)ConstList.NumPulseFlow] < 1)
             {
                 grpPump1.Enabled = false;
                 grpPump1.Visible = false;
@@ -330,7 +330,7 @@ namespace Mentor
                 //translate the controls in the groupbox
                 Language.TranslateControls(grpPump1);
             //polpulate the controls with the current configuration
-            for (int x = 0; x < Config.Constants[Config.MDVLV]; x++)
+            for (int x = 0; x < Config.Constants[(int)ConstList.NumPulseFlow]; x++)
             {
                 lblCbitNum[x].Text = PulseFlowInfo.ValveCbit[x].ToString();
                 lblStartModNum[x].Text = PulseFlowInfo.StartMod[x].ToString();
@@ -389,10 +389,10 @@ namespace Mentor
                 lblZone[x].Text = PulseFlowInfo.GetPumpName(x);
             }
             //check if the form has to resized depending upon the number of pumps
-            if (Config.Constants[Config.MDVLV]> 0)
+            if (Config.Constants[(int)ConstList.NumPulseFlow]> 0)
             {
                 //resize the form
-                this.Width = (Config.Constants[Config.MDVLV] * 266) + 53;
+                this.Width = (Config.Constants[(int)ConstList.NumPulseFlow] * 266) + 53;
                 //center the form to the screen
                 this.CenterToScreen();
             }            

@@ -245,7 +245,7 @@ namespace Mentor
                     MilanexDB.CloseDB();
                     Language.FillInMenus(); 
                     
-                    if (Config.Constants[Config.MDVLV] > 0) //if old pulse flow CBW
+                    if (Config.Constants[(int)ConstList.NumPulseFlow] > 0) //if old pulse flow CBW
                     {
                         PulseFlowInfo.FillInPulseFlowInfo();
                         PulseFlowInfo.FillInModValveData();
@@ -344,13 +344,13 @@ namespace Mentor
                     mnuConfig.SubMenuEnabled[i] = false;
             }
             // Modules & Valves is disabled unless the washer uses pulse flow in either form.
-            if (Config.PulseFlow == 0 && Config.Constants[Config.MDVLV] == 0) 
+            if (Config.PulseFlow == 0 && Config.Constants[(int)ConstList.NumPulseFlow] == 0) 
                 mnuConfig.SubMenuEnabled[5] = false;
             for (int i = 0; i < 11; i++)
                 if (!Security.Rights.ConfigEdit && i != 2 && i != 3)
                     mnuConfig.SubMenuEnabled[i] = false;
 
-            if(Config.Constants[Config.PHMTR] == 0) //not driving waterflow over USB
+            if(Config.Constants[(int)Config.Constant.cPhMeters] == 0) //not driving waterflow over USB
                 mnuConfig.SubMenuVisible[4] = false;
 
             if(!Config.G1CBW)
