@@ -77,7 +77,7 @@ namespace Mentor
         /// </summary>
         public static void Update()
         {
-            UInt32 Dummy;
+            UInt32 BatchNumber;
             UInt16 FD;     //Formula or Goods
             UInt16 C;      //Customer
             UInt16 W;      //Weight
@@ -85,7 +85,7 @@ namespace Mentor
             if (Config.SimulatorMode && (Config.hconfig.RemSoilSel != 0 || Config.hconfig.Miltrac == 2))
             {
                 clsLoadSimulator LoadSim = new clsLoadSimulator();
-                LoadSim.GetLoadData(out FD, out C, out W, out Dummy);
+                LoadSim.GetLoadData(out FD, out C, out W, out BatchNumber);
                 if (Config.EnableGoods == 0)
                 {
                     CakeData.SetFormula(0, FD);
@@ -98,7 +98,7 @@ namespace Mentor
                 }
                 CakeData.SetCustomer(0, C);
                 CakeData.SetWeight(0, W);
-                CakeData.SetBatchNum(0, Dummy);              //upper cake data stores the batch number
+                CakeData.SetBatchNum(0, BatchNumber);              //upper cake data stores the batch number
                 CBWData.data.ActualWeight = W;          //Simulator sets weight in CBWData struct
             }
             else if (Config.hconfig.RemSoilSel != 0 || Config.hconfig.RemCustSel != 0)
@@ -130,7 +130,7 @@ namespace Mentor
             }
             else if (Config.hconfig.Miltrac == 2)
             {
-                ReadMiltracData(out FD, out C, out W, out Dummy);
+                ReadMiltracData(out FD, out C, out W, out BatchNumber);
 
                 if (Config.EnableGoods == 0)
                 {
@@ -144,7 +144,7 @@ namespace Mentor
                 }
                 CakeData.SetCustomer(0, C);
                 CakeData.SetWeight(0, W);
-                CakeData.SetBatchNum(0, Dummy);              //upper cake data stores the batch number
+                CakeData.SetBatchNum(0, BatchNumber);              //upper cake data stores the batch number
 
                 //Store load format in upper cake data if shared
                 if (Config.IntermediateBelt != 0 && 

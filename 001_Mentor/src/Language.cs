@@ -45,7 +45,7 @@ namespace Mentor
         public enum ConfigMenuItems { Language, Hardware, Functions, Inputs, PhMeters, ModValves, RemoteDisp, Flow, Interpret, DFChem, SteamDisinf };
         public static string[] ProgramMenu = new String[NUM_OF_PROGRAM_MENU_ITEMS];     // use the enum ProgramMenuItems for the index into the array
         public enum ProgramMenuItems { Formulas, Chemicals, Templates, All, Classes, ChemFlowRate, FirstDosing, AutoEmpty, Compat };
-        public enum Menus { AllForulmas = ProgramMenuItems.Chemicals };
+        public enum Menus { AllFormulas = ProgramMenuItems.Chemicals };
         public static string[] IOMenu = new String[NUM_OF_IO_MENU_ITEMS];               // use the enum IOMenuItems for the index into the array
         public enum IOMenuItems { StdIO, ModIO, AlliedWt, DataPass, ElectronicAllied, FlowMeters, ModValve, ManualInject,MoveData };
         public static string[] StatsMenu = new String[NUM_OF_STATS_MENU_ITEMS];         // use the enum StatsMenuItems for the index into the array
@@ -1320,7 +1320,7 @@ namespace Mentor
             // bits. For example, 0x0C0A gives index 12 and bits 0x0A.
             byte ModuleNumber = (byte)((ErrorData >> 8) & 0xFF);
             byte LastWentBy = (byte)(ErrorData & 0xFF);
-            string NoText;
+            string ExtraText;
             string ExtraOut;
             string LastType = "";
 
@@ -1336,7 +1336,7 @@ namespace Mentor
             // LIMIT".
             if (ErrorCode == (int)CBWError.DriveSys)
             {
-                NoText = ModuleNumber.ToString("D2") + " " + DirectionText[StateDirectionMap[ModuleNumber]] +
+                ExtraText = ModuleNumber.ToString("D2") + " " + DirectionText[StateDirectionMap[ModuleNumber]] +
                     " DIRECTION LOOKING FOR " + LastType + " LAST SAW " + LimitSwitchText[StateLastSwitchMap[ModuleNumber]];
             }
             else
@@ -1354,11 +1354,11 @@ namespace Mentor
 
                 // For example, ErrorData 0x000A gives "00 CW DIRECTION LOOKING FOR TRANSFER LIMIT
                 // SAW CCW LIMIT". The caller prefixes the error text.
-                NoText = ModuleNumber.ToString("D2") + " " + DirectionText[StateDirectionMap[ModuleNumber]] +
+                ExtraText = ModuleNumber.ToString("D2") + " " + DirectionText[StateDirectionMap[ModuleNumber]] +
                     " DIRECTION LOOKING FOR " + LastType + " SAW " + ExtraOut;
             }
 
-            return NoText;
+            return ExtraText;
         }
 
         /// <summary>
@@ -1368,25 +1368,25 @@ namespace Mentor
         /// </summary>
         public static string GetErrorText(byte ErrorCode, UInt16 ErrorData)
         {
-            string downerMessage = "UNKNOWN ERROR";
+            string ErrorMessage = "UNKNOWN ERROR";
             if (ErrorCode < NUM_OF_CBW_ERRORS)
             {
-                downerMessage = ErrorText[ErrorCode];
+                ErrorMessage = ErrorText[ErrorCode];
                 // These two texts end in a space, so the state and switch detail from
                 // GetExtraErrorText runs straight on after them.
                 if ((ErrorCode == (int)CBWError.DriveSys) || (ErrorCode == (int)CBWError.ModuleLimitSw))
                 {
-                    downerMessage = downerMessage + GetExtraErrorText(ErrorCode, ErrorData);
+                    ErrorMessage = ErrorMessage + GetExtraErrorText(ErrorCode, ErrorData);
                 }
                 else if ((ErrorCode == (int)CBWError.PulseFlowError) || (ErrorCode == (int)CBWError.LowFlow) ||
                           (ErrorCode == (int)CBWError.DrainErr) || (ErrorCode == (int)CBWError.InvalidWashCode))
                 {
                     // Only the low byte of ErrorData is shown here, as a plain number followed by
                     // four spaces. For example, 0x0305 yields "...MODULE 5    ".
-                    downerMessage = downerMessage + ((byte)(ErrorData & 0xFF)).ToString() + "    ";
+                    ErrorMessage = ErrorMessage + ((byte)(ErrorData & 0xFF)).ToString() + "    ";
                 }
             }
-            return downerMessage;
+            return ErrorMessage;
         }
 
         /// <summary>

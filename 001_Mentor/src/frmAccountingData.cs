@@ -50,7 +50,7 @@ namespace Mentor
         /// </summary>
         private void FillInCustList()
         {
-            OleDbDataReader orDataReader;
+            OleDbDataReader reader;
             OleDbCommand dbCommand = new OleDbCommand();
             int i, count;
 
@@ -58,18 +58,18 @@ namespace Mentor
 
             dbMentor.OpenDB();
 
-            orDataReader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCT [Customer Number], [Customer Name] FROM Accounting;");
+            reader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCT [Customer Number], [Customer Name] FROM Accounting;");
 
             // The first pass only counts rows so the arrays can be sized before the second pass
             // fills them.
             count = 0;
 
-            while (orDataReader.Read())
+            while (reader.Read())
             {
                 count++;
             }
 
-            orDataReader.Close();
+            reader.Close();
 
             // With no rows the arrays stay null and txtCustomer is given one item, so Load checks
             // CustList before reading it.
@@ -83,15 +83,15 @@ namespace Mentor
                 CustNumList[0] = -1;
                 CustNumTextList[0] = "";
 
-                orDataReader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCT [Customer Number], [Customer Name] FROM Accounting ORDER BY [Customer Number];");
+                reader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCT [Customer Number], [Customer Name] FROM Accounting ORDER BY [Customer Number];");
 
                 i = 1;
 
-                while (orDataReader.Read())
+                while (reader.Read())
                 {
                     try
                     {
-                        CustList[i] = orDataReader.GetString(1);
+                        CustList[i] = reader.GetString(1);
                     }
                     catch
                     {
@@ -100,13 +100,13 @@ namespace Mentor
                         CustList[i] = " ";
                     }
 
-                    CustNumList[i] = dbMentor.GetInt(orDataReader, 0);
+                    CustNumList[i] = dbMentor.GetInt(reader, 0);
                     CustNumTextList[i] = CustNumList[i].ToString();
 
                     i++;
                 }
 
-                orDataReader.Close();
+                reader.Close();
             }
 
             txtCustomer.NumberOfItems = count + 1;
@@ -124,7 +124,7 @@ namespace Mentor
         /// </summary>
         private void ShowFormulaData(int CustNum)
         {
-            OleDbDataReader orDataReader;
+            OleDbDataReader reader;
             OleDbCommand dbCommand = new OleDbCommand();
             int i;
 
@@ -135,16 +135,16 @@ namespace Mentor
             if (CustNum < 0)
             {
                 chartAcctData.Titles[0].Text = "All Customers";
-                orDataReader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCTROW [Formula Number], [Formula Name], Sum([Number of Transfers]) AS [SumOfNumber of Transfers] FROM Accounting GROUP BY [Formula Number], [Formula Name] ORDER BY [Formula Number];");
+                reader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCTROW [Formula Number], [Formula Name], Sum([Number of Transfers]) AS [SumOfNumber of Transfers] FROM Accounting GROUP BY [Formula Number], [Formula Name] ORDER BY [Formula Number];");
 
                 i = 0;
 
-                while (orDataReader.Read())
+                while (reader.Read())
                 {
                     // The Sum column is read as a double, while per-customer counts below are read
                     // as Int32.
-                    chartAcctData.Series[0].Points.AddXY(i, orDataReader.GetDouble(2));
-                    chartAcctData.Series[0].Points[i].AxisLabel = orDataReader.GetString(1);
+                    chartAcctData.Series[0].Points.AddXY(i, reader.GetDouble(2));
+                    chartAcctData.Series[0].Points[i].AxisLabel = reader.GetString(1);
                     i++;
                 }
 
@@ -153,11 +153,11 @@ namespace Mentor
             {
                 chartAcctData.Titles[0].Text = txtCustomer.Text;
 
-                orDataReader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCTROW [Formula Number], [Customer Number], [Formula Name], [Customer Name], [Number of Transfers] FROM Accounting WHERE ([Customer Number]=" + CustNum.ToString() + ") ORDER BY [Formula Number];");
+                reader = dbMentor.OpenQuery(dbCommand, "SELECT DISTINCTROW [Formula Number], [Customer Number], [Formula Name], [Customer Name], [Number of Transfers] FROM Accounting WHERE ([Customer Number]=" + CustNum.ToString() + ") ORDER BY [Formula Number];");
 
                 i = 0;
 
-                while (orDataReader.Read())
+                while (reader.Read())
                 {
                     // Only the first row sets the title. If reading its number or name fails, the
                     // translated "Customer" text and the number are used.
@@ -165,20 +165,20 @@ namespace Mentor
                     {
                         try
                         {
-                            chartAcctData.Titles[0].Text = orDataReader.GetInt32(1).ToString() + " - " + orDataReader.GetString(3);
+                            chartAcctData.Titles[0].Text = reader.GetInt32(1).ToString() + " - " + reader.GetString(3);
                         }
                         catch
                         {
                             chartAcctData.Titles[0].Text = Language.GetCakeDataText(Language.LoadData.Customer) + " " + CustNum.ToString();
                         }
                     }
-                    chartAcctData.Series[0].Points.AddXY(i, orDataReader.GetInt32(4));
-                    chartAcctData.Series[0].Points[i].AxisLabel = orDataReader.GetString(2);
+                    chartAcctData.Series[0].Points.AddXY(i, reader.GetInt32(4));
+                    chartAcctData.Series[0].Points[i].AxisLabel = reader.GetString(2);
                     i++;
                 }
             }
 
-            orDataReader.Close();
+            reader.Close();
             dbMentor.CloseDB();
         }
 

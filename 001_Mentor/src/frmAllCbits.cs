@@ -182,7 +182,7 @@ namespace Mentor
             int x, Module;
             string CbitString;
             double Value;
-            int FormulaNumber;
+            int FunctionNumber;
             string FormatVal;
             clsMilanexDB db = new clsMilanexDB();
 
@@ -193,7 +193,7 @@ namespace Mentor
             for (x = 0; x < CbitValues.Count; x++)
             {
 
-                FormulaNumber = CbitValues.GetFunctionNumber(x);
+                FunctionNumber = CbitValues.GetFunctionNumber(x);
 
                 CbitString = "UPDATE Cbits SET ";
 
@@ -204,7 +204,7 @@ namespace Mentor
 
                     // A blank or zero cell is stored as NULL, except for function 0, which stores
                     // an actual 0.
-                    if ((Value == 0.0) && (FormulaNumber != 0))
+                    if ((Value == 0.0) && (FunctionNumber != 0))
                         FormatVal = "NULL";
                     else
                         FormatVal = Value.ToString(CultureInfo.InvariantCulture);
@@ -218,7 +218,7 @@ namespace Mentor
                         CbitString += " ";
                 }
 
-                CbitString += "WHERE ([Function Number] = " + FormulaNumber.ToString() + ");";
+                CbitString += "WHERE ([Function Number] = " + FunctionNumber.ToString() + ");";
 
                 db.ExecuteQuery(CbitString);
 

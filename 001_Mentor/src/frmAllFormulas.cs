@@ -347,8 +347,8 @@ namespace Mentor
         void FillInData()
 
         {
-            OleDbDataReader oDREmp;
-            OleDbCommand oDACmd = new OleDbCommand();
+            OleDbDataReader reader;
+            OleDbCommand cmd = new OleDbCommand();
 
             int FormulaNumber, LastFormula, ModuleNumber, lastFormulaIndex;
             double temp, ChemValue;
@@ -356,10 +356,10 @@ namespace Mentor
             bool FirstRecord;
             int PanelWidth;
 
-            clsMilanexDB clsMentorDB = new clsMilanexDB();
+            clsMilanexDB db = new clsMilanexDB();
 
-            clsMentorDB.OpenDB();
-            oDREmp = clsMentorDB.OpenQuery(oDACmd, this.SQLQuery);
+            db.OpenDB();
+            reader = db.OpenQuery(cmd, this.SQLQuery);
             FirstRecord = true;
             LastFormula = 0;
             lastFormulaIndex = 0;
@@ -368,9 +368,9 @@ namespace Mentor
             ChemValue = 0;
             ModuleNumber = 0;
 
-            while (oDREmp.Read() == true)
+            while (reader.Read() == true)
             {
-                FormulaNumber = clsMentorDB.GetInt(oDREmp, (int)Fields.FormulaNum);
+                FormulaNumber = db.GetInt(reader, (int)Fields.FormulaNum);
                 if (FirstRecord == true && lastFormulaIndex == 0)
                     LastFormula = FormulaNumber;
                 // A change of formula number means all rows of LastFormula have been read. Its
@@ -407,13 +407,13 @@ namespace Mentor
 
                 try
                 {
-                    FormulaName = oDREmp.GetString((int)Fields.FormulaName);
+                    FormulaName = reader.GetString((int)Fields.FormulaName);
                 }
                 catch { FormulaName = ""; }
 
-                int funcNum = clsMentorDB.GetInt(oDREmp, (int)Fields.FunctionNum);
+                int funcNum = db.GetInt(reader, (int)Fields.FunctionNum);
 
-                ModuleNumber = clsMentorDB.GetInt(oDREmp, (int)Fields.ModuleNum);
+                ModuleNumber = db.GetInt(reader, (int)Fields.ModuleNum);
 
                 if (MainPulseFlowPump >= 0)
                 {
@@ -422,7 +422,7 @@ namespace Mentor
                         // Reads the FlowAmount column of the main pump, e.g. pump 2 gives
                         // Fields.Flow3. A null or non-numeric value makes GetDouble throw, and 0
                         // is used instead.
-                        ChemValue = oDREmp.GetDouble((int) Fields.Flow1 + MainPulseFlowPump);
+                        ChemValue = reader.GetDouble((int) Fields.Flow1 + MainPulseFlowPump);
                     }
                     catch
                     {
@@ -434,7 +434,7 @@ namespace Mentor
                 {
                     // Each Cbits row stores values for all 16 modules, but only the column of its
                     // own module is shown, e.g. module 3 reads ValueMod3.
-                    temp = oDREmp.GetDouble((int)Fields.ValueMod1 + (ModuleNumber - 1));
+                    temp = reader.GetDouble((int)Fields.ValueMod1 + (ModuleNumber - 1));
                 }
                 catch { temp = 0; }
                     
@@ -446,7 +446,7 @@ namespace Mentor
                 {
                     try
                     {
-                        ColumnName = oDREmp.GetString((int)Fields.CbitName);
+                        ColumnName = reader.GetString((int)Fields.CbitName);
                     }
                     catch { ColumnName = ""; }
                     AddNameToHeader(ColumnName + " (" + ModuleNumber.ToString() + ")");
@@ -501,16 +501,16 @@ namespace Mentor
 
             }
 
-            clsMentorDB.CloseDB();
+            db.CloseDB();
         }
 
         void SaveData()
         {
             int i, j, k;
             double value;
-            clsMilanexDB clsMentorDB = new clsMilanexDB();
+            clsMilanexDB db = new clsMilanexDB();
 
-            clsMentorDB.OpenDB();
+            db.OpenDB();
 
             for (i = 0; i < this.CbitValues.Count; i++)
             {
@@ -535,10 +535,10 @@ namespace Mentor
                                 for (k = 0; k < Config.Constants[(int)ConstList.NumPulseFlow]; k++)
                                 {
                                     if (k == MainPulseFlowPump)
-                                        clsMentorDB.ExecuteQuery("UPDATE Formulas SET [FlowAmount" + (MainPulseFlowPump + 1).ToString() + "]=" + value.ToString(CultureInfo.InvariantCulture) +
+                                        db.ExecuteQuery("UPDATE Formulas SET [FlowAmount" + (MainPulseFlowPump + 1).ToString() + "]=" + value.ToString(CultureInfo.InvariantCulture) +
                                             " WHERE [Formula Number]=" + this.CbitValues.GetFormulaNumber(i));
                                     else if (PulseFlowInfo.PumpedFlow[k] == true)
-                                        clsMentorDB.ExecuteQuery("UPDATE Formulas SET [FlowAmount" + (k + 1).ToString() + "]=" +
+                                        db.ExecuteQuery("UPDATE Formulas SET [FlowAmount" + (k + 1).ToString() + "]=" +
                                             (value * (PulseFlowInfo.FlowPercent[k] / 100.0)).ToString("F0", CultureInfo.InvariantCulture)  +
                                             " WHERE [Formula Number]=" + this.CbitValues.GetFormulaNumber(i));
 
@@ -550,7 +550,7 @@ namespace Mentor
                             {
                                 // InvariantCulture keeps the decimal point as '.' in the SQL text
                                 // whatever the user's locale.
-                                clsMentorDB.ExecuteQuery("UPDATE Cbits SET [Value Module " + this.ModuleNums[j].ToString() +
+                                db.ExecuteQuery("UPDATE Cbits SET [Value Module " + this.ModuleNums[j].ToString() +
                                     "]=" + this.CbitValues.GetCbitValue(i, j).ToString(CultureInfo.InvariantCulture) +
                                     " WHERE" + " ([Function Number]=" + this.FuncNums[j].ToString() +
                                     " AND [Formula Number]=" + this.CbitValues.GetFormulaNumber(i) + ");");
@@ -562,7 +562,7 @@ namespace Mentor
                 }
             }
 
-            clsMentorDB.CloseDB();
+            db.CloseDB();
         }
 
 
@@ -610,7 +610,7 @@ namespace Mentor
             Language.TranslateButton(this.cmdPrint, Language.CommandButtons.Print);
 
             lblFormula.Text = Language.GetCakeDataText(Language.LoadData.Formula);
-            Text = Language.ProgramMenu[(int)Language.Menus.AllForulmas];
+            Text = Language.ProgramMenu[(int)Language.Menus.AllFormulas];
 
             // These lists and MainPulseFlowPump must be ready before FillInData, because
             // AddNewPanel reads ChemValues and the reader uses the pump index.

@@ -37,8 +37,8 @@ namespace Mentor
       drives=System.IO.DriveInfo.GetDrives();
       foreach (System.IO.DriveInfo drive in drives)
       {
-        string SerialNo=drive.IsReady?string.Format(" - {0}",drive.VolumeLabel):"";
-        lstDrives.Items.Add(drive.Name+" - "+drive.DriveType+SerialNo);
+        string volumeLabel=drive.IsReady?string.Format(" - {0}",drive.VolumeLabel):"";
+        lstDrives.Items.Add(drive.Name+" - "+drive.DriveType+volumeLabel);
       }
     }
 
@@ -63,10 +63,10 @@ namespace Mentor
         Cursor.Current=Cursors.Default;
         MessageBox.Show(Language.MessageText(Language.MessageNum.BackupOK));
       }
-      catch (Exception x1)
+      catch (Exception ex)
       {
         Cursor.Current=Cursors.Default;
-        MessageBox.Show(x1.Message);
+        MessageBox.Show(ex.Message);
       }
       Close();
     }

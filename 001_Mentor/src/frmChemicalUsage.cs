@@ -61,7 +61,7 @@ namespace Mentor
             int pt;
             double qty;
             string chemName;
-            bool addSeries;
+            bool seriesExists;
             int numdone;
             clsMilanexDB mdb = new clsMilanexDB();
 
@@ -74,7 +74,7 @@ namespace Mentor
             {
                 // The first chemical fills Series[0], which already exists, so no series is added
                 // for it.
-                if (numdone > 0) addSeries = false; else addSeries = true;
+                if (numdone > 0) seriesExists = false; else seriesExists = true;
                 chemName = dr.GetString(0);
                 // OLE DB binds by position to '?', so the parameter name is not used.
                 dr2 = mdb.OpenQuery(selcmd2, "SELECT [Module Number], [Total Units] FROM ChemicalTimers " +
@@ -87,13 +87,13 @@ namespace Mentor
                     // end up with no points.
                     if (qty != 0 && modnum <= Config.hconfig.NumOfModules)
                     {
-                        if (!addSeries)
+                        if (!seriesExists)
                         {
                             chartChemData.Series.Add(numdone.ToString());
                             chartChemData.Series[numdone].ChartType = SeriesChartType.Column;
                             chartChemData.Series[numdone].IsValueShownAsLabel = false;
                             chartChemData.Series[numdone].SmartLabelStyle.Enabled = false;
-                            addSeries = true;
+                            seriesExists = true;
                         }
                         chartChemData.Series[numdone].Points.AddXY(modnum, qty);
                         pt = chartChemData.Series[numdone].Points.Count-1;
@@ -108,7 +108,7 @@ namespace Mentor
                 // numdone grows only when a series was used. For example, with A, B and C where B
                 // is all zeros: A goes to series 0, B adds nothing, and C creates series "1" at
                 // index 1.
-                if (addSeries) numdone++;
+                if (seriesExists) numdone++;
 
             }
             dr.Close();

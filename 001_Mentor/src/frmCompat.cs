@@ -382,35 +382,35 @@ namespace Mentor
 		/// </summary>
 		private void cmdNew_Click(object sender, EventArgs e)
 		{
-			ArrayList arrayList;
+			ArrayList bitList;
 			CompatClass compatClass;
 			if (tabCompat.SelectedIndex == 0)
 			{
-				arrayList = FwdCompatBitList;
+				bitList = FwdCompatBitList;
 				compatClass = FwdCompat;
 			}
 			else
 			{
-				arrayList = BackCompatBitList;
+				bitList = BackCompatBitList;
 				compatClass = BackCompat;
 			}
-			frmList frmList = new frmList();
-			for (int i = 0; i < arrayList.Count; i++)
+			frmList list = new frmList();
+			for (int i = 0; i < bitList.Count; i++)
 			{
-				CompatBitInfoStruct compatBitInfoStruct = (CompatBitInfoStruct)arrayList[i];
-				frmList.Add("Module " + compatBitInfoStruct.Module + " " + compatBitInfoStruct.Name);
+				CompatBitInfoStruct bitInfo = (CompatBitInfoStruct)bitList[i];
+				list.Add("Module " + bitInfo.Module + " " + bitInfo.Name);
 			}
-			frmList.ShowDialog();
+			list.ShowDialog();
 			// Only a Selection of 0 or more counts as a pick.
-			if (frmList.Selection >= 0)
+			if (list.Selection >= 0)
 			{
-				CompatBitInfoStruct compatBitInfoStruct = (CompatBitInfoStruct)arrayList[frmList.Selection];
+				CompatBitInfoStruct bitInfo = (CompatBitInfoStruct)bitList[list.Selection];
 				if (compatClass.Count > 0)
 				{
 					compatClass[0].Controls[0].Focus();
 				}
 				// A new row starts with grades 0, value 0 and ID -1, and is marked Added.
-				compatClass.AddNewPanel(compatBitInfoStruct.Name, compatBitInfoStruct.Module, compatBitInfoStruct.Bit, 0, 0, 0, -1, true);
+				compatClass.AddNewPanel(bitInfo.Name, bitInfo.Module, bitInfo.Bit, 0, 0, 0, -1, true);
 				// Focusing a control inside the new row raises its panel Enter, which records the
 				// row as the Delete target.
 				compatClass[compatClass.Count - 1].Controls[0].Focus();

@@ -30,7 +30,7 @@ namespace Mentor
         /// The Done button is wired to this handler. On closing it copies the edited customer names
         /// through NamesDatabase.
         /// </summary>
-        private void cmdCancel_Click(object sender, EventArgs e)
+        private void cmdDone_Click(object sender, EventArgs e)
         {
             Cursor.Current = Cursors.WaitCursor;
             var NDBase = new NamesDatabase();
@@ -103,7 +103,7 @@ namespace Mentor
             this.cmdDone.TabIndex = 3;
             this.cmdDone.Text = "Done";
             this.cmdDone.UseVisualStyleBackColor = true;
-            this.cmdDone.Click += new EventHandler(this.cmdCancel_Click);
+            this.cmdDone.Click += new EventHandler(this.cmdDone_Click);
 
             // 
             // dataTableEditor1

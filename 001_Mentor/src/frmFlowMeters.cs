@@ -186,8 +186,8 @@ namespace Mentor
         private void timer1_Tick(System.Object sender, System.EventArgs e)
         {
             int I;
-            uint Temp;
-            double TempWater;
+            uint TotalWater;
+            double WaterPerMin;
             ushort CPG;
 
             Cbits.GetAllFlowMeterCounts(ref Counts, ref CPS);
@@ -202,18 +202,18 @@ namespace Mentor
                 {
                     // Example: 50 counts/sec at 100 counts per unit gives 50 / 100 * 60 = 30.0 per
                     // minute.
-                    TempWater = ((double)CPS[I] / (double)CPG * 60);
+                    WaterPerMin = ((double)CPS[I] / (double)CPG * 60);
                     // Total = counts * 100 / CPG. For example, 12,345 counts at CPG 250 gives
                     // 12345 / 2.5 = 4938, and the cast truncates.
-                    Temp = (uint)((double)Counts[I] / ((double)CPG / (double)100));
+                    TotalWater = (uint)((double)Counts[I] / ((double)CPG / (double)100));
                 }
                 else
                 {
-                    TempWater = 0;
-                    Temp = 0;
+                    WaterPerMin = 0;
+                    TotalWater = 0;
                 }
-                Meters.FillInWaterPerMin(I, TempWater);
-                Meters.FillInTotal(I, Temp);
+                Meters.FillInWaterPerMin(I, WaterPerMin);
+                Meters.FillInTotal(I, TotalWater);
             }
         }
 

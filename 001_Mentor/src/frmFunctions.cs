@@ -319,7 +319,7 @@ namespace Mentor
             // save changes to the database
             int i; // looping
             int number;
-            int update, show, all;
+            int hold, show, all;
             string cmdString, bitdata, initdata;
             OleDbCommand dbCommand = new OleDbCommand();
             OleDbDataReader dbReader;
@@ -357,9 +357,9 @@ namespace Mentor
                         MyCheckBox chkShow = (MyCheckBox)Function[index].Controls[frmFunctions.chkShow];
                         MyCheckBox chkAll = (MyCheckBox)Function[index].Controls[frmFunctions.chkAll];
                         if (chkHold.Checked)
-                            update = 1;
+                            hold = 1;
                         else
-                            update = 0;
+                            hold = 0;
                         if (chkShow.Checked)
                             show = 1;
                         else
@@ -384,7 +384,7 @@ namespace Mentor
                         cmdString += "[Function Number], [AllFormulas]) VALUES (@fname, " +
 
                         // values
-                        txtCompat.NumericValue.ToString() + ", " + update.ToString() + ", " + txtOpCode.NumericValue.ToString() + ", " +
+                        txtCompat.NumericValue.ToString() + ", " + hold.ToString() + ", " + txtOpCode.NumericValue.ToString() + ", " +
                         show.ToString() + ", ";
 
                         for (i = 0; i < Config.hconfig.NumOfModules; i++)
@@ -427,9 +427,9 @@ namespace Mentor
                         MyCheckBox chkShow = (MyCheckBox)Function[index].Controls[frmFunctions.chkShow];
                         MyCheckBox chkAll = (MyCheckBox)Function[index].Controls[frmFunctions.chkAll];
                         if (chkHold.Checked)
-                            update = 1;
+                            hold = 1;
                         else
-                            update = 0;
+                            hold = 0;
                         if (chkShow.Checked)
                             show = 1;
                         else
@@ -441,7 +441,7 @@ namespace Mentor
                         FuncValue[0] = Function[index].Controls[txtName].Text; //function name
                         // build insert statement to update the row
                         cmdString = "UPDATE Functions SET [Function Name] = @fname, [Compatible] = " +
-                        txtCompat.NumericValue.ToString() + ", [Hold Code] = " + update.ToString() + ", [Op Code] = " +
+                        txtCompat.NumericValue.ToString() + ", [Hold Code] = " + hold.ToString() + ", [Op Code] = " +
                         txtOpCode.NumericValue.ToString() + ", [Show in Formula] = " + show.ToString() + ", ";
 
                         // Only the configured modules are written; columns for higher modules keep

@@ -28,7 +28,7 @@ namespace Mentor {
                 else
                     Cbits.SendCbit( CbitReg, 255 );
             }
-            void lblTimer_LostFocus( Object sender, EventArgs e ) {
+            void nbTimer_LostFocus( Object sender, EventArgs e ) {
                 var nbTimer = (NumericTextBox)sender;
                 int CbitReg = (int)nbTimer.Tag;
 
@@ -95,7 +95,7 @@ namespace Mentor {
                 // Without manual rights no handler is attached, so outputs can be viewed but not
                 // changed.
                 if ( Security.Rights.Manual )
-                    nbTimer.LostFocus += lblTimer_LostFocus;
+                    nbTimer.LostFocus += nbTimer_LostFocus;
                 else nbTimer.Enabled = false;
 
                 // Add Cbit Name Label
@@ -158,11 +158,11 @@ namespace Mentor {
         }
         private void DrawOutputs() {
 
-            var oleDbCommand1 = new OleDbCommand();
+            var cmd = new OleDbCommand();
             var db = new clsMilanexDB();
             db.OpenDB();
             // read all the output cbits
-            OleDbDataReader dr = db.OpenQuery( oleDbCommand1, "SELECT [Cbit Number], [Cbit Name], [module number]" +
+            OleDbDataReader dr = db.OpenQuery( cmd, "SELECT [Cbit Number], [Cbit Name], [module number]" +
                                     "FROM Cbittable WHERE ([op code]=6) ORDER BY [module number], [Cbit Number];" );
 
             NumOfCbits = 0;
@@ -206,15 +206,15 @@ namespace Mentor {
             this.Text = Language.IOMenu[(int)Language.IOMenuItems.ManualInject];
             Language.TranslateButton( cmdDone, Language.CommandButtons.Done );
 
-            var oleDbConnection1 = Language.OpenLanguageDB();
-            lblOutputs.Text = Language.TranslateString( oleDbConnection1, "Chemicals" );
-            cmd1Charge.Text = Language.TranslateString( oleDbConnection1, "1 Charge" );
-            cmd2Charge.Text = Language.TranslateString( oleDbConnection1, "2 Charges" );
-            cmd3Charge.Text = Language.TranslateString( oleDbConnection1, "3 Charges" );
-            cmdSendChemData.Text = Language.TranslateString(oleDbConnection1, "Send Chem Data");
-            cmdClearEChemFlag.Text = Language.TranslateString(oleDbConnection1, "Clear Send Chem Flag");
-            lblFlag.Text = Language.TranslateString(oleDbConnection1, "Send Data Flag");
-            lblEChem.Text = Language.TranslateString(oleDbConnection1, "Electronic Chemical Interface");
+            var conn = Language.OpenLanguageDB();
+            lblOutputs.Text = Language.TranslateString( conn, "Chemicals" );
+            cmd1Charge.Text = Language.TranslateString( conn, "1 Charge" );
+            cmd2Charge.Text = Language.TranslateString( conn, "2 Charges" );
+            cmd3Charge.Text = Language.TranslateString( conn, "3 Charges" );
+            cmdSendChemData.Text = Language.TranslateString(conn, "Send Chem Data");
+            cmdClearEChemFlag.Text = Language.TranslateString(conn, "Clear Send Chem Flag");
+            lblFlag.Text = Language.TranslateString(conn, "Send Data Flag");
+            lblEChem.Text = Language.TranslateString(conn, "Electronic Chemical Interface");
             DrawOutputs();
 
             if ( !Security.Rights.Manual ) {

@@ -910,7 +910,7 @@ namespace Mentor
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Modulating Valves";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.frmPFPumpConfig_Load);
+            this.Load += new System.EventHandler(this.frmModVlvConfig_Load);
             this.grpValve4.ResumeLayout(false);
             this.grpValve4.PerformLayout();
             this.grpValve3.ResumeLayout(false);

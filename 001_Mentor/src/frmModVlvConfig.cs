@@ -155,7 +155,7 @@ namespace Mentor
         }
 
         /******************************************************************************************************/
-        private void frmPFPumpConfig_Load(object sender, EventArgs e)
+        private void frmModVlvConfig_Load(object sender, EventArgs e)
         {
             // The arrays must be filled before the loop below indexes them.
             SetUpArrays();

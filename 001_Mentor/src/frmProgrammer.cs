@@ -37,7 +37,7 @@ namespace Mentor
         private const int LOGON32_PROVIDER_WINNT35 = 1;
 
         IntPtr tokenWindowsLogon;
-        WindowsImpersonationContext personWindowsLogon;
+        WindowsImpersonationContext impersonationContext;
 
         private System.ComponentModel.IContainer components = null;
         private StatusStrip statusStrip;
@@ -290,12 +290,12 @@ namespace Mentor
                     // On the first call no context exists yet, so Undo throws on null and the
                     // catch swallows it. On later calls it ends the previous impersonation before
                     // a new one starts.
-                    personWindowsLogon.Undo();
+                    impersonationContext.Undo();
                 }
                 catch { }
                 // Impersonation stays in force for this thread until the next call here undoes it,
                 // so later file access on this thread runs with these network credentials.
-                personWindowsLogon = new WindowsIdentity(tokenWindowsLogon).Impersonate();
+                impersonationContext = new WindowsIdentity(tokenWindowsLogon).Impersonate();
             }
         }
 

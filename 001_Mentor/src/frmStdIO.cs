@@ -142,7 +142,7 @@ namespace Mentor
             {
                 StdOut0.SetIOPicture(i, Mentor.Cbits.relay[i], true);
                 StdOut1.SetIOPicture(i, Mentor.Cbits.relay[i + 8], true);
-                // These relay and contact offsets must stay in step with picIn_Click and with the
+                // These relay and contact offsets must stay in step with picOut_Click and with the
                 // text indexes used in Load.
                 StdOut3.SetIOPicture(i, Mentor.Cbits.relay[i + 112], true);
             } // i
@@ -429,7 +429,7 @@ namespace Mentor
                     // Only manually allowed outputs respond to clicks. Inputs and other outputs
                     // only display their state.
                     if ((AllowManual))
-                        pic.Click += picIn_Click;
+                        pic.Click += picOut_Click;
                 }
                 else
                     pic.Image = Mentor.Properties.Resources.InputOff;
@@ -452,7 +452,7 @@ namespace Mentor
 
                 return pb;
             }
-            private void picIn_Click(object sender, System.EventArgs e)
+            private void picOut_Click(object sender, System.EventArgs e)
             {
                 int p;
                 int bit;

@@ -33,12 +33,12 @@ namespace Mentor
     }
 
     /// <summary>
-    /// CbitUsed is one-based. IO-board bits are 1..Las816Bit and output-board bits start at 121.
+    /// CbitUsed is one-based. IO-board bits are 1..Last816Bit and output-board bits start at 121.
     /// One output board checks 121..144.
     /// </summary>
-    private void FillInList(int Las816Bit,int Last24OutBit)
+    private void FillInList(int Last816Bit,int Last24OutBit)
     {
-      for(int i=0;i<Las816Bit;i++)
+      for(int i=0;i<Last816Bit;i++)
       {
         if (!CbitUsed[i+1])
         {

@@ -43,8 +43,8 @@ namespace Mentor
       {
         // The volume label is read only from ready drives. Other drives are listed by name and
         // type alone.
-        string SerialNo=drive.IsReady?string.Format(" - {0}",drive.VolumeLabel):"";
-        lstDrives.Items.Add(drive.Name+" - "+drive.DriveType+SerialNo);
+        string volumeLabel=drive.IsReady?string.Format(" - {0}",drive.VolumeLabel):"";
+        lstDrives.Items.Add(drive.Name+" - "+drive.DriveType+volumeLabel);
       }
     }
 
@@ -137,10 +137,10 @@ namespace Mentor
             }
           }
         }
-        catch (Exception x1)
+        catch (Exception ex)
         {
           Cursor.Current=Cursors.Default;
-          MessageBox.Show(x1.Message);
+          MessageBox.Show(ex.Message);
           // After a failed extract no versions are checked, and DoTheUpdate stays false.
           success=false;
         }

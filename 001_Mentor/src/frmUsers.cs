@@ -106,29 +106,29 @@ namespace Mentor
 		/// </summary>
 		private void cmdDone_Click(System.Object sender, System.EventArgs e)
 		{
-			bool Flag = false;
+			bool Proceed = false;
 			if (cmdUpdate.Enabled)
 			{
 				if (MessageBox.Show(Language.MessageText(Language.MessageNum.ChangesNotSaved), "Users Page", MessageBoxButtons.YesNo) == DialogResult.Yes)
-					Flag = true;
+					Proceed = true;
 			}
 			else
-				Flag = true;
-			if (Flag)
+				Proceed = true;
+			if (Proceed)
 				this.Close();
 		}
 		private void lstUsers_SelectedIndexChanged(System.Object sender, System.EventArgs e)
 		{
-			bool Flag;
+			bool Proceed;
 
 			// The nested call raised by reverting the selection only clears Inhibit.
 			if (!Inhibit)
 			{
-				Flag = false;
+				Proceed = false;
 				if (cmdUpdate.Enabled)
 				{
 					if (MessageBox.Show(Language.MessageText(Language.MessageNum.ChangesNotSaved), "Users Page", MessageBoxButtons.YesNo) == DialogResult.Yes)
-						Flag = true;
+						Proceed = true;
 					else
 					{
 						// Inhibit must be set before the assignment, because the assignment raises
@@ -139,8 +139,8 @@ namespace Mentor
 					}
 				}
 				else
-					Flag = true;
-				if (Flag)
+					Proceed = true;
+				if (Proceed)
 				{
 					LastIndex = lstUsers.SelectedIndex;
 					// -1 means no user is selected.
@@ -209,15 +209,15 @@ namespace Mentor
 		}
 		private void cmdAdd_Click(System.Object sender, System.EventArgs e)
 		{
-			bool Flag = false;
+			bool Proceed = false;
 			if (cmdUpdate.Enabled)
 			{
 				if (MessageBox.Show(Language.MessageText(Language.MessageNum.ChangesNotSaved), "Users Page", MessageBoxButtons.YesNo) == DialogResult.Yes)
-					Flag = true;
+					Proceed = true;
 			}
 			else
-				Flag = true;
-			if (Flag)
+				Proceed = true;
+			if (Proceed)
 			{
 				frmUserAndPass F = new frmUserAndPass("");
 				F.ShowDialog();
@@ -236,14 +236,14 @@ namespace Mentor
 		/// </summary>
 		private void cmdDelete_Click(System.Object sender, System.EventArgs e)
 		{
-			string T;
-			DialogResult R;
+			string Prompt;
+			DialogResult Answer;
 
-			T = Language.MessageText(Language.MessageNum.Delete) + " ";
-			T += lstUsers.SelectedItem.ToString() + "\n";
-			T += Language.MessageText(Language.MessageNum.AreYouSure);
-			R = MessageBox.Show(T, "Users Page", MessageBoxButtons.YesNo);
-			if (R == DialogResult.Yes)
+			Prompt = Language.MessageText(Language.MessageNum.Delete) + " ";
+			Prompt += lstUsers.SelectedItem.ToString() + "\n";
+			Prompt += Language.MessageText(Language.MessageNum.AreYouSure);
+			Answer = MessageBox.Show(Prompt, "Users Page", MessageBoxButtons.YesNo);
+			if (Answer == DialogResult.Yes)
 			{
 				Security.DeleteUser(lstUsers.SelectedItem.ToString());
 				cmdUpdate.Enabled = false;
