@@ -86,7 +86,7 @@ namespace Mentor
             db.OpenDB();
             name = "";
 
-            reader = db.OpenQuery(comm, "SELECT [Name] FROM Goods WHERE ([Goods Code]=" + ((Int32)goods).ToString() + ");");
+            reader = db.OpenQuery(comm, "SELECT [Name] FROM Goods WHERE ([Goods Code]=" + goods.ToString() + ");");
             if (reader.Read())
             {
                 try
@@ -205,7 +205,7 @@ namespace Mentor
             pwd.Extra = 0;
             pwd.CakeFlag = 0;
 
-            reader = db.OpenQuery(comm, "SELECT formulas.[Drycode], formulas.[Extract Code], formulas.[Destination Code], formulas.[Pressure Code], formulas.[Cooldown], formulas.[Single Cake], formulas.[Pass Empty], formulas.[PartialLoadWt], formulas.[DontBreakCake] FROM formulas WHERE (formulas.[Formula Number]=" + ((Int32)formula).ToString() + ");");
+            reader = db.OpenQuery(comm, "SELECT formulas.[Drycode], formulas.[Extract Code], formulas.[Destination Code], formulas.[Pressure Code], formulas.[Cooldown], formulas.[Single Cake], formulas.[Pass Empty], formulas.[PartialLoadWt], formulas.[DontBreakCake] FROM formulas WHERE (formulas.[Formula Number]=" + formula.ToString() + ");");
             if (reader.Read())
             {
                 pwd.Drycode = (Byte)db.GetInt(reader, 0);
@@ -369,7 +369,7 @@ namespace Mentor
             // counter continues from the low 24 bits of that maximum.
             if (db.BatchExists(batchnum))
             {
-                num = (UInt32)db.MaxBatchNum();
+                num = db.MaxBatchNum();
                 batchnum = num + 1;
                 num &= 0x00FFFFFF;
             }

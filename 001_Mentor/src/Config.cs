@@ -675,7 +675,7 @@ namespace Mentor
         // and a shorter file throws EndOfStreamException.
         if (G1CBW)
         {
-            temp = (byte)MyFile.ReadByte();
+            temp = MyFile.ReadByte();
             hconfig.RemSoilSel = MyFile.ReadByte();
             hconfig.RemCustSel = MyFile.ReadByte();
             hconfig.Code1e = MyFile.ReadByte();
@@ -1268,7 +1268,7 @@ namespace Mentor
                 hconfig.NumOfStorage = (byte)MyDB.GetInt(MyReader, 2);
                 hconfig.NumOfModules = (byte)MyDB.GetInt(MyReader, 3);
                 hconfig.NumOfPostWash = (byte)MyDB.GetInt(MyReader, 4);
-                hconfig.NumOfFillTanks = (byte)0;
+                hconfig.NumOfFillTanks = 0;
                 hconfig.NumOfAuxBoards = (byte)MyDB.GetInt(MyReader, 6);
                 hconfig.NumOfIOBoards = (byte)MyDB.GetInt(MyReader, 7);
                 hconfig.NumOfOutBoards = (byte)MyDB.GetInt(MyReader, 8);
@@ -1527,7 +1527,7 @@ namespace Mentor
                 hconfig.UnitTemp = 70;
 
             // 22 is the byte size of HardwareConfigStruct: 22 byte fields with Pack=1.
-            ProcComm.SendHardwareConfig(hconfig, (byte)22);
+            ProcComm.SendHardwareConfig(hconfig, 22);
 
             if (hconfig.UnitTemp == 67)
                 hconfig.UnitTemp = 1;

@@ -278,7 +278,7 @@ namespace Mentor
                     // leaves conn null.
                     dr = OpenQuery(conn, cmd, "SELECT [" + DBFieldNames[Config.Constants[(int)Config.ConstantValues.Language]] + "] FROM [Text] WHERE ([English]=@param)", new string[] { "@param" }, new object[] { text });
                     if (dr.Read())
-                        translation = (string)dr.GetString(0);
+                        translation = dr.GetString(0);
                     dr.Close();
                 }
                 catch
@@ -327,7 +327,7 @@ namespace Mentor
                         try
                         {
                             // A non-integer or null [index] is marked -1 and the row is skipped.
-                            index = (int)dr.GetInt32(0);
+                            index = dr.GetInt32(0);
                         }
                         catch
                         {
@@ -342,7 +342,7 @@ namespace Mentor
                             {
                                 try
                                 {
-                                    TextArray[index] = (string)dr.GetString(1);
+                                    TextArray[index] = dr.GetString(1);
                                 }
                                 catch
                                 {
@@ -422,7 +422,7 @@ namespace Mentor
                         {
                             try
                             {
-                                f.Controls[i].Text = (string)dr.GetString(0);
+                                f.Controls[i].Text = dr.GetString(0);
                             }
                             catch
                             {
@@ -492,7 +492,7 @@ namespace Mentor
                         {
                             try
                             {
-                                menu[i] = (string)dr.GetString(0);
+                                menu[i] = dr.GetString(0);
                             }
                             catch
                             {
@@ -1184,7 +1184,7 @@ namespace Mentor
                                     {
                                         try
                                         {
-                                            f.Controls[i].Text = (string)dr.GetString(0);
+                                            f.Controls[i].Text = dr.GetString(0);
                                         }
                                         catch
                                         {
@@ -1409,7 +1409,7 @@ namespace Mentor
             {
                 try
                 {
-                    message = (string)dr.GetString(0);
+                    message = dr.GetString(0);
                 }
                 catch
                 {

@@ -107,7 +107,7 @@ namespace Mentor
             // ReuseTankWaterSource of -1 means no fill valve graphic is drawn. State 0 draws the
             // valve closed.
             if (ReuseTankWaterSource != -1)
-                pnlPFTankFillValve.BackgroundImage = (Image)Module.ValveGraphic(ReuseTankWaterSource, 0);      // Draw the fill valve for the wash tank (closed).
+                pnlPFTankFillValve.BackgroundImage = Module.ValveGraphic(ReuseTankWaterSource, 0);      // Draw the fill valve for the wash tank (closed).
 
             if (Config.NoReuse != 0)
             {
@@ -844,7 +844,7 @@ namespace Mentor
                 if ((newstatus != CurrentTankFillStatus) && (ReuseTankWaterSource != -1))
                 {
                     CurrentTankFillStatus = newstatus;
-                    pnlPFTankFillValve.BackgroundImage = (Image)Module.ValveGraphic(ReuseTankWaterSource, newstatus);
+                    pnlPFTankFillValve.BackgroundImage = Module.ValveGraphic(ReuseTankWaterSource, newstatus);
                 }
                 // D3 pads to three digits: 85 is shown as "085°". A desired temperature of 0 is
                 // shown as "###".

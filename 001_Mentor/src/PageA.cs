@@ -490,49 +490,49 @@ namespace Mentor
                     switch (iRow)
                     {
                         case 0:
-                            this.pnlWaterKey0.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey0.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey0.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey0.Visible = true;
                             this.lblWaterKey0.Visible = true;
                             break;
                         case 1:
-                            this.pnlWaterKey1.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey1.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey1.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey1.Visible = true;
                             this.lblWaterKey1.Visible = true;
                             break;
                         case 2:
-                            this.pnlWaterKey2.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey2.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey2.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey2.Visible = true;
                             this.lblWaterKey2.Visible = true;
                             break;
                         case 3:
-                            this.pnlWaterKey3.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey3.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey3.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey3.Visible = true;
                             this.lblWaterKey3.Visible = true;
                             break;
                         case 4:
-                            this.pnlWaterKey4.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey4.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey4.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey4.Visible = true;
                             this.lblWaterKey4.Visible = true;
                             break;
                         case 5:
-                            this.pnlWaterKey5.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey5.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey5.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey5.Visible = true;
                             this.lblWaterKey5.Visible = true;
                             break;
                         case 6:
-                            this.pnlWaterKey6.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey6.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey6.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey6.Visible = true;
                             this.lblWaterKey6.Visible = true;
                             break;
                         case 7:
-                            this.pnlWaterKey7.BackgroundImage = (Image)ValvesAndFlow.KeyImage(i);
+                            this.pnlWaterKey7.BackgroundImage = ValvesAndFlow.KeyImage(i);
                             this.lblWaterKey7.Text = ValvesAndFlow.GetWaterName(i);
                             this.pnlWaterKey7.Visible = true;
                             this.lblWaterKey7.Visible = true;

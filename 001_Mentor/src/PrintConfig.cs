@@ -185,7 +185,7 @@ namespace Mentor
             {
                 // The title and date use the fixed rows -3 and -2 instead of count, so they take
                 // no body rows. The count++ below leaves one blank row.
-                PrintFunctions.PrintLine("Configuration Mentor Version " + Application.ProductVersion.ToString(), boldFont, -3, e);
+                PrintFunctions.PrintLine("Configuration Mentor Version " + Application.ProductVersion, boldFont, -3, e);
                 PrintFunctions.PrintLine(DateTime.Now.ToString(), printFont, -2, e);
                 count++;
                 // Which groups go on which page is fixed here, and linesPerPage is not consulted.

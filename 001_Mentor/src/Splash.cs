@@ -44,7 +44,7 @@ namespace Mentor
             }
             else
                 lblProcBdVersionNum.Text =  CBWData.MachineSWVersion;
-            lblVersionNumber.Text = Application.ProductVersion.ToString();
+            lblVersionNumber.Text = Application.ProductVersion;
             if(Config.G1CBW)
                 lblType.Text = "G1 / G2";
             else

@@ -611,7 +611,7 @@ namespace Mentor {
             // ProductVersion is a dotted version, so on the next start it parses and all the
             // old-number steps are skipped.
             if (!Config.MildataMode)
-                ExecuteQuery("UPDATE Version SET [VersionNumber]='" + Application.ProductVersion.ToString() + "' ");
+                ExecuteQuery("UPDATE Version SET [VersionNumber]='" + Application.ProductVersion + "' ");
 		}
 
         /// <summary>

@@ -742,7 +742,7 @@ namespace Mentor
                 sLine = sLine + sText + " ";
             }
 
-            PrintFunctions.PrintLine(sLine, printFontBold, (float)count++, e );
+            PrintFunctions.PrintLine(sLine, printFontBold, count++, e );
 
             // The second heading line holds the last four characters of each header, which for a
             // chemical header is the module suffix such as " (3)". The last header, FLOW when a
@@ -757,7 +757,7 @@ namespace Mentor
                 sLine = sLine + sText + "  ";
             }
 
-            PrintFunctions.PrintLine(sLine, printFontBold, (float)count++, e);
+            PrintFunctions.PrintLine(sLine, printFontBold, count++, e);
 
             // Leaves a blank line under the heading.
             count++;
@@ -795,7 +795,7 @@ namespace Mentor
                 }
 
                 
-                PrintFunctions.PrintLine(sLine, printFont, (float)count++, e);
+                PrintFunctions.PrintLine(sLine, printFont, count++, e);
                 CurrentRec++;
             }
 

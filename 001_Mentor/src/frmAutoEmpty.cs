@@ -30,7 +30,7 @@ namespace Mentor
             lab.Top = 17;
             lab.Width = 240;
             lab.Height = 16;
-            lab.Font = new Font(lab.Font.FontFamily, (float)9.75, FontStyle.Bold);
+            lab.Font = new Font(lab.Font.FontFamily, 9.75f, FontStyle.Bold);
             lab.Text = Language.TranslateString(LanguageDB, "Last Storage");
             lab = new Label();
             pnlHeader.Controls.Add(lab);
@@ -38,7 +38,7 @@ namespace Mentor
             lab.Top = 17;
             lab.Width = 240;
             lab.Height = 16;
-            lab.Font = new Font(lab.Font.FontFamily, (float)9.75, FontStyle.Bold);
+            lab.Font = new Font(lab.Font.FontFamily, 9.75f, FontStyle.Bold);
             lab.Text = Language.TranslateString(LanguageDB, "Module") + " 1";
             lab = new Label();
             pnlHeader.Controls.Add(lab);
@@ -46,7 +46,7 @@ namespace Mentor
             lab.Top = 17;
             lab.Width = 120;
             lab.Height = 16;
-            lab.Font = new Font(lab.Font.FontFamily, (float)9.75, FontStyle.Bold);
+            lab.Font = new Font(lab.Font.FontFamily, 9.75f, FontStyle.Bold);
             lab.Text = Language.TranslateString(LanguageDB, "Empty / Purge");
             lab = new Label();
             pnlHeader.Controls.Add(lab);
@@ -54,7 +54,7 @@ namespace Mentor
             lab.Top = 17;
             lab.Width = 100;
             lab.Height = 16;
-            lab.Font = new Font(lab.Font.FontFamily, (float)9.75, FontStyle.Bold);
+            lab.Font = new Font(lab.Font.FontFamily, 9.75f, FontStyle.Bold);
             lab.Text = Language.TranslateString(LanguageDB, "Pockets");
             LanguageDB.Close();
         }
@@ -351,7 +351,7 @@ namespace Mentor
                 // aPanel_Enter use it to find the row.
                 lastSToB.Tag = Count - 1;
                 lastSToB.BackColor = System.Drawing.Color.Beige;
-                lastSToB.Font = new Font(lastSToB.Font.FontFamily, (float)12, lastSToB.Font.Style);
+                lastSToB.Font = new Font(lastSToB.Font.FontFamily, 12f, lastSToB.Font.Style);
                 lastSToB.List = ClassList;
                 lastSToB.DisplayedText = ClassList;
                 lastSToB.TextSameAsList = true;
@@ -370,7 +370,7 @@ namespace Mentor
                 aClass.Left = 240;
                 aClass.Tag = Count - 1;
                 aClass.BackColor = System.Drawing.Color.Beige;
-                aClass.Font = new Font(aClass.Font.FontFamily, (float)12, aClass.Font.Style);
+                aClass.Font = new Font(aClass.Font.FontFamily, 12f, aClass.Font.Style);
                 aClass.List = ClassList;
                 aClass.DisplayedText = ClassList;
                 aClass.TextSameAsList = true;
@@ -387,7 +387,7 @@ namespace Mentor
                 PurgeEmptyTextBox.Left = 480;
                 PurgeEmptyTextBox.Tag = Count - 1;
                 PurgeEmptyTextBox.BackColor = System.Drawing.Color.Beige;
-                PurgeEmptyTextBox.Font = new Font(PurgeEmptyTextBox.Font.FontFamily, (float)12,
+                PurgeEmptyTextBox.Font = new Font(PurgeEmptyTextBox.Font.FontFamily, 12f,
                     PurgeEmptyTextBox.Font.Style);
                 PurgeEmptyTextBox.List = PurgeEmptyList;
                 PurgeEmptyTextBox.DisplayedText = PurgeEmptyList;
@@ -409,7 +409,7 @@ namespace Mentor
                 // Pocket count is capped at the configured number of modules.
                 aPockets.MaximumValue = Config.hconfig.NumOfModules;
                 aPockets.BackColor = System.Drawing.Color.Beige;
-                aPockets.Font = new Font(aPockets.Font.FontFamily, (float)12, aPockets.Font.Style);
+                aPockets.Font = new Font(aPockets.Font.FontFamily, 12f, aPockets.Font.Style);
                 aPockets.TextAlign = HorizontalAlignment.Center;
                 aPockets.Text = Pockets.ToString();
                 aPockets.TextChanged += new EventHandler(Data_TextChanged);

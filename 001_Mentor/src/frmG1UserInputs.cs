@@ -523,7 +523,7 @@ namespace Mentor
       {
         InputInfoStruct info = (InputInfoStruct)this[index].Tag;
         info.Delete = true;
-        this[index].BackgroundImage = (Image)Resources.hash;
+        this[index].BackgroundImage = Resources.hash;
         this[index].Enabled = false;
       }
 

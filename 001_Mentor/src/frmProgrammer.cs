@@ -108,7 +108,7 @@ namespace Mentor
         private void frmProgrammer_Load(object sender, EventArgs e)
         {
             this.Icon = Properties.Resources.Mentor;
-            ThisVersion = Application.ProductVersion.ToString();
+            ThisVersion = Application.ProductVersion;
             // FillInArrays must come before HideAll, which indexes the arrays it fills.
             FillInArrays();
             HideAll();

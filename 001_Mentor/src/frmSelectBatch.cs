@@ -165,7 +165,7 @@ namespace Mentor
                 }
 
                 // Show BatchData form for selected batch number
-                frmBatchDataGraph newForm = new frmBatchDataGraph((uint)batch);
+                frmBatchDataGraph newForm = new frmBatchDataGraph(batch);
                 // Modal, so this form waits until the chart is closed.
                 newForm.ShowDialog();
             }

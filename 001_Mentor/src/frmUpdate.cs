@@ -165,7 +165,7 @@ namespace Mentor
           // means no update for that part.
           if (NewVersion!="")
           {
-            if (NewVersion!=Application.ProductVersion.ToString()) { MentorUpdate=true; }
+            if (NewVersion!=Application.ProductVersion) { MentorUpdate=true; }
           }
           if (NewBinVersion!="")
           {
