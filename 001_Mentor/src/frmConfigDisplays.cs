@@ -187,19 +187,19 @@ namespace Mentor
                 default:
                     picMachine[index].Image = null;
                     break;
-                case 1:
+                case RemoteMildata.TYPE_SHUTTLE:
                     picMachine[index].Image = Properties.Resources.Shuttle;
                     break;
-                case 2:
+                case RemoteMildata.TYPE_DRYER:
                     picMachine[index].Image = Properties.Resources.Dryer;
                     break;
-                case 3:
+                case RemoteMildata.TYPE_PRESS:
                     picMachine[index].Image = Properties.Resources.Press;
                     break;
-                case 4:
+                case RemoteMildata.TYPE_EXTRACTOR:
                     picMachine[index].Image = Properties.Resources.Extractor;
                     break;
-                case 5:
+                case RemoteMildata.TYPE_COBUC:
                     picMachine[index].Image = Properties.Resources.Cobuc;
                     break;
             }
@@ -211,9 +211,9 @@ namespace Mentor
         /// </summary>
         private void FillInControlArrays()
         {
-            picMachine = new PictureBox[8];
-            txtMachine = new ListTextBox[8];
-            txtMachType = new ListTextBox[8];
+            picMachine = new PictureBox[RemoteMildata.NUMBER_OF_DISPLAYS];
+            txtMachine = new ListTextBox[RemoteMildata.NUMBER_OF_DISPLAYS];
+            txtMachType = new ListTextBox[RemoteMildata.NUMBER_OF_DISPLAYS];
 
             txtMachine[0] = txtMachine1;
             txtMachine[1] = txtMachine2;
@@ -266,9 +266,9 @@ namespace Mentor
             MachineNum = new int[theseMachines.Count + 1];
 
             //Get machine types
-            MachineClass = new string[6];
-            TypeNum = new int[6];
-            for (type = 0; type < 6; type++)
+            MachineClass = new string[RemoteMildata.NUMBER_OF_MACH_TYPES];
+            TypeNum = new int[RemoteMildata.NUMBER_OF_MACH_TYPES];
+            for (type = 0; type < RemoteMildata.NUMBER_OF_MACH_TYPES; type++)
             {
                 MachineClass[type] = RemoteMildata.GetMachTypeText(type);
                 // The returned value equals the list index, so a slot's NumericValue is the type
@@ -288,7 +288,7 @@ namespace Mentor
             }
 
             //Fill in each box
-            for (type = 0;type<8 ; type++)
+            for (type = 0;type<RemoteMildata.NUMBER_OF_DISPLAYS ; type++)
             {
                 // These TextChanged handlers are attached before FillInConfig fills the boxes, so
                 // loading sets DataChanged. FillInCameraConfig clears it again at the end.
@@ -300,7 +300,7 @@ namespace Mentor
                 txtMachine[type].Enabled = true;
                 txtMachine[type].TextChanged += new EventHandler(txtMachine_TextChanged);
 
-                txtMachType[type].ItemCount = 6;
+                txtMachType[type].ItemCount = RemoteMildata.NUMBER_OF_MACH_TYPES;
                 txtMachType[type].ReturnedValues = TypeNum;
                 txtMachType[type].List = MachineClass;
                 txtMachType[type].DisplayedText = MachineClass;
@@ -321,7 +321,7 @@ namespace Mentor
 
             // Index c here matches index c in FillInCameraConfig, which maps chkCameraEnabled1..6
             // and txtIP1..6 to 0..5.
-            for(int c =0;c<6;c++)
+            for(int c =0;c<Config.NUMBER_OF_EXTRA_CAMERAS;c++)
             {
                 Config.ExtraCameraEnabled[c] = chkExtraCameraEnabled[c].Checked;
                 Config.ExtraCameraIP[c] = txtExtraCameraIP[c].Text;
@@ -336,7 +336,7 @@ namespace Mentor
             //First save all the machine & type info from the text boxes
 
             int type;
-            for (type = 0; type < 8; type++)
+            for (type = 0; type < RemoteMildata.NUMBER_OF_DISPLAYS; type++)
             {
                 RemoteMildata.MachineName[type] = txtMachine[type].Text;
                 RemoteMildata.MachineNumber[type] = txtMachine[type].NumericValue;
@@ -357,7 +357,7 @@ namespace Mentor
 
         private void FillInConfig()
         {
-            for (int type = 0; type < 8; type++)
+            for (int type = 0; type < RemoteMildata.NUMBER_OF_DISPLAYS; type++)
             {
                 // The Tag holds the slot index. txtMachType_LostFocus casts it back to int to find
                 // the matching picture.
@@ -386,8 +386,8 @@ namespace Mentor
 
             // The extra-camera controls are wired in code because the designer hooks change events
             // only on the load scoop camera.
-            chkExtraCameraEnabled = new CheckBox[6];
-            txtExtraCameraIP = new TextBox[6];
+            chkExtraCameraEnabled = new CheckBox[Config.NUMBER_OF_EXTRA_CAMERAS];
+            txtExtraCameraIP = new TextBox[Config.NUMBER_OF_EXTRA_CAMERAS];
 
             chkExtraCameraEnabled[0] = chkCameraEnabled1;
             chkExtraCameraEnabled[1] = chkCameraEnabled2;
@@ -402,7 +402,7 @@ namespace Mentor
             txtExtraCameraIP[4] = txtIP5;
             txtExtraCameraIP[5] = txtIP6;
 
-            for (int c = 0; c < 6; c++)
+            for (int c = 0; c < Config.NUMBER_OF_EXTRA_CAMERAS; c++)
             {
                 chkExtraCameraEnabled[c].Checked = Config.ExtraCameraEnabled[c];
                 txtExtraCameraIP[c].Text = Config.ExtraCameraIP[c];

@@ -303,20 +303,20 @@ namespace Mentor
             LDICbitNames = new string[MaxCbits];
             LDIDisplayedCbitNum = new string[MaxCbits];
 
-            FlowToValues = new int[5];
-            FlowToText = new string[5];
+            FlowToValues = new int[ValvesAndFlow.MaxFlowToDestinations];
+            FlowToText = new string[ValvesAndFlow.MaxFlowToDestinations];
 
             // Water value -1 maps to slot 0 and value k-1 maps to slot k. This keeps
             // ReturnedValues and the names in step.
             WaterSourceNames[0] = "(None)";
             WaterSourceNum[0] = -1;
-            for (int k = 1; k <= 7; k++)
+            for (int k = 1; k <= ValvesAndFlow.MaxWaterSources; k++)
             {
                 WaterSourceNum[k] = k - 1;
                 WaterSourceNames[k] = ValvesAndFlow.GetWaterName(k - 1);
             }
 
-            for (int k = 0; k < 5; k++)
+            for (int k = 0; k < ValvesAndFlow.MaxFlowToDestinations; k++)
             {
                 FlowToValues[k] = k;
                 FlowToText[k] = ValvesAndFlow.GetFlowToNames(k);
@@ -361,7 +361,7 @@ namespace Mentor
             txtReuse.List = WaterSourceNames;
             txtReuse.TextSameAsList = true;
 
-            txtFlowTo.NumberOfItems = 5;
+            txtFlowTo.NumberOfItems = ValvesAndFlow.MaxFlowToDestinations;
             txtFlowTo.List = FlowToText;
             txtFlowTo.ReturnedValues = FlowToValues;
             txtFlowTo.DisplayedText = FlowToText;
