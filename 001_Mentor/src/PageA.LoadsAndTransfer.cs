@@ -788,11 +788,11 @@ namespace Mentor
             // closes.
             if (!ShuttingDown)
             {
-                UInt16 fName = (UInt16)txtFormulaIn.NumericValue;
+                UInt16 formulaNum = (UInt16)txtFormulaIn.NumericValue;
                 if (Config.EnableGoods != 0)
-                    lblFormulaInName.Text = CakeData.GetGoodsName(fName);
+                    lblFormulaInName.Text = CakeData.GetGoodsName(formulaNum);
                 else
-                    lblFormulaInName.Text = CakeData.GetFormulaName(fName);
+                    lblFormulaInName.Text = CakeData.GetFormulaName(formulaNum);
                 Cbits.SendFormulaData();
             }
         }
@@ -801,11 +801,11 @@ namespace Mentor
         {
             if (e.KeyCode == Keys.Return)
             {
-                UInt16 fName = (UInt16)txtFormulaIn.NumericValue;
+                UInt16 formulaNum = (UInt16)txtFormulaIn.NumericValue;
                 if (Config.EnableGoods != 0)
-                    lblFormulaInName.Text = CakeData.GetGoodsName(fName);
+                    lblFormulaInName.Text = CakeData.GetGoodsName(formulaNum);
                 else
-                    lblFormulaInName.Text = CakeData.GetFormulaName(fName);
+                    lblFormulaInName.Text = CakeData.GetFormulaName(formulaNum);
                 if (txtCustomerIn.Enabled)
                     txtCustomerIn.Focus();
             }

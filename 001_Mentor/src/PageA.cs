@@ -263,11 +263,11 @@ namespace Mentor
             this.Icon = icon;
             // The version check needs the database open. It is closed again before CompactDBs
             // works on the same database.
-            clsMilanexDB ob = new clsMilanexDB();
-            ob.OpenDB();
+            clsMilanexDB db = new clsMilanexDB();
+            db.OpenDB();
             this.FillInArrays();
-            ob.CheckDatabaseVersion();
-            ob.CloseDB();
+            db.CheckDatabaseVersion();
+            db.CloseDB();
             // Both dates start at now. The backup date may be replaced from the config file, and
             // CompactDBs sets the compact date again.
             this.LastCompactDate = System.DateTime.Now;

@@ -59,53 +59,53 @@ namespace Mentor
         /// </summary>
         private void CreateHeader()
         {
-            float fWidth;
+            float fontSize;
             OleDbConnection dbLang = Language.OpenLanguageDB();
             // create rectangles and text
             if (SmallScreen)
-                fWidth = 8.25f;
+                fontSize = 8.25f;
             else
-                fWidth = 9.75f;
+                fontSize = 9.75f;
             Label lblHead1 = new Label();   // name
             pnlHeader.Controls.Add(lblHead1);
             lblHead1.Left = 1; lblHead1.Top = 34;
             lblHead1.Width = (int)(240 * ScaleFactor); lblHead1.Height = 16;
-            lblHead1.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+            lblHead1.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
             lblHead1.Text = Language.TranslateString(dbLang, "Name");
 
             Label lblHead2 = new Label();   // op code
             pnlHeader.Controls.Add(lblHead2);
             lblHead2.Left = (int)(244 * ScaleFactor); lblHead2.Top = 34;
             lblHead2.Width = (int)(28 * ScaleFactor) + 2; lblHead2.Height = 16;
-            lblHead2.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+            lblHead2.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
             lblHead2.Text = Language.TranslateString(dbLang, "Op");
 
             Label lblHead3 = new Label();   // hold
             pnlHeader.Controls.Add(lblHead3);
             lblHead3.Left = (int)(302 * ScaleFactor); lblHead3.Top = 34;
             lblHead3.Width = (int)(42 * ScaleFactor) + 2; lblHead3.Height = 16;
-            lblHead3.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+            lblHead3.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
             lblHead3.Text = Language.TranslateString(dbLang, "Hold");
 
             Label lblHead4 = new Label();   // show
             pnlHeader.Controls.Add(lblHead4);
             lblHead4.Left = (int)(342 * ScaleFactor); lblHead4.Top = 34;
             lblHead4.Width = (int)(45 * ScaleFactor) + 6; lblHead4.Height = 16;
-            lblHead4.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+            lblHead4.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
             lblHead4.Text = Language.TranslateString(dbLang, "Show");
 
             Label lblHead5 = new Label();   // all
             pnlHeader.Controls.Add(lblHead5);
             lblHead5.Left = (int)(394 * ScaleFactor); lblHead5.Top = 34;
             lblHead5.Width = (int)(45 * ScaleFactor) + 6; lblHead5.Height = 16;
-            lblHead5.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+            lblHead5.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
             lblHead5.Text = Language.TranslateString(dbLang, "All");
 
             Label lblHead6 = new Label();   // compatibility
             pnlHeader.Controls.Add(lblHead6);
             lblHead6.Left = (int)(275 * ScaleFactor); lblHead6.Top = 34;
             lblHead6.Width = (int)(26 * ScaleFactor); lblHead6.Height = 16;
-            lblHead6.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+            lblHead6.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
             lblHead6.Text = "C"; lblHead6.TextAlign = ContentAlignment.MiddleCenter;
 
             for (int mod = 0; mod < Config.hconfig.NumOfModules; mod++)
@@ -116,7 +116,7 @@ namespace Mentor
                 // scaling.
                 lblHead7.Left = (int)((mod * 90 + 441) * ScaleFactor); lblHead7.Top = 3;
                 lblHead7.Width = (int)(90 * ScaleFactor); lblHead7.Height = 30;
-                lblHead7.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Bold);
+                lblHead7.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Bold);
                 lblHead7.Text = Language.TranslateString(dbLang, "Module") + " " + (mod + 1).ToString();
                 lblHead7.TextAlign = ContentAlignment.MiddleCenter;
                 lblHead7.BorderStyle = BorderStyle.FixedSingle;
@@ -125,7 +125,7 @@ namespace Mentor
                 pnlHeader.Controls.Add(lblHead8);
                 lblHead8.Left = (int)((mod * 90 + 441) * ScaleFactor); lblHead8.Top = 34;
                 lblHead8.Width = (int)(36 * ScaleFactor); lblHead8.Height = 16;
-                lblHead8.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Regular);
+                lblHead8.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Regular);
                 lblHead8.Text = Language.TranslateString(dbLang, "Bit");
                 lblHead8.TextAlign = ContentAlignment.MiddleCenter;
 
@@ -133,7 +133,7 @@ namespace Mentor
                 pnlHeader.Controls.Add(lblHead9);
                 lblHead9.Left = (int)((mod * 90 + 484) * ScaleFactor); lblHead9.Top = 34;
                 lblHead9.Width = (int)(27 * ScaleFactor) + 4; lblHead9.Height = 16;
-                lblHead9.Font = new Font(lblHead1.Font.FontFamily, fWidth, FontStyle.Regular);
+                lblHead9.Font = new Font(lblHead1.Font.FontFamily, fontSize, FontStyle.Regular);
                 lblHead9.Text = Language.TranslateString(dbLang, "Init");
             }
 
@@ -494,7 +494,7 @@ namespace Mentor
 
         }
 
-        private void FuncForm_Load(object sender, EventArgs e)
+        private void frmFunctions_Load(object sender, EventArgs e)
         {
             int tmpWidth;
             OleDbCommand dbCommand = new OleDbCommand();
@@ -830,7 +830,7 @@ namespace Mentor
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Functions";
-            this.Load += new System.EventHandler(this.FuncForm_Load);
+            this.Load += new System.EventHandler(this.frmFunctions_Load);
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
 

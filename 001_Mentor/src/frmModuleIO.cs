@@ -83,11 +83,11 @@ namespace Mentor
                 nums.Add(db.GetInt(reader, 0));
 
                 // Each point is a picture box [0] and a name label [1], as on frmStdIO.
-                Panel pb = new Panel();
-                pb.Width = 300;
-                pb.Height = 35;
-                pb.Top = (nums.Count - 1) * 38 + 12;
-                pb.Left = 3;
+                Panel panel = new Panel();
+                panel.Width = 300;
+                panel.Height = 35;
+                panel.Top = (nums.Count - 1) * 38 + 12;
+                panel.Left = 3;
                 PictureBox pic = new PictureBox();
                 pic.Width = 36;
                 pic.Height = 32;
@@ -95,7 +95,7 @@ namespace Mentor
                 pic.Left = 1;
                 pic.SizeMode = PictureBoxSizeMode.Zoom;
                 pic.Image = Output ? Mentor.Properties.Resources.OutputOff : Mentor.Properties.Resources.InputOff;
-                pb.Controls.Add(pic);
+                panel.Controls.Add(pic);
                 Label lbl = new Label();
                 lbl.Width = 250;
                 lbl.Height = 16;
@@ -103,8 +103,8 @@ namespace Mentor
                 lbl.Left = 45;
                 lbl.Font = new Font(lbl.Font.FontFamily, 9.75f, lbl.Font.Style);
                 lbl.Text = nums[nums.Count - 1].ToString("D3") + " " + name;
-                pb.Controls.Add(lbl);
-                host.Controls.Add(pb);
+                panel.Controls.Add(lbl);
+                host.Controls.Add(panel);
             }
             reader.Close();
             db.CloseDB();

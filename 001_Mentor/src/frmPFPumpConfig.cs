@@ -411,17 +411,17 @@ namespace Mentor
             RadioButton radio = (RadioButton)sender;
             // Tag holds the zero-based pump index as a string ("0" to "3"). Convert.ToInt32
             // returns 0 for a null string.
-            int packNum = Convert.ToInt32((string)radio.Tag);
+            int pumpIndex = Convert.ToInt32((string)radio.Tag);
             //pump configuration is enabled
-            pnlPumpedCfg[packNum].Enabled = true;
+            pnlPumpedCfg[pumpIndex].Enabled = true;
         }
 
         private void radioSplit_CheckedChanged(object sender, EventArgs e)
         {
             RadioButton radio = (RadioButton)sender;
-            int packNum = Convert.ToInt32((string)radio.Tag);
+            int pumpIndex = Convert.ToInt32((string)radio.Tag);
             //pump configuration is disabled
-            pnlPumpedCfg[packNum].Enabled = false;
+            pnlPumpedCfg[pumpIndex].Enabled = false;
         }
 
         /// <summary>
@@ -431,12 +431,12 @@ namespace Mentor
         private void radioAlt_CheckedChanged(object sender, EventArgs e)
         {
             RadioButton radio = (RadioButton)sender;
-            int packNum = 0;
-            // If Tag does not parse, packNum stays 0 and pump 1's panel is the one changed. A null
+            int pumpIndex = 0;
+            // If Tag does not parse, pumpIndex stays 0 and pump 1's panel is the one changed. A null
             // Tag makes ToString throw.
-            Int32.TryParse(radio.Tag.ToString(), out packNum);
+            Int32.TryParse(radio.Tag.ToString(), out pumpIndex);
             //pump configuration is disabled
-            pnlPumpedCfg[packNum].Enabled = false;
+            pnlPumpedCfg[pumpIndex].Enabled = false;
         }
 
         private void cmdCancel_Click(object sender, EventArgs e)

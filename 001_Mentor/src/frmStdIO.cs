@@ -395,28 +395,28 @@ namespace Mentor
             //  ***********************************
             public System.Windows.Forms.Panel AddNewPanel(string IOName, bool Output, bool AllowManual)
             {
-                var pb = new System.Windows.Forms.Panel();
-                this.List.Add(pb);
-                HostPanel.Controls.Add(pb);
+                var panel = new System.Windows.Forms.Panel();
+                this.List.Add(panel);
+                HostPanel.Controls.Add(panel);
 
-                pb.Width = 238;
-                pb.Height = 35;
+                panel.Width = 238;
+                panel.Height = 35;
                 // Panels stack 38 px apart from 12 px down. Eight outputs end at 278 + 35 = 313,
                 // inside the 325 px host. Sixteen inputs end at 582 + 35 = 617, inside 632. Twelve
                 // direct inputs end at 430 + 35 = 465, inside 480. More points than that would
                 // fall outside the host panel.
-                pb.Top = (this.Count - 1) * 38 + 12;
-                pb.Left = 3;
+                panel.Top = (this.Count - 1) * 38 + 12;
+                panel.Left = 3;
                 // Count already includes this panel, so tags run from 1, not 0.
-                pb.Tag = this.Count;
-                pb.BackColor = System.Drawing.Color.Transparent;
-                pb.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-                pb.AutoSize = false;
-                pb.Name = "IOPanel";
+                panel.Tag = this.Count;
+                panel.BackColor = System.Drawing.Color.Transparent;
+                panel.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                panel.AutoSize = false;
+                panel.Name = "IOPanel";
                 var pic = new System.Windows.Forms.PictureBox();
                 // The picture box must be added before the label. Tooltips and SetIOPicture both
                 // take Controls[0] as the picture.
-                pb.Controls.Add(pic);
+                panel.Controls.Add(pic);
 
                 pic.Width = 36;
                 pic.Height = 32;
@@ -436,7 +436,7 @@ namespace Mentor
                 pic.SizeMode = PictureBoxSizeMode.Zoom;
 
                 var lbl = new System.Windows.Forms.Label();
-                pb.Controls.Add(lbl);
+                panel.Controls.Add(lbl);
                 // title is 190x16
                 lbl.Width = 190;
                 lbl.Height = 16;
@@ -450,7 +450,7 @@ namespace Mentor
                 lbl.Font = new System.Drawing.Font(lbl.Font.FontFamily, 9.75f, lbl.Font.Style);
                 lbl.Text = IOName;
 
-                return pb;
+                return panel;
             }
             private void picOut_Click(object sender, System.EventArgs e)
             {

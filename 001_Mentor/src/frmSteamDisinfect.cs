@@ -345,21 +345,21 @@ namespace Mentor
         lblModule.BorderStyle=BorderStyle.Fixed3D;
 
         //Temperature.
-        NumericTextBox numStart=new NumericTextBox();
-        panel.Controls.Add(numStart);
-        numStart.Width=100;
-        numStart.Height=26;
-        numStart.Top=1;
-        numStart.Left=101;
-        numStart.Tag=Count-1;
-        numStart.MaximumValue=210;
-        numStart.BackColor=Color.Beige;
-        numStart.Font=new System.Drawing.Font(numStart.Font.FontFamily,12,numStart.Font.Style);
-        numStart.Text=Temperature.ToString();
-        numStart.TextAlign=System.Windows.Forms.HorizontalAlignment.Center;
+        NumericTextBox txtTemp=new NumericTextBox();
+        panel.Controls.Add(txtTemp);
+        txtTemp.Width=100;
+        txtTemp.Height=26;
+        txtTemp.Top=1;
+        txtTemp.Left=101;
+        txtTemp.Tag=Count-1;
+        txtTemp.MaximumValue=210;
+        txtTemp.BackColor=Color.Beige;
+        txtTemp.Font=new System.Drawing.Font(txtTemp.Font.FontFamily,12,txtTemp.Font.Style);
+        txtTemp.Text=Temperature.ToString();
+        txtTemp.TextAlign=System.Windows.Forms.HorizontalAlignment.Center;
         // The handler is attached after the initial Text is set, so loading stored values does not
         // set DataChanged.
-        numStart.TextChanged+=new EventHandler(Data_TextChanged);
+        txtTemp.TextChanged+=new EventHandler(Data_TextChanged);
 
         return panel;
       }
