@@ -40,20 +40,10 @@ namespace Mentor
 			// If the Database is new then create it and its tables
 			if(IsNew)
 			{
-				// The database must exist before its tables. Both table creators open and close
-				// DBConn themselves, so it has to be reopened afterwards.
+				// The database must exist before its tables.
 				this.Create();
 				this.CreateBatchDataTable();
 				this.CreateProcessDataTable();
-				try
-				{
-					this.DBConn.Open();
-					IsNew = false;
-				}
-				catch(Exception ex)
-				{
-					lf.Write("Batch Database Open failed. " + ex.Message);
-				}
 			}
 			else
 			{
@@ -64,18 +54,21 @@ namespace Mentor
 					CreateBatchDataTable();
 				if(!HasProcessTable)
 					CreateProcessDataTable();
-				// The table creators close DBConn, so it is reopened if needed.
-				if(this.DBConn.State != System.Data.ConnectionState.Open)
+			}
+
+			// Both table creators open and close DBConn themselves, so it is reopened after either
+			// made a table.
+			if(this.DBConn.State != System.Data.ConnectionState.Open)
+			{
+				try
 				{
-					try
-					{
-						this.DBConn.Open();
-					}
-					catch(Exception ex)
-					{
-						IsNew = true;
-						lf.Write("Batch Database Open failed. " + ex.Message);
-					}
+					this.DBConn.Open();
+					IsNew = false;
+				}
+				catch(Exception ex)
+				{
+					IsNew = true;
+					lf.Write("Batch Database Open failed. " + ex.Message);
 				}
 			}
 
