@@ -368,37 +368,44 @@ namespace Mentor
             ChemValue = 0;
             ModuleNumber = 0;
 
+            // Called once all rows of LastFormula have been read: its flow value goes into the last
+            // slot (the first formula adds the FLOW column) and its row panel is built from
+            // ChemValues.
+            void StoreFormula()
+            {
+                if (FirstRecord == true && MainPulseFlowPump >= 0)
+                {
+                    AddNameToHeader("FLOW");
+                    // PanelWidth tracks the right edge of the last header label, so each
+                    // values row is as wide as the header.
+                    PanelWidth = this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Left +
+                                        this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Width;
+
+                    ChemValues.Add(ChemValue);
+                    FuncNums.Add(0);
+                    ModuleNums.Add(ModuleNumber);
+                }
+                else
+                {
+                    if (MainPulseFlowPump >= 0)
+                    {
+                        ChemValues[lastFormulaIndex] = ChemValue;
+                        ModuleNums[lastFormulaIndex] = ModuleNumber;
+                    }
+                }
+                FirstRecord = false;
+                CbitValues.AddNewPanel(LastFormula, FormulaName, PanelWidth);
+            }
+
             while (reader.Read() == true)
             {
                 FormulaNumber = db.GetInt(reader, (int)Fields.FormulaNum);
                 if (FirstRecord == true && lastFormulaIndex == 0)
                     LastFormula = FormulaNumber;
-                // A change of formula number means all rows of LastFormula have been read. Its
-                // flow value goes into the last slot and its row panel is built from ChemValues.
+                // A change of formula number means all rows of LastFormula have been read.
                 if (LastFormula != FormulaNumber)
                 {
-                    if (FirstRecord == true && MainPulseFlowPump >= 0)
-                    {
-                        AddNameToHeader("FLOW");
-                        // PanelWidth tracks the right edge of the last header label, so each
-                        // values row is as wide as the header.
-                        PanelWidth = this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Left +
-                                            this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Width;
-
-                        ChemValues.Add(ChemValue);
-                        FuncNums.Add(0);
-                        ModuleNums.Add(ModuleNumber);
-                    }
-                    else
-                    {
-                        if (MainPulseFlowPump >= 0)
-                        {
-                            ChemValues[lastFormulaIndex] = ChemValue;
-                            ModuleNums[lastFormulaIndex] = ModuleNumber;
-                        }
-                    }
-                    FirstRecord = false;
-                    CbitValues.AddNewPanel(LastFormula, FormulaName, PanelWidth);
+                    StoreFormula();
                     LastFormula = FormulaNumber;
                     lastFormulaIndex = 0;
 
@@ -479,27 +486,7 @@ namespace Mentor
             // The last formula has no following change of number to flush it, so it is stored
             // here. With no rows, nothing is added.
             if (lastFormulaIndex > 0)
-            {
-                if (FirstRecord == true && MainPulseFlowPump >= 0)
-                {
-                    AddNameToHeader("FLOW");
-                    PanelWidth = this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Left +
-                                        this.pnlInnerHeader.Controls[this.pnlInnerHeader.Controls.Count - 1].Width;
-
-                    ChemValues.Add(ChemValue);
-                    FuncNums.Add(0);
-                    ModuleNums.Add(ModuleNumber);
-                }
-                else if (MainPulseFlowPump >= 0)
-                {
-                    ChemValues[lastFormulaIndex] = ChemValue;
-                    ModuleNums[lastFormulaIndex] = ModuleNumber;
-                }
-
-                CbitValues.AddNewPanel(LastFormula, FormulaName, PanelWidth);
-
-
-            }
+                StoreFormula();
 
             db.CloseDB();
         }
