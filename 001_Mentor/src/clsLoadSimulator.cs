@@ -171,10 +171,12 @@ namespace Mentor
             catch
             {
             }
-            // Dispose runs even when Close throws.
+            // Dispose runs even when Close throws. A new connection on the same string lets a later
+            // GetLoadData open it again.
+            string ConnectionString = DBConn.ConnectionString;
             DBConn.Dispose();
             DBConn = new System.Data.SqlClient.SqlConnection();
-            DBConn.ConnectionString = "Server=localhost\\SQLEXPRESS;Database=" + DataBaseName + ";Trusted_Connection=True;";
+            DBConn.ConnectionString = ConnectionString;
         }
     }
 }
