@@ -176,10 +176,11 @@ namespace Mentor.Tests
         }
 
         /// <summary>
-        /// Adds, changes or deletes the row keyed number in a names form's table editor (add: a
-        /// new row even where number exists), then closes the form with Done; returns the messages.
+        /// Adds, changes, renumbers or deletes the row keyed number in a names form's table editor
+        /// (add: a new row even where number exists), then closes the form with Done; returns the
+        /// messages.
         /// </summary>
-        static List<string> EditNames(Form form, string number, string name, bool delete = false, bool add = false)
+        static List<string> EditNames(Form form, string number, string name, bool delete = false, bool add = false, string renumber = null)
         {
             form.Show();
             DataTableEditor editor = Get<DataTableEditor>(form, "dataTableEditor1");
@@ -191,9 +192,10 @@ namespace Mentor.Tests
                 row = records[records.Count - 1];
                 row.Controls[0].Text = number;
             }
-            row.Controls[1].Focus();
+            Control box = row.Controls[renumber != null ? 0 : 1];
+            box.Focus();
             if (delete) Click(editor, "cmdDelete");
-            else row.Controls[1].Text = name;
+            else box.Text = renumber ?? name;
             // A click on Done takes the focus from the row first
             return Dialogs(() => { Get<Button>(form, "cmdDone").Focus(); Click(form, "cmdDone"); });
         }
@@ -225,12 +227,7 @@ namespace Mentor.Tests
             Assert.Contains("7  Harbour Inn", PickList(type));
             Assert.DoesNotContain("7  Harbor Hotel", PickList(type));
             // A changed number renumbers that row
-            Form form = open();
-            form.Show();
-            Panel row = Get<DataTableEditor.RecordClass>(Get<DataTableEditor>(form, "dataTableEditor1"), "Records").Cast<Panel>().Single(p => p.Controls[0].Text == "7");
-            row.Controls[0].Focus();
-            row.Controls[0].Text = "8";
-            Dialogs(() => { Get<Button>(form, "cmdDone").Focus(); Click(form, "cmdDone"); });
+            EditNames(open(), "7", null, renumber: "8");
             Assert.Contains("8  Harbour Inn", PickList(type));
             EditNames(open(), "8", null, delete: true);
             Assert.DoesNotContain(PickList(type), s => s.StartsWith("8 ") || s.StartsWith("7 "));
