@@ -27,7 +27,7 @@ namespace Mentor
                 CbitUsed = new bool[481];
                 // first init all arrays to unused, 1-64=module 1 inputs, etc
                 Max816Cbit = Config.hconfig.NumOfIOBoards * 8;
-                Max24OutCbit = Config.hconfig.NumOfOutBoards * 24 + 121;
+                Max24OutCbit = Config.hconfig.NumOfOutBoards * 24 + 120;
                 ModuleBitCount = new int[16];
             }
 
@@ -286,6 +286,7 @@ namespace Mentor
                     {
                         MessageBox.Show(Language.MessageText(Language.MessageNum.AlreadyUsed));
                         txtBit.Text = txtBit.OriginalValue.ToString();
+                        NewCbit = OrigCbit;
                     }
                     else
                     {

@@ -104,6 +104,18 @@ namespace Mentor.Tests
             box.Text = text;
         }
 
+        // Keys pressed on the number pad that a click on box opens, then Select; returns the
+        // messages shown.
+        static List<string> Pad(NumericTextBox box, string keys)
+        {
+            return FileMenuTests.Dialogs(() => Call(box, "OnClick", EventArgs.Empty), pad =>
+            {
+                foreach (char k in keys)
+                    pad.Controls.OfType<Button>().First(b => b.Text == k.ToString()).PerformClick();
+                ((Button)pad.Controls["cmdOK"]).PerformClick();
+            });
+        }
+
         // Runs action, which opens a print preview as a dialog, and returns the pages its
         // document prints.
         static int PreviewPages(Action action)
@@ -301,11 +313,18 @@ namespace Mentor.Tests
             var f = Show(new frmFunctions());
             Click(f, "cmdAdd_Click");
             var rows = (System.Collections.IList)Field<object>(f, "Function");
-            // Soap's cbit 50 is out of range (1..8, 121..145): refused and not saved
+            // Soap's cbit 50 is out of range (1..8, 121..144): refused and not saved
             Panel soap = (Panel)rows[0];
             Type(soap.Controls[6], "50");
             Assert.Single(FileMenuTests.Dialogs(() => soap.Controls[0].Focus()));
             Panel row = (Panel)rows[rows.Count - 1];
+            // The one output board ends at 144, so the pad takes no 5 after 14
+            Assert.Equal(new[] { "Cbits must be between 1 and 8 or 121 and 144" }, Pad((NumericTextBox)row.Controls[6], "145"));
+            // Temp's cbit 6 is refused in the empty box, and the module's count of cbits stays
+            int[] counts = Field<int[]>(rows, "ModuleBitCount");
+            int before = counts[0];
+            Assert.Single(Pad((NumericTextBox)row.Controls[6], "6"));
+            Assert.Equal(before, counts[0]);
             row.Controls[0].Text = "Rinse";
             row.Controls[6].Text = "7";
             Call(rows, "BitX_LostFocus", row.Controls[6], EventArgs.Empty);
