@@ -61,11 +61,6 @@ namespace Mentor
       catch {}
       try
       {
-        System.IO.Directory.Delete(Config.InstallDir+@"\WebService",true);
-      }
-      catch {}
-      try
-      {
         System.IO.Directory.CreateDirectory(Config.InstallDir+@"\Update");
       }
       catch {}
@@ -155,8 +150,13 @@ namespace Mentor
           // Move Deploy WebSite Files.
           if (System.IO.File.Exists(Config.InstallDir+@"\Update\WebService\MentorServer.deploy.cmd"))
           {
-            // Directory.Move needs the destination to be absent. DeleteOldFiles removed WebService
-            // beforehand.
+            // Directory.Move needs the destination to be absent, so the installed WebService goes
+            // only now, when the package brings its replacement.
+            try
+            {
+              System.IO.Directory.Delete(Config.InstallDir+@"\WebService",true);
+            }
+            catch {}
             System.IO.Directory.Move(Config.InstallDir+@"\Update\WebService",Config.InstallDir+@"\WebService");
           }
 

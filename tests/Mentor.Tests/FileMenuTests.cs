@@ -367,6 +367,9 @@ namespace Mentor.Tests
             File.Copy(Db(dir), Path.Combine(dir, "G1Milanex.mdb"));
             Security.DeleteUser("Starter");
             Directory.CreateDirectory(Path.Combine(dir, "Desktop"));
+            // The deployed web service, which a package without one leaves in place
+            Directory.CreateDirectory(Path.Combine(dir, "WebService"));
+            File.WriteAllText(Path.Combine(dir, "WebService", "Service.asmx"), "deployed");
             string zip = Path.Combine(dir, "MentorUpdate.Zip");
             using (var z = new Ionic.Zip.ZipFile())
             {
@@ -408,6 +411,7 @@ namespace Mentor.Tests
                 Assert.NotEqual(0, restarted);
                 Process.GetProcessById(restarted).Kill();
                 Assert.Equal("changed", File.ReadAllText(Path.Combine(dir, "flow.pdf")));
+                Assert.Equal("deployed", File.ReadAllText(Path.Combine(dir, "WebService", "Service.asmx")));
             }
             finally
             {
